@@ -1,0 +1,656 @@
+using System;
+
+namespace PhoneManager
+{
+    public partial class MDIPhoneManager
+    {
+        private void ShowToolBarStatus()
+        {
+            //ToolBarStatus
+            try
+            {
+                if (SharedLib.FirstRun || (!SharedLib.ModemGSM.Online))
+                {
+                    AppTrayIcon.Icon = iconOFF;
+                }
+                else
+                {
+                    AppTrayIcon.Icon = iconON;
+                }
+            }
+            catch
+            {
+            }
+
+            toolBarStatus.ToolTipText = "";
+            toolBarStatus.Text = $"{ModemGSM.ActiveStatusEnum.WaitReady}";
+            toolBarStatus.Image = global::PhoneManager.Properties.Resources.Off;
+            toolBarStatus.ForeColor = System.Drawing.Color.Red;
+            if (SharedLib.ModemGSM.ModelATCommands.ActiveStatusCMD)
+            {
+                //ToolBarStatus
+                switch (SharedLib.ModemGSM.ActiveStatus)
+                {
+                    case ModemGSM.ActiveStatusEnum.CallReady:
+                    case ModemGSM.ActiveStatusEnum.SmsReady:
+                    case ModemGSM.ActiveStatusEnum.NotInsert:
+                    case ModemGSM.ActiveStatusEnum.WaitPin:
+                        toolBarStatus.Image = global::PhoneManager.Properties.Resources.Off;
+                        toolBarStatus.ForeColor = System.Drawing.Color.Red;
+                        break;
+
+                    case ModemGSM.ActiveStatusEnum.WaitPuk:
+                    case ModemGSM.ActiveStatusEnum.WaitReady:
+                    case ModemGSM.ActiveStatusEnum.WaitSms:
+                        toolBarStatus.Image = global::PhoneManager.Properties.Resources.Off;
+                        toolBarStatus.ForeColor = System.Drawing.Color.Red;
+                        if (!PhoneManager.Properties.Settings.Default.HideMenu)
+                            toolBarStatus.ToolTipText = PhoneManager.LanguageText.ResourcesText.StatusClick;
+                        break;
+
+                    case ModemGSM.ActiveStatusEnum.ReadyNoPin:
+                        toolBarStatus.Image = global::PhoneManager.Properties.Resources.On;
+                        toolBarStatus.ForeColor = System.Drawing.Color.Green;
+                        if (!PhoneManager.Properties.Settings.Default.HideMenu)
+                            toolBarStatus.ToolTipText = PhoneManager.LanguageText.ResourcesText.StatusClick;
+                        break;
+
+                    case ModemGSM.ActiveStatusEnum.WaitNetwork:
+                        toolBarStatus.Image = global::PhoneManager.Properties.Resources.Off;
+                        toolBarStatus.ForeColor = System.Drawing.Color.Red;
+                        if (!PhoneManager.Properties.Settings.Default.HideMenu)
+                            toolBarStatus.ToolTipText = PhoneManager.LanguageText.ResourcesText.StatusClick;
+                        break;
+
+                    case ModemGSM.ActiveStatusEnum.Alarm:
+                    case ModemGSM.ActiveStatusEnum.Calling:
+                    case ModemGSM.ActiveStatusEnum.RingCall:
+                        toolBarStatus.Image = global::PhoneManager.Properties.Resources.On;
+                        toolBarStatus.ForeColor = System.Drawing.Color.Green;
+                        break;
+
+                    case ModemGSM.ActiveStatusEnum.NoDetect:
+                    default:
+                        toolBarStatus.Image = global::PhoneManager.Properties.Resources.Off;
+                        toolBarStatus.ForeColor = System.Drawing.Color.Red;
+                        break;
+                }
+
+                if (!SharedLib.ModemGSM.IsOpen)
+                {
+                    toolBarStatus.Text = $"{ModemGSM.ActiveStatusEnum.WaitPuk}";
+                    toolBarStatus.ForeColor = System.Drawing.Color.Red;
+                    if (!PhoneManager.Properties.Settings.Default.HideMenu)
+                        toolBarStatus.ToolTipText = PhoneManager.LanguageText.ResourcesText.StatusClick;
+                }
+                else
+                {
+                    toolBarStatus.Text = $"{SharedLib.ModemGSM.ActiveStatus}";
+                }
+            }
+            TrayIconMenuStatus.Text = toolBarStatus.Text;
+            TrayIconMenuStatus.Image = toolBarStatus.Image;
+            TrayIconMenuStatus.ForeColor = toolBarStatus.ForeColor;
+            ShowTrayIcon();
+        }
+
+        private void ShowMenuToolCharSet()
+        {
+            if (SharedLib.ModemGSM.ModelATCommands.CharSetsCMD)
+            {
+                if (menuToolsCharSetGSM.Enabled)
+                    menuToolsCharSetGSM.Checked = (menuToolsCharSetGSM.Tag.ToString() == PhoneManager.Properties.Settings.Default.DefaultCharSet);
+                if (menuToolsCharSetHEX.Enabled)
+                    menuToolsCharSetHEX.Checked = (menuToolsCharSetHEX.Tag.ToString() == PhoneManager.Properties.Settings.Default.DefaultCharSet);
+                if (menuToolsCharSetIRA.Enabled)
+                    menuToolsCharSetIRA.Checked = (menuToolsCharSetIRA.Tag.ToString() == PhoneManager.Properties.Settings.Default.DefaultCharSet);
+                if (menuToolsCharSetISO88591.Enabled)
+                    menuToolsCharSetISO88591.Checked = (menuToolsCharSetISO88591.Tag.ToString() == PhoneManager.Properties.Settings.Default.DefaultCharSet);
+                if (menuToolsCharSetP437.Enabled)
+                    menuToolsCharSetP437.Checked = (menuToolsCharSetP437.Tag.ToString() == PhoneManager.Properties.Settings.Default.DefaultCharSet);
+                if (menuToolsCharSetUCS2.Enabled)
+                    menuToolsCharSetUCS2.Checked = (menuToolsCharSetUCS2.Tag.ToString() == PhoneManager.Properties.Settings.Default.DefaultCharSet);
+            }
+        }
+
+        internal void ShowSMSMessageCount()
+        {
+            int qSMSviaSimCard = 0;
+            int qSMSviaPhone = 0;
+            int qSMSoutSimCard = 0;
+            int qSMSoutPhone = 0;
+
+            if (SharedLib.ModemGSM.IsOpen)
+            {
+                if (SharedLib.ModemGSM.ModelATCommands.SMSListMessageCMD)
+                {
+                    foreach (var item in SharedLib.ModemGSM.SMSMessages)
+                    {
+                        switch (item.Location)
+                        {
+                            case ModemGSM.LocationSMS.Receiver:
+                                qSMSviaSimCard++;
+                                break;
+
+                            case ModemGSM.LocationSMS.ReadDelete:
+                                qSMSviaPhone++;
+                                break;
+
+                            case ModemGSM.LocationSMS.Send:
+                                qSMSoutSimCard++;
+                                break;
+
+                            case ModemGSM.LocationSMS.WriteSend:
+                                qSMSoutPhone++;
+                                break;
+                        }
+                    }
+                }
+
+            }
+            //SMS status bar on main form
+            if ((!SharedLib.FirstRun) && (SharedLib.ModemGSM.Online))
+            {
+                if (SharedLib.ShowOldQtdMsg < 0)
+                {
+                    SharedLib.ShowOldQtdMsg = 0;
+                    SharedLib.ShowTaskNotif(LanguageText.ResourcesText.WordHave + " " + (qSMSviaSimCard + qSMSviaPhone).ToString() + " " + LanguageText.ResourcesText.SMSatInboxAnd + " " + (qSMSoutPhone + qSMSoutSimCard).ToString() + " " + LanguageText.ResourcesText.SMSatOutbox);
+                }
+            }
+
+            if (SharedLib.QtdNewSMSMessage == 0)
+            {
+                SharedLib.QtdNewSMSMessage = qSMSviaSimCard;
+            }
+
+            if (SharedLib.ShowOldQtdMsg != SharedLib.QtdNewSMSMessage)
+            {
+                if (SharedLib.QtdNewSMSMessage != 0)
+                {
+                    SharedLib.ShowOldQtdMsg = SharedLib.QtdNewSMSMessage;
+
+                    if ((!SharedLib.FirstRun) && (SharedLib.ModemGSM.Online))
+                    {
+                        SharedLib.ShowTaskNotif(LanguageText.ResourcesText.WordHave + " " + SharedLib.ShowOldQtdMsg.ToString() + " " + LanguageText.ResourcesText.newSMS + "!");
+                        AppTrayIcon.SetIconRange(this.GetType(), Convert.ToString("Resources.SimCardGreen.ico"), Convert.ToString("Resources.SimCardYellow.ico"));
+                        AppTrayIcon.StartAnimation();
+                    }
+                }
+            }
+            string stqSMSviaSimCard = (qSMSviaSimCard + qSMSviaPhone).ToString().PadLeft(3, '0');
+            stqSMSviaSimCard = stqSMSviaSimCard + " / " + (qSMSoutSimCard > 99 ? 99 : qSMSoutSimCard).ToString().PadLeft(2, '0') + "~" + (qSMSoutPhone > 99 ? 99 : qSMSoutPhone).ToString().PadLeft(2, '0');
+            toolBarSMS.Text = stqSMSviaSimCard;
+        }
+
+        internal void ShowReportCount()
+        {
+            int qSMSRel = 0;
+
+            if (SharedLib.ModemGSM.IsOpen)
+            {
+                if (SharedLib.ModemGSM.ModelATCommands.SMSSendMessageCMD)
+                {
+                    qSMSRel = SharedLib.ModemGSM.SMSStatusReport.Count;
+                }
+            }
+            string stqSMSRel = qSMSRel.ToString().PadLeft(3, '0');
+            toolBarSMSRelat.Text = stqSMSRel;
+            if (SharedLib.ShowOldQtdRep != qSMSRel)
+            {
+                if (qSMSRel != 0)
+                {
+                    SharedLib.ShowOldQtdRep = qSMSRel;
+                    if ((!SharedLib.FirstRun) && (SharedLib.ModemGSM.Online))
+                    {
+                        SharedLib.ShowTaskNotif(LanguageText.ResourcesText.WordHave + " " + qSMSRel.ToString() + " " + LanguageText.ResourcesText.newSMSReport + "!");
+                    }
+                }
+            }
+        }
+
+        private void ShowSyncLiveGoogle()
+        {
+            //Online live
+            if (SharedLib.LiveIsLogin)
+            {
+                toolBarSyncLive.Image = global::PhoneManager.Properties.Resources.live;
+                menuSyncLive.Image = global::PhoneManager.Properties.Resources.live;
+                menuSyncLiveLoginLogOff.Text = PhoneManager.LanguageText.ResourcesText.Logout;
+                toolBarSyncLiveLoginLogOff.Text = PhoneManager.LanguageText.ResourcesText.Logout;
+                menuSyncLivePhone.Enabled = true;
+                toolBarSyncLivePhone.Enabled = true;
+            }
+            else
+            {
+                toolBarSyncLive.Image = global::PhoneManager.Properties.Resources.liveOff;
+                menuSyncLive.Image = global::PhoneManager.Properties.Resources.liveOff;
+                menuSyncLiveLoginLogOff.Text = PhoneManager.LanguageText.ResourcesText.Login;
+                toolBarSyncLiveLoginLogOff.Text = PhoneManager.LanguageText.ResourcesText.Login;
+                menuSyncLivePhone.Enabled = false;
+                toolBarSyncLivePhone.Enabled = false;
+            }
+
+            //Online google
+            if (SharedLib.GoogleIsLogin)
+            {
+                toolBarSyncGoogle.Image = global::PhoneManager.Properties.Resources.GOOGLE;
+                menuSyncGoogle.Image = global::PhoneManager.Properties.Resources.GOOGLE;
+                menuSyncGoogleLoginLogOff.Text = PhoneManager.LanguageText.ResourcesText.Logout;
+                toolBarSyncGoogleLoginLogOff.Text = PhoneManager.LanguageText.ResourcesText.Logout;
+                menuSyncGooglePhone.Enabled = true;
+                toolBarSyncGooglePhone.Enabled = true;
+            }
+            else
+            {
+                toolBarSyncGoogle.Image = global::PhoneManager.Properties.Resources.GOOGLEOff;
+                menuSyncGoogle.Image = global::PhoneManager.Properties.Resources.GOOGLEOff;
+                menuSyncGoogleLoginLogOff.Text = PhoneManager.LanguageText.ResourcesText.Login;
+                toolBarSyncGoogleLoginLogOff.Text = PhoneManager.LanguageText.ResourcesText.Login;
+                menuSyncGooglePhone.Enabled = false;
+                toolBarSyncGooglePhone.Enabled = false;
+            }
+
+            SharedLib.ShowAtuNewSync = 0;
+            if (SharedLib.ModemGSM.IsOpen)
+            {
+                SharedLib.ShowAtuNewSync = SharedLib.GetQtdNotSyncContacts();
+            }
+            //contacts status bar on main form
+            if ((!SharedLib.FirstRun) && (SharedLib.ModemGSM.Online))
+            {
+                if (SharedLib.ShowoldNewSync != SharedLib.ShowAtuNewSync)
+                {
+                    if (SharedLib.ShowAtuNewSync != 0)
+                    {
+                        SharedLib.ShowoldNewSync = SharedLib.ShowAtuNewSync;
+                        if (!SharedLib.FirstRun)
+                        {
+                            SharedLib.ShowTaskNotif(LanguageText.ResourcesText.WordHave + SharedLib.ShowoldNewSync.ToString() + LanguageText.ResourcesText.NewContSync);
+                        }
+                    }
+                }
+            }
+            //contacts status
+            toolbarNewPhoneSync.Text = SharedLib.ShowAtuNewSync.ToString() + LanguageText.ResourcesText.NewContSync;
+            toolbarNewPhoneSync.Visible = (SharedLib.ShowAtuNewSync == 0 ? false : true);
+        }
+
+        private void ShowMenusAndToolbarAction()
+        {
+            menuAppConnect.Enabled = !SharedLib.ModemGSM.IsOpen;
+            menuAppDisconnect.Enabled = SharedLib.ModemGSM.IsOpen;
+
+            menuPhoneBook.Enabled = ((SharedLib.ModemGSM.ModelATCommands.PhoneBookCMD) && (SharedLib.ModemGSM.Online));
+            menuBookBackup.Enabled = ((SharedLib.ModemGSM.ModelATCommands.PhoneBookCMD) && (SharedLib.ModemGSM.Online));
+            menuBookRestore.Enabled = ((SharedLib.ModemGSM.ModelATCommands.PhoneBookCMD) && (SharedLib.ModemGSM.Online));
+
+            menuSMS.Enabled = ((SharedLib.ModemGSM.ModelATCommands.SMSFormatCMD) && (SharedLib.ModemGSM.Online));
+            menuSMSConfig.Visible = ((SharedLib.ModemGSM.ModelATCommands.SMSStoragesCMD) && (SharedLib.ModemGSM.Online));
+            menuSMSSend.Visible = ((SharedLib.ModemGSM.ModelATCommands.SMSFormatCMD) && (SharedLib.ModemGSM.Online));
+            menuSMSConfig.Enabled = ((SharedLib.ModemGSM.ModelATCommands.SMSStoragesCMD) && (SharedLib.ModemGSM.Online));
+            menuSMSSend.Enabled = ((SharedLib.ModemGSM.ModelATCommands.SMSFormatCMD) && (SharedLib.ModemGSM.Online));
+            menuSMSReport.Enabled = ((SharedLib.ModemGSM.ModelATCommands.SMSConfigIndicationsCMD) && (SharedLib.ModemGSM.Online));
+
+            menuPhoneTalk.Enabled = (SharedLib.ModemGSM.Online);
+            menuPhoneAlarms.Enabled = ((SharedLib.ModemGSM.ModelATCommands.AlarmCMD) && (SharedLib.ModemGSM.Online));
+
+            menuSync.Enabled = SharedLib.ModemGSM.IsOpen;
+            menuSyncLiveLoginLogOff.Enabled = SharedLib.ModemGSM.IsOpen;
+            menuSyncGoogleLoginLogOff.Enabled = SharedLib.ModemGSM.IsOpen;
+            menuSyncLive.Enabled = SharedLib.ModemGSM.IsOpen;
+            menuSyncGoogle.Enabled = SharedLib.ModemGSM.IsOpen;
+            menuSyncDateTime.Enabled = ((SharedLib.ModemGSM.ModelATCommands.ClockCMD) && (SharedLib.ModemGSM.Online));
+
+            toolBarSMS.Enabled = ((SharedLib.ModemGSM.ModelATCommands.SMSFormatCMD) && (SharedLib.ModemGSM.Online));
+            toolBarSMSRelat.Enabled = ((SharedLib.ModemGSM.ModelATCommands.SMSConfigIndicationsCMD) && (SharedLib.ModemGSM.Online));
+
+            toolBarTalk.Enabled = (SharedLib.ModemGSM.Online);
+
+            toolBarBook.Enabled = ((SharedLib.ModemGSM.ModelATCommands.PhoneBookCMD) && (SharedLib.ModemGSM.Online));
+            toolBarBookBackup.Enabled = ((SharedLib.ModemGSM.ModelATCommands.PhoneBookCMD) && (SharedLib.ModemGSM.Online));
+            toolBarBookRestore.Enabled = ((SharedLib.ModemGSM.ModelATCommands.PhoneBookCMD) && (SharedLib.ModemGSM.Online));
+
+            toolBarAlarms.Enabled = ((SharedLib.ModemGSM.ModelATCommands.AlarmCMD) && (SharedLib.ModemGSM.Online));
+
+            toolBarSyncDateTime.Enabled = ((SharedLib.ModemGSM.ModelATCommands.ClockCMD) && (SharedLib.ModemGSM.Online));
+            toolBarSyncLiveLoginLogOff.Enabled = SharedLib.ModemGSM.IsOpen;
+            toolBarSyncGoogleLoginLogOff.Enabled = SharedLib.ModemGSM.IsOpen;
+            toolBarSyncGoogle.Enabled = SharedLib.ModemGSM.IsOpen;
+            toolBarSyncLive.Enabled = SharedLib.ModemGSM.IsOpen;
+
+            //SMS config
+
+            menuToolsAnalizeModem.Enabled = SharedLib.ModemGSM.IsOpen && SharedLib.ModemGSM.Online;
+            bool HaveSM = false;
+            menuCfgSMSReadDeleteSim.Enabled = false;
+            menuCfgSMSReadDeletePhone.Enabled = false;
+            foreach (var item in SharedLib.ModemGSM.SMSStorages.StoReadDelete)
+            {
+                switch (item)
+                {
+                    case "SM":
+                        if (SharedLib.ModemGSM.Online)
+                        {
+                            menuCfgSMSReadDeleteSim.Enabled = true;
+                            HaveSM = true;
+                        }
+                        break;
+
+                    case "ME":
+                        if (SharedLib.ModemGSM.Online)
+                        {
+                            menuCfgSMSReadDeletePhone.Enabled = true;
+                            HaveSM = true;
+                        }
+                        break;
+                }
+            }
+            if (!menuCfgSMSReadDeleteSim.Enabled)
+                menuCfgSMSReadDeleteSim.Checked = false;
+            else
+                menuCfgSMSReadDeleteSim.Checked = (PhoneManager.Properties.Settings.Default.DefaultSMSReadDelete == "SM");
+
+            if (!menuCfgSMSReadDeletePhone.Enabled)
+                menuCfgSMSReadDeletePhone.Checked = false;
+            else
+                menuCfgSMSReadDeletePhone.Checked = (PhoneManager.Properties.Settings.Default.DefaultSMSReadDelete == "ME");
+
+            menuToolsDefaultSet.Enabled = SharedLib.ModemGSM.Online;
+
+            // SMS write&send
+            menuCfgSMSWriteSendSim.Enabled = false;
+            menuCfgSMSWriteSendPhone.Enabled = false;
+            foreach (var item in SharedLib.ModemGSM.SMSStorages.StoWriteSend)
+            {
+                switch (item)
+                {
+                    case "SM":
+                        if (SharedLib.ModemGSM.Online)
+                        {
+                            menuCfgSMSWriteSendSim.Enabled = true;
+                            HaveSM = true;
+                        }
+                        break;
+
+                    case "ME":
+                        if (SharedLib.ModemGSM.Online)
+                        {
+                            menuCfgSMSWriteSendPhone.Enabled = true;
+                            HaveSM = true;
+                        }
+                        break;
+                }
+            }
+            if (!menuCfgSMSWriteSendSim.Enabled)
+                menuCfgSMSWriteSendSim.Checked = false;
+            else
+                menuCfgSMSWriteSendSim.Checked = (PhoneManager.Properties.Settings.Default.DefaultSMSWriteSend == "SM");
+
+            if (!menuCfgSMSWriteSendPhone.Enabled)
+                menuCfgSMSWriteSendPhone.Checked = false;
+            else
+                menuCfgSMSWriteSendPhone.Checked = (PhoneManager.Properties.Settings.Default.DefaultSMSWriteSend == "ME");
+
+            // SMS receiver
+            menuCfgSMSReceiverSim.Enabled = false;
+            menuCfgSMSReceiverPhone.Enabled = false;
+            foreach (var item in SharedLib.ModemGSM.SMSStorages.StoReceiver)
+            {
+                switch (item)
+                {
+                    case "SM":
+                        if (SharedLib.ModemGSM.Online)
+                        {
+                            menuCfgSMSReceiverSim.Enabled = true;
+                            HaveSM = true;
+                        }
+                        break;
+
+                    case "ME":
+                        if (SharedLib.ModemGSM.Online)
+                        {
+                            menuCfgSMSReceiverPhone.Enabled = true;
+                            HaveSM = true;
+                        }
+                        break;
+                }
+            }
+            if (!menuCfgSMSReceiverSim.Enabled)
+                menuCfgSMSReceiverSim.Checked = false;
+            else
+                menuCfgSMSReceiverSim.Checked = (PhoneManager.Properties.Settings.Default.DefaultSMSReceiver == "SM");
+
+            if (!menuCfgSMSReceiverPhone.Enabled)
+                menuCfgSMSReceiverPhone.Checked = false;
+            else
+                menuCfgSMSReceiverPhone.Checked = (PhoneManager.Properties.Settings.Default.DefaultSMSReceiver == "ME");
+
+            // SMS all
+            menuCfgSMSAllSim.Enabled = HaveSM;
+            menuCfgSMSAllPhone.Enabled = HaveSM;
+            menuCfgSMSAllSim.Checked = false;
+            menuCfgSMSAllPhone.Checked = false;
+            if (HaveSM)
+            {
+                if ((PhoneManager.Properties.Settings.Default.DefaultSMSReadDelete == PhoneManager.Properties.Settings.Default.DefaultSMSWriteSend)
+                    && (PhoneManager.Properties.Settings.Default.DefaultSMSReadDelete == PhoneManager.Properties.Settings.Default.DefaultSMSReceiver)
+                    && (PhoneManager.Properties.Settings.Default.DefaultSMSReadDelete == "SM"))
+                {
+                    menuCfgSMSAllSim.Checked = true;
+                    menuCfgSMSAllPhone.Checked = false;
+                }
+                if ((PhoneManager.Properties.Settings.Default.DefaultSMSReadDelete == PhoneManager.Properties.Settings.Default.DefaultSMSWriteSend)
+                    && (PhoneManager.Properties.Settings.Default.DefaultSMSReadDelete == PhoneManager.Properties.Settings.Default.DefaultSMSReceiver)
+                    && (PhoneManager.Properties.Settings.Default.DefaultSMSReadDelete == "ME"))
+                {
+                    menuCfgSMSAllSim.Checked = false;
+                    menuCfgSMSAllPhone.Checked = true;
+                }
+            }
+
+            //charset
+            menuToolsCharSetGSM.Enabled = false;
+            menuToolsCharSetHEX.Enabled = false;
+            menuToolsCharSetIRA.Enabled = false;
+            menuToolsCharSetISO88591.Enabled = false;
+            menuToolsCharSetP437.Enabled = false;
+            menuToolsCharSetUCS2.Enabled = false;
+            menuToolsCharSetGSM.Checked = false;
+            menuToolsCharSetHEX.Checked = false;
+            menuToolsCharSetIRA.Checked = false;
+            menuToolsCharSetISO88591.Checked = false;
+            menuToolsCharSetP437.Checked = false;
+            menuToolsCharSetUCS2.Checked = false;
+            if ((SharedLib.ModemGSM.ModelATCommands.CharSetsCMD) && (SharedLib.ModemGSM.Online))
+            {
+                foreach (var item in SharedLib.ModemGSM.ValidCharset)
+                {
+                    switch (item)
+                    {
+                        case "IRA":
+                            menuToolsCharSetIRA.Enabled = true;
+                            break;
+                        case "GSM":
+                            menuToolsCharSetGSM.Enabled = true;
+                            break;
+
+                        case "HEX":
+                            menuToolsCharSetHEX.Enabled = true;
+                            break;
+
+                        case "PCCP437":
+                            menuToolsCharSetP437.Enabled = true;
+                            break;
+
+                        case "8859-1":
+                            menuToolsCharSetISO88591.Enabled = true;
+                            break;
+
+                        case "UCS2":
+                            menuToolsCharSetUCS2.Enabled = true;
+                            break;
+                    }
+                }
+            }
+            ShowMenuToolCharSet();
+        }
+
+        private void ShowModemConfig()
+        {
+            StatusBarModel.Text = SharedLib.ModemGSM.Model;
+
+            //status bar in;
+            System.Text.StringBuilder model = new System.Text.StringBuilder();
+            if ((SharedLib.ModemConfig.PortTested == "") || (!SharedLib.ModemConfig.IsTested))
+            {
+                model.Append("COM??");
+            }
+            else
+            {
+                model.Append(SharedLib.ModemGSM.PortName);
+            }
+            model.Append(",");
+            model.Append(SharedLib.ModemGSM.BaudRate.ToString());
+            model.Append(",");
+            model.Append(SharedLib.ModemGSM.DataBits.ToString());
+            model.Append(",");
+            switch (SharedLib.ModemGSM.StopBits)
+            {
+                case System.IO.Ports.StopBits.None:
+                    model.Append("0");
+                    break;
+
+                case System.IO.Ports.StopBits.One:
+                    model.Append("1");
+                    break;
+
+                case System.IO.Ports.StopBits.OnePointFive:
+                    model.Append("1.5");
+                    break;
+
+                case System.IO.Ports.StopBits.Two:
+                    model.Append("2");
+                    break;
+            }
+
+            StatusBarModemStatus.Text = model.ToString();
+            TrayIconMenuModem.Text = model.ToString();
+        }
+
+        private void ReadContactsLive(bool Silent)
+        {
+            if (!SharedLib.ModemGSM.IsOpen)
+                return;
+
+            if (SharedLib.LiveIsLogin || ((PhoneManager.Properties.Settings.Default.DefaultLiveSaveUser) && (PhoneManager.Properties.Settings.Default.DefaultLiveSavePwd) && (PhoneManager.Properties.Settings.Default.DefaultLiveUser != "") && (PhoneManager.Properties.Settings.Default.DefaultLivePwd != "")))
+            {
+                string IDMsgBox = SharedLib.ShowTaskWaitVisible(LanguageText.ResourcesText.connectingLive + "...");
+                //live
+                SharedLib.LiveOpeEnv = new Microsoft.LiveFX.Client.LiveOperatingEnvironment();
+                try
+                {
+                    if (SharedLib.LiveIsLogin)
+                    {
+                        SharedLib.LiveOpeEnv.Connect(new System.Net.NetworkCredential(SharedLib.LiveUser, SharedLib.LivePwd), new Microsoft.LiveFX.Client.LiveItemAccessOptions());
+                    }
+                    else
+                    {
+                        SharedLib.LiveOpeEnv.Connect(new System.Net.NetworkCredential(PhoneManager.Properties.Settings.Default.DefaultLiveUser, SharedLib.Decrypt(PhoneManager.Properties.Settings.Default.DefaultLivePwd)), new Microsoft.LiveFX.Client.LiveItemAccessOptions());
+                        SharedLib.LiveUser = PhoneManager.Properties.Settings.Default.DefaultLiveUser;
+                        SharedLib.LivePwd = SharedLib.Decrypt(PhoneManager.Properties.Settings.Default.DefaultLivePwd);
+                        SharedLib.LiveIsLogin = true;
+                    }
+                }
+                catch
+                {
+                    SharedLib.LiveIsLogin = false;
+                    SharedLib.LiveUser = "";
+                    SharedLib.LivePwd = "";
+                }
+
+                Taskbar.Notifier.Hide(IDMsgBox);
+                //
+                if (SharedLib.LiveIsLogin)
+                {
+                    SharedLib.ReadPhoneBookFileName(PhoneStorageEnum.Live, SharedLib.CreateNameBook(SharedLib.ModemGSM.IMEI + SharedLib.LiveUser));
+
+                    //synchronization
+                    FrmBookSync FrmBookSync1 = new FrmBookSync();
+                    FrmBookSync1.SilentMode = Silent;
+                    FrmBookSync1.TypeSync = BookSyncEnum.Live;
+                    FrmBookSync1.ShowDialog();
+
+                    SharedLib.SaveLiveBookFileName(PhoneStorageEnum.Live, SharedLib.CreateNameBook(SharedLib.ModemGSM.IMEI + SharedLib.LiveUser));
+                }
+            }
+            else
+            {
+                if (SharedLib.LiveUser != "")
+                {
+                    SharedLib.ReadPhoneBookFileName(PhoneStorageEnum.Live, SharedLib.CreateNameBook(SharedLib.ModemGSM.IMEI + SharedLib.LiveUser));
+                }
+            }
+        }
+
+        private void ReadContactsGoogle(bool Silent)
+        {
+            if (!SharedLib.ModemGSM.IsOpen)
+                return;
+
+            if (SharedLib.GoogleIsLogin || ((PhoneManager.Properties.Settings.Default.DefaultGoogleSaveUser) && (PhoneManager.Properties.Settings.Default.DefaultGoogleSavePwd) && (PhoneManager.Properties.Settings.Default.DefaultGoogleUser != "") && (PhoneManager.Properties.Settings.Default.DefaultGooglePwd != "")))
+            {
+                SharedLib.Googleservice = new Google.GData.Contacts.ContactsService(SharedLib.AssemblyProduct);
+                try
+                {
+                    string IDMsgBox = SharedLib.ShowTaskWaitVisible(LanguageText.ResourcesText.connectingGoogle);
+
+                    Google.GData.Contacts.ContactsQuery query;
+                    if (SharedLib.GoogleIsLogin)
+                    {
+                        SharedLib.Googleservice.setUserCredentials(SharedLib.GoogleUser, SharedLib.GooglePwd);
+                        query = new Google.GData.Contacts.ContactsQuery(Google.GData.Contacts.ContactsQuery.CreateContactsUri("default"));
+                        query.NumberToRetrieve = 1;
+                        Google.GData.Contacts.ContactsFeed feed = SharedLib.Googleservice.Query(query);
+                    }
+                    else
+                    {
+                        SharedLib.Googleservice.setUserCredentials(PhoneManager.Properties.Settings.Default.DefaultGoogleUser, SharedLib.Decrypt(PhoneManager.Properties.Settings.Default.DefaultGooglePwd));
+                        query = new Google.GData.Contacts.ContactsQuery(Google.GData.Contacts.ContactsQuery.CreateContactsUri("default"));
+                        query.NumberToRetrieve = 1;
+                        Google.GData.Contacts.ContactsFeed feed = SharedLib.Googleservice.Query(query);
+                        SharedLib.GoogleIsLogin = true;
+                        SharedLib.GoogleUser = PhoneManager.Properties.Settings.Default.DefaultGoogleUser;
+                        SharedLib.GooglePwd = SharedLib.Decrypt(PhoneManager.Properties.Settings.Default.DefaultGooglePwd);
+                    }
+                    Taskbar.Notifier.Hide(IDMsgBox);
+                }
+                catch
+                {
+                    SharedLib.GoogleIsLogin = false;
+                    SharedLib.GoogleUser = "";
+                    SharedLib.GooglePwd = "";
+                }
+
+                if (SharedLib.GoogleIsLogin)
+                {
+                    SharedLib.ReadPhoneBookFileName(PhoneStorageEnum.Goolgle, SharedLib.CreateNameBook(SharedLib.ModemGSM.IMEI + SharedLib.GoogleUser));
+
+                    //synchronization
+                    FrmBookSync FrmBookSync1 = new FrmBookSync();
+                    FrmBookSync1.SilentMode = Silent;
+                    FrmBookSync1.TypeSync = BookSyncEnum.Goolgle;
+                    FrmBookSync1.ShowDialog();
+
+                    SharedLib.SaveLiveBookFileName(PhoneStorageEnum.Goolgle, SharedLib.CreateNameBook(SharedLib.ModemGSM.IMEI + SharedLib.GoogleUser));
+                }
+                else
+                {
+                    if (SharedLib.GoogleUser != "")
+                    {
+                        SharedLib.ReadPhoneBookFileName(PhoneStorageEnum.Goolgle, SharedLib.CreateNameBook(SharedLib.ModemGSM.IMEI + SharedLib.GoogleUser));
+                    }
+                }
+            }
+        }
+    }
+}
