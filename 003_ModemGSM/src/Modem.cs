@@ -857,7 +857,8 @@ namespace ModemGSM
 
             // A threshold of 1 makes DataReceived fire on every incoming byte. The handler depends
             // on this to see unsolicited lines as soon as they start.
-            ReceivedBytesThreshold = 1;
+            // Mono does not implement the threshold (nor DataReceived), so it is skipped there.
+            try { ReceivedBytesThreshold = 1; } catch (NotImplementedException) { }
 
             if (CheckAT)
             {
@@ -1017,7 +1018,7 @@ namespace ModemGSM
 
                     continue;
                 }
-                else if ((v.Number.Length == number.Length))
+                else if ((v.Number.Length == number.Length) && (v.Number == number) && (v.Status < 0))
                 {
                     if( v.DateTimeSend.HasValue &&  ( v.DateTimeSend.Value == DtSend ))
                         return v;
