@@ -690,8 +690,8 @@ namespace ModemGSM
             }
 
             // A thread still blocked in Open after the timeout is aborted so it cannot open the
-            // port later, behind the caller's back.
-            if (th.IsAlive)
+            // port later, behind the caller's back. Once the port is open it is left to finish.
+            if (th.IsAlive && !IsOpen)
                 th.Abort();
 
             if (IsOpen)

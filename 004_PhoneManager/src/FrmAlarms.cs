@@ -118,13 +118,13 @@ namespace PhoneManager
                 // leaves the combo at index 0.
                 switch(a.Repeat)
                 {
-                    case ModemGSM.RepeatAlamrEnum.NEVER:
+                    case ModemGSM.RepeatAlamrEnum.Once:
                         cb.SelectedIndex = 0;
                         break;
-                    case ModemGSM.RepeatAlamrEnum.EVERYDAY:
+                    case ModemGSM.RepeatAlamrEnum.EveryDay:
                         cb.SelectedIndex = 1;
                         break;
-                    case ModemGSM.RepeatAlamrEnum.EVERYWEEK:
+                    case ModemGSM.RepeatAlamrEnum.Days:
                         cb.SelectedIndex = 2;
                         break;
                 }
@@ -234,15 +234,15 @@ namespace PhoneManager
                         // keeps equal to the combo's index.
                         if (AlarmsRepeate[int.Parse(i.ToString()) -1] == 0)
                         {
-                            a.Repeat = ModemGSM.RepeatAlamrEnum.NEVER;
+                            a.Repeat = ModemGSM.RepeatAlamrEnum.Once;
                         }
                         if (AlarmsRepeate[int.Parse(i.ToString()) - 1] == 1)
                         {
-                            a.Repeat = ModemGSM.RepeatAlamrEnum.EVERYDAY;
+                            a.Repeat = ModemGSM.RepeatAlamrEnum.EveryDay;
                         }
                         if (AlarmsRepeate[int.Parse(i.ToString()) - 1] == 2)
                         {
-                            a.Repeat = ModemGSM.RepeatAlamrEnum.EVERYWEEK;
+                            a.Repeat = ModemGSM.RepeatAlamrEnum.Days;
                         }
 
                         // Days are read from the label colours whatever the repeat mode is.

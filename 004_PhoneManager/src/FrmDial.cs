@@ -133,7 +133,7 @@ namespace PhoneManager
                     BntCall.Text = LanguageText.ResourcesText.WordCall;
                     // Cleared before dialling so that a result left over from an earlier call does
                     // not make the first timer tick hang up the new one.
-                    SharedLib.IsNoCallDetected = NoCallEventEnum.NULL;
+                    SharedLib.IsNoCallDetected = NoCallEventEnum.None;
                     timerCall.Start();                     
                     // Lets the form repaint before Call runs on the UI thread.
                     Application.DoEvents();
@@ -149,7 +149,7 @@ namespace PhoneManager
 
                 // At this point LblMsg still holds the timer text, so the reason and then the
                 // number are appended to it, giving for a busy line "00:00:12 " + MsgBusy + " " +
-                // the dialled number. NULL means no result came from the modem, so a hang-up by
+                // the dialled number. None means no result came from the modem, so a hang-up by
                 // the user falls to the cancel message.
                 switch (SharedLib.IsNoCallDetected)
                 {
@@ -175,9 +175,9 @@ namespace PhoneManager
                 BntCall.Text = LanguageText.ResourcesText.WordCall;
                 SharedLib.ModemGSM.HangUp();
                 _StatusPhone = StatusPhoneEnum.Ready;
-                // Cleared again so that the next call starts from NULL even if no new result
+                // Cleared again so that the next call starts from None even if no new result
                 // arrives.
-                SharedLib.IsNoCallDetected = NoCallEventEnum.NULL;
+                SharedLib.IsNoCallDetected = NoCallEventEnum.None;
                 Thread.Sleep(100);
             }
         }
@@ -595,7 +595,7 @@ namespace PhoneManager
                 // A call result stored by ModemGSM_NoCallDetected is acted on here; the timer is
                 // stopped first, then the click runs the hang-up branch of BntCall_Click, because
                 // _StatusPhone is still call.
-                if (SharedLib.IsNoCallDetected != NoCallEventEnum.NULL)
+                if (SharedLib.IsNoCallDetected != NoCallEventEnum.None)
                 {
                     timerCall.Stop(); 
                     BntCall.PerformClick();

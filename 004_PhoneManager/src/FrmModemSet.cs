@@ -54,6 +54,7 @@ namespace PhoneManager
             }
             // Throws FormatException if the baud text is not an integer.
             SharedLib.ModemGSM.BaudRate = int.Parse(cboBaudRate.Text);
+            SharedLib.ModemGSM.DataBits = int.Parse(cboDataBit.Text);
             // Any stop-bit text other than exactly "2" or "1.5" gives One.
             SharedLib.ModemGSM.StopBits = StopBits.One;
             if (cboStopBit.Text == "2")
@@ -188,7 +189,7 @@ namespace PhoneManager
             }
 
             SharedLib.ShowMsgApp(cboComPort.Text + " " + ResourcesText.Wordchecking + "...");
-            SharedLib.MainForm.toolBarStatus.Text = ModemGSM.ActiveStatusEnum.UnKnow.ToString();
+            SharedLib.MainForm.toolBarStatus.Text = ModemGSM.ActiveStatusEnum.unknown.ToString();
             SharedLib.MainForm.toolBarStatus.ForeColor = Color.Red;
             SharedLib.MainForm.toolBarStatus.Image = global::PhoneManager.Properties.Resources.Off;
             InitDefaultModem();

@@ -103,8 +103,8 @@ namespace PhoneManager {
 
       // The page is a 1-based range of matching contacts. For example, page 3 at 10 per page gives
       // indexes 21 to 30.
-      int IniIndex = (((int)this.UpDnPag.Value - 1) * Properties.Settings.Default.DefaultSyncItemsOfPage) + 1;
-      int FimIndex = (IniIndex + Properties.Settings.Default.DefaultSyncItemsOfPage) - 1;
+      int IniIndex = (((int)this.UpDnPag.Value - 1) * Properties.Settings.Default.DefaultBookItemsOfPage) + 1;
+      int FimIndex = (IniIndex + Properties.Settings.Default.DefaultBookItemsOfPage) - 1;
 
 
       int Cnt = 0;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SMSCore;
 
-using TaskbarWindows;
 using Microsoft.LiveFX.Client;//https://connect.microsoft.com/site/sitehome.aspx?SiteID=642
 
 namespace PhoneManager

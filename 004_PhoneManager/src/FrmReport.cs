@@ -144,28 +144,28 @@ namespace PhoneManager
             this.Cursor = Cursors.WaitCursor;
 
             // Filter index 0 shows everything. Indexes 1 to 3 match a single group, with gr equal
-            // to gr1. Index 4 matches both SendError and SendErrorFinal.
-            GroupReportEnum gr = GroupReportEnum.NotSetting;
-            GroupReportEnum gr1 = GroupReportEnum.NotSetting;
+            // to gr1. Index 4 matches both errors that are not retried.
+            GroupReportEnum gr = GroupReportEnum.None;
+            GroupReportEnum gr1 = GroupReportEnum.None;
             if (this.CboFilter.SelectedIndex == 1)
             {
-                gr = GroupReportEnum.Other;
-                gr1 = GroupReportEnum.Other;
+                gr = GroupReportEnum.TemporaryErrorAllowTry;
+                gr1 = GroupReportEnum.TemporaryErrorAllowTry;
             }
             else if (this.CboFilter.SelectedIndex == 2)
             {
-                gr = GroupReportEnum.SendSuccess;
-                gr1 = GroupReportEnum.SendSuccess;
+                gr = GroupReportEnum.ReceiverOk;
+                gr1 = GroupReportEnum.ReceiverOk;
             }
             else if (this.CboFilter.SelectedIndex == 3)
             {
-                gr = GroupReportEnum.Request;
-                gr1 = GroupReportEnum.Request;
+                gr = GroupReportEnum.WaitReport;
+                gr1 = GroupReportEnum.WaitReport;
             }
             else if (this.CboFilter.SelectedIndex == 4)
             {
-                gr = GroupReportEnum.SendError;
-                gr1 = GroupReportEnum.SendErrorFinal;
+                gr = GroupReportEnum.TemporaryErrorNotTry;
+                gr1 = GroupReportEnum.PermanentErrorNotTry;
             }
 
 
@@ -180,7 +180,7 @@ namespace PhoneManager
             foreach (StatusSMSReport sr in lst)
             {
                 bAdd = false;
-                if (gr == GroupReportEnum.NotSetting || gr1 == GroupReportEnum.NotSetting)
+                if (gr == GroupReportEnum.None || gr1 == GroupReportEnum.None)
                 {
                     bAdd = true;
                 }
@@ -193,7 +193,7 @@ namespace PhoneManager
                 {
                     uc = new UCReport();
                     uc.Checked = false;
-                    uc.TypeReport = TypeStatusReportEnum.SMSReport;
+                    uc.TypeReport = TypeStatusReportEnum.SendConfirmation;
                     uc.TypeCode = sr.TypeCode;
                     uc.Storage = sr.Storage;
                     uc.IndexStorage = sr.IndexStorage;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using ModemGSM;
 using System.Threading;
@@ -548,8 +549,8 @@ namespace PhoneManager
             bool sendmsg = false;
 
             // Only the contacts on the current page are saved, because the panel holds nothing
-            // else. Every child is cast, so the panel must contain only UCSyncPhonebook controls.
-            foreach (UCSyncPhonebook pb in this.flowLayoutPanel.Controls)
+            // else. Under Mono the panel also holds the error icon windows of the rows.
+            foreach (UCSyncPhonebook pb in this.flowLayoutPanel.Controls.OfType<UCSyncPhonebook>())
             {
                 // One source contact can carry several numbers, so the number type is part of the
                 // lookup key together with the source ID.
@@ -850,7 +851,7 @@ namespace PhoneManager
 
         private void LnkUp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            foreach (UCSyncPhonebook pb in this.flowLayoutPanel.Controls)
+            foreach (UCSyncPhonebook pb in this.flowLayoutPanel.Controls.OfType<UCSyncPhonebook>())
             {
                 // Casing changes apply only to the contacts on the current page and are kept in
                 // the controls until Save.
@@ -860,7 +861,7 @@ namespace PhoneManager
 
         private void LnkUFL_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            foreach (UCSyncPhonebook pb in this.flowLayoutPanel.Controls)
+            foreach (UCSyncPhonebook pb in this.flowLayoutPanel.Controls.OfType<UCSyncPhonebook>())
             {
                 string[] words = pb.NameContact.Split(' ');
 
@@ -895,7 +896,7 @@ namespace PhoneManager
 
         private void LnkLW_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            foreach (UCSyncPhonebook pb in this.flowLayoutPanel.Controls)
+            foreach (UCSyncPhonebook pb in this.flowLayoutPanel.Controls.OfType<UCSyncPhonebook>())
             {
                 pb.ChangeNameContact(pb.NameContact.ToLower());
             }

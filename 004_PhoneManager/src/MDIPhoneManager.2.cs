@@ -18,11 +18,8 @@ using Google.GData.Client;
 using Google.GData.Extensions;
 
 using ModemGSM;
-using ModemGSM.ModemATCommands.Enums;
 
 using PhoneManager.Properties;
-using PhoneManager.Sync;
-using PhoneManager.Exceptions;
 using PhoneManager.LanguageText;
 
 namespace PhoneManager
@@ -107,7 +104,7 @@ namespace PhoneManager
             }
             SharedLib.StartWaitProcessThread();
             SharedLib.EndWaitProcessThread();
-            this.toolBarStatus.Text = ActiveStatusEnum.Unknwon.ToString();
+            this.toolBarStatus.Text = ActiveStatusEnum.unknown.ToString();
             this.toolBarSignal.Text = "";
             this.toolBarSignal.Image = Resources.Signal0;
             this.TrayIconMenuSignal.Image = Resources.Signal0;
@@ -437,7 +434,7 @@ namespace PhoneManager
         {
             switch (e.Report.TypeReport)
             {
-                case TypeStatusReportEnum.StatusReport:
+                case TypeStatusReportEnum.SendConfirmation:
                     // These counters drive the blinking toolbar icons. The blink timer stops
                     // itself once both counters are zero.
                     SharedLib.QtdNewSMSReport++;
@@ -457,7 +454,7 @@ namespace PhoneManager
                         SharedLib.SaveReportFileName(SharedLib.ModemGSM.SMSStatusReport, reportFile);
                     }
                     break;
-                case TypeStatusReportEnum.Message:
+                case TypeStatusReportEnum.ReceiverAlert:
                     SharedLib.ReadInfoSMS = true;
                     SharedLib.QtdNewSMSMessage++;
                     break;
@@ -509,12 +506,8 @@ namespace PhoneManager
             timerStatus.Stop();
             switch (SharedLib.ModemGSM.ActiveStatus)
             {
-                case ActiveStatusEnum.Waiting:
-                case ActiveStatusEnum.HangingUp:
-                case ActiveStatusEnum.Answering:
-                case ActiveStatusEnum.Dialing:
                 case ActiveStatusEnum.Ringing:
-                case ActiveStatusEnum.CallInProgress:
+                case ActiveStatusEnum.call:
                     // During call states only the active status is read, every 500 ms. All other
                     // polling is suspended until the call state ends.
                     SharedLib.ModemGSM.ReadActiveStatus();
@@ -626,12 +619,11 @@ namespace PhoneManager
                 {
                     switch (SharedLib.ModemGSM.ActiveStatus)
                     {
-                        case ActiveStatusEnum.Unknwon:
+                        case ActiveStatusEnum.unknown:
                         case ActiveStatusEnum.Offline:
                         case ActiveStatusEnum.Error:
                         case ActiveStatusEnum.Unavailable:
-                        case ActiveStatusEnum.NotGuaranteed:
-                        case ActiveStatusEnum.Asleep:
+                        case ActiveStatusEnum.asleep:
                             SharedLib.ReadInfoModem = true;
                             break;
                         case ActiveStatusEnum.Ready:

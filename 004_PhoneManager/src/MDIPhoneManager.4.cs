@@ -95,7 +95,7 @@ namespace PhoneManager
             string t1 = SharedLib.CreateNameRegisterPhone(SharedLib.ModemConfig.Serial);
             // After the analysis dialog, the valid AT command list is reloaded from the file
             // registered for this modem's serial, so later checks use the new results.
-            string fileat = SharedLib.ReadRegisterPhoneFileName(t1);
+            ModelATCommands fileat = SharedLib.ReadRegisterPhoneFileName(t1);
             SharedLib.ModemGSM.SetValidsAtCommand(fileat);
 
             #endregion

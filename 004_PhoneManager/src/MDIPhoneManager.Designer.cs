@@ -23,7 +23,7 @@ namespace PhoneManager
             }
 
             toolBarStatus.ToolTipText = "";
-            toolBarStatus.Text = $"{ModemGSM.ActiveStatusEnum.WaitReady}";
+            toolBarStatus.Text = $"{ModemGSM.ActiveStatusEnum.unknown}";
             toolBarStatus.Image = global::PhoneManager.Properties.Resources.Off;
             toolBarStatus.ForeColor = System.Drawing.Color.Red;
             if (SharedLib.ModemGSM.ModelATCommands.ActiveStatusCMD)
@@ -31,45 +31,34 @@ namespace PhoneManager
                 //ToolBarStatus
                 switch (SharedLib.ModemGSM.ActiveStatus)
                 {
-                    case ModemGSM.ActiveStatusEnum.CallReady:
-                    case ModemGSM.ActiveStatusEnum.SmsReady:
-                    case ModemGSM.ActiveStatusEnum.NotInsert:
-                    case ModemGSM.ActiveStatusEnum.WaitPin:
-                        toolBarStatus.Image = global::PhoneManager.Properties.Resources.Off;
-                        toolBarStatus.ForeColor = System.Drawing.Color.Red;
-                        break;
-
-                    case ModemGSM.ActiveStatusEnum.WaitPuk:
-                    case ModemGSM.ActiveStatusEnum.WaitReady:
-                    case ModemGSM.ActiveStatusEnum.WaitSms:
+                    case ModemGSM.ActiveStatusEnum.Disconnected:
+                    case ModemGSM.ActiveStatusEnum.unknown:
                         toolBarStatus.Image = global::PhoneManager.Properties.Resources.Off;
                         toolBarStatus.ForeColor = System.Drawing.Color.Red;
                         if (!PhoneManager.Properties.Settings.Default.HideMenu)
                             toolBarStatus.ToolTipText = PhoneManager.LanguageText.ResourcesText.StatusClick;
                         break;
 
-                    case ModemGSM.ActiveStatusEnum.ReadyNoPin:
+                    case ModemGSM.ActiveStatusEnum.Ready:
                         toolBarStatus.Image = global::PhoneManager.Properties.Resources.On;
                         toolBarStatus.ForeColor = System.Drawing.Color.Green;
                         if (!PhoneManager.Properties.Settings.Default.HideMenu)
                             toolBarStatus.ToolTipText = PhoneManager.LanguageText.ResourcesText.StatusClick;
                         break;
 
-                    case ModemGSM.ActiveStatusEnum.WaitNetwork:
+                    case ModemGSM.ActiveStatusEnum.Unavailable:
                         toolBarStatus.Image = global::PhoneManager.Properties.Resources.Off;
                         toolBarStatus.ForeColor = System.Drawing.Color.Red;
                         if (!PhoneManager.Properties.Settings.Default.HideMenu)
                             toolBarStatus.ToolTipText = PhoneManager.LanguageText.ResourcesText.StatusClick;
                         break;
 
-                    case ModemGSM.ActiveStatusEnum.Alarm:
-                    case ModemGSM.ActiveStatusEnum.Calling:
-                    case ModemGSM.ActiveStatusEnum.RingCall:
+                    case ModemGSM.ActiveStatusEnum.call:
+                    case ModemGSM.ActiveStatusEnum.Ringing:
                         toolBarStatus.Image = global::PhoneManager.Properties.Resources.On;
                         toolBarStatus.ForeColor = System.Drawing.Color.Green;
                         break;
 
-                    case ModemGSM.ActiveStatusEnum.NoDetect:
                     default:
                         toolBarStatus.Image = global::PhoneManager.Properties.Resources.Off;
                         toolBarStatus.ForeColor = System.Drawing.Color.Red;
@@ -78,7 +67,7 @@ namespace PhoneManager
 
                 if (!SharedLib.ModemGSM.IsOpen)
                 {
-                    toolBarStatus.Text = $"{ModemGSM.ActiveStatusEnum.WaitPuk}";
+                    toolBarStatus.Text = $"{ModemGSM.ActiveStatusEnum.Disconnected}";
                     toolBarStatus.ForeColor = System.Drawing.Color.Red;
                     if (!PhoneManager.Properties.Settings.Default.HideMenu)
                         toolBarStatus.ToolTipText = PhoneManager.LanguageText.ResourcesText.StatusClick;
@@ -128,19 +117,19 @@ namespace PhoneManager
                     {
                         switch (item.Location)
                         {
-                            case ModemGSM.LocationSMS.Receiver:
+                            case ModemGSM.LocationSMS.UnRead:
                                 qSMSviaSimCard++;
                                 break;
 
-                            case ModemGSM.LocationSMS.ReadDelete:
+                            case ModemGSM.LocationSMS.Read:
                                 qSMSviaPhone++;
                                 break;
 
-                            case ModemGSM.LocationSMS.Send:
+                            case ModemGSM.LocationSMS.Sent:
                                 qSMSoutSimCard++;
                                 break;
 
-                            case ModemGSM.LocationSMS.WriteSend:
+                            case ModemGSM.LocationSMS.Unsent:
                                 qSMSoutPhone++;
                                 break;
                         }

@@ -171,7 +171,6 @@ namespace PhoneManager
         private ToolStripSeparator menuToolsSep1;
         private Panel panel1;
         private ToolStripMenuItem menuHelpFaq;
-        private System.ComponentModel.IContainer components;
 
         #endregion
 
@@ -275,15 +274,13 @@ namespace PhoneManager
                 //Reabre a porta do modem conforme o status
                 if (SharedLib.ReadInfoModem)
                 {
-                    // Every inactive or unanswered state leads to a reopen attempt. Only Active is
+                    // Every inactive or unanswered state leads to a reopen attempt. Only Ready is
                     // left as it is.
                     switch (SharedLib.ModemGSM.ActiveStatus)
                     {
-                        case ModemGSM.ActiveStatusEnum.ActivePortClosed:
-                        case ModemGSM.ActiveStatusEnum.ActivePortClosedPortNotExist:
-                        case ModemGSM.ActiveStatusEnum.ActivePortOpenBtTimeOut:
-                        case ModemGSM.ActiveStatusEnum.NotActive:
-                        case ModemGSM.ActiveStatusEnum.NoReply_ZeroZero:
+                        case ModemGSM.ActiveStatusEnum.Disconnected:
+                        case ModemGSM.ActiveStatusEnum.Offline:
+                        case ModemGSM.ActiveStatusEnum.Error:
                             // Status text is written only while the window can be seen. The label
                             // is set from this worker thread without Invoke.
                             if (WindowState != FormWindowState.Minimized && Visible)
@@ -292,7 +289,7 @@ namespace PhoneManager
                             }
                             SharedLib.ModemReOpen();
                             break;
-                        case ModemGSM.ActiveStatusEnum.Active:
+                        case ModemGSM.ActiveStatusEnum.Ready:
                             break;
                     }
                 }

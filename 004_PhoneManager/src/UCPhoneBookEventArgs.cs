@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using PhoneManager.GData;
-using PhoneManager.LiveCard;
 using ModemGSM;
 
 using Microsoft.LiveFX.Client;
@@ -11,7 +9,6 @@ using Microsoft.LiveFX.ResourceModel;
 using Google.GData.Client;
 using Google.GData.Contacts;
 using Google.GData.Extensions;
-using UCDataGridViewNamespace;
 
 using System.Runtime.CompilerServices;
 

@@ -471,9 +471,9 @@ namespace PhoneManager
 				}
 			}
 			
-			if(IndexP != "")
+			if(IndexS != "")
 			{
-				p = SharedLib.FindPhoneByID(IndexP,false);
+				p = SharedLib.FindPhoneByID(IndexS,true);
 				if(p == null)
 				{
 					SIMID = "";

@@ -95,54 +95,54 @@ namespace PhoneManager
             }
 
 
-            ThisModelATCommands.ModelCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.ModelCMD);
+            ThisModelATCommands.ModelCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.Model);
             LblModel.Image = (ThisModelATCommands.ModelCMD ? Resources.On : Resources.Off);
             // Repaints after each check so the icons turn on one by one instead of all at the end;
             // every check below follows the same pattern.
             Application.DoEvents();
 
-            ThisModelATCommands.LineIdentificationCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.LineIdentificationCMD);
+            ThisModelATCommands.LineIdentificationCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.LineIdentification);
             LblLineInd.Image = (ThisModelATCommands.LineIdentificationCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.IndicatorControlCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.IndicatorControlCMD);
+            ThisModelATCommands.IndicatorControlCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.IndicatorControl);
             LblIndic.Image = (ThisModelATCommands.IndicatorControlCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.ActiveStatusCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.ActiveStatusCMD);
+            ThisModelATCommands.ActiveStatusCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.ActiveStatus);
             LblStatus.Image = (ThisModelATCommands.ActiveStatusCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.PreferredOperatorCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.PreferredOperatorCMD);
+            ThisModelATCommands.PreferredOperatorCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.PrefOperator);
             LblOper.Image = (ThisModelATCommands.PreferredOperatorCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SignalQualityCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SignalQualityCMD);
+            ThisModelATCommands.SignalQualityCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.Sginal);
             LblSignal.Image = (ThisModelATCommands.SignalQualityCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.CharSetsCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.CharSetsCMD);
+            ThisModelATCommands.CharSetsCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.ChatSet);
             LblChar.Image = (ThisModelATCommands.CharSetsCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.PhoneBookCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.PhoneBookCMD);
+            ThisModelATCommands.PhoneBookCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.Phonebook);
             LblPhone.Image = (ThisModelATCommands.PhoneBookCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.ClockCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.ClockCMD);
+            ThisModelATCommands.ClockCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.Clock);
             LblClock.Image = (ThisModelATCommands.ClockCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.AlarmCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.AlarmCMD);
+            ThisModelATCommands.AlarmCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.Alarms);
             LblAlarms.Image = (ThisModelATCommands.AlarmCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.BatteryLevelCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.BatteryLevelCMD);
+            ThisModelATCommands.BatteryLevelCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.Battery);
             LblBat.Image = (ThisModelATCommands.BatteryLevelCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
             // Sub menú SMS
-            ThisModelATCommands.SMSFormatCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSFormatCMD);
+            ThisModelATCommands.SMSFormatCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSFormat);
             LblTextFormat.Image = (ThisModelATCommands.SMSFormatCMD ? Resources.On : Resources.Off);
             // Only when the format command answers are the PDU and text formats tried; after this
             // the flag and label reflect whether text format reads back, not just the first check.
@@ -161,59 +161,59 @@ namespace PhoneManager
             }
             Application.DoEvents();
 
-            ThisModelATCommands.SMSStoragesCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSStoragesCMD);
+            ThisModelATCommands.SMSStoragesCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSStorage);
             LblSto.Image = (ThisModelATCommands.SMSStoragesCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSAdressServiceCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSAdressServiceCMD);
+            ThisModelATCommands.SMSAdressServiceCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSAdress);
             LblAdress.Image = (ThisModelATCommands.SMSAdressServiceCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSShowHeadCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSShowHeadCMD);
+            ThisModelATCommands.SMSShowHeadCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSHeard);
             LblHead.Image = (ThisModelATCommands.SMSShowHeadCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSConfigIndicationsCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSConfigIndicationsCMD);
+            ThisModelATCommands.SMSConfigIndicationsCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSIndicator);
             LblSmsInd.Image = (ThisModelATCommands.SMSConfigIndicationsCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSSaveSettingsCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSSaveSettingsCMD);
+            ThisModelATCommands.SMSSaveSettingsCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSSaveSettings);
             LblSaveSet.Image = (ThisModelATCommands.SMSSaveSettingsCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSRestoreSettingsCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSRestoreSettingsCMD);
+            ThisModelATCommands.SMSRestoreSettingsCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSRestoreSettings);
             LblRestSet.Image = (ThisModelATCommands.SMSRestoreSettingsCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSMessageServiceCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSMessageServiceCMD);
+            ThisModelATCommands.SMSMessageServiceCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSMessageService);
             LblMsgServ.Image = (ThisModelATCommands.SMSMessageServiceCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSBroadcastMessageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSBroadcastMessageCMD);
+            ThisModelATCommands.SMSBroadcastMessageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSBroadcastMessage);
             LblBrodc.Image = (ThisModelATCommands.SMSBroadcastMessageCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSListMessageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSListMessageCMD);
+            ThisModelATCommands.SMSListMessageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSListMessage);
             LblListMsg.Image = (ThisModelATCommands.SMSListMessageCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSReadMessageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSReadMessageCMD);
+            ThisModelATCommands.SMSReadMessageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSReadMessage);
             LblReadmsg.Image = (ThisModelATCommands.SMSReadMessageCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSSendMessageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSSendMessageCMD);
+            ThisModelATCommands.SMSSendMessageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSSendMessage);
             LblSentMsg.Image = (ThisModelATCommands.SMSSendMessageCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSSendMessageStorageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSSendMessageStorageCMD);
+            ThisModelATCommands.SMSSendMessageStorageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSSendMessageStorage);
             LblStoSent.Image = (ThisModelATCommands.SMSSendMessageStorageCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSWriteMessageStorageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSWriteMessageStorageCMD);
+            ThisModelATCommands.SMSWriteMessageStorageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSWriteMessageStorage);
             LblstoWri.Image = (ThisModelATCommands.SMSWriteMessageStorageCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
-            ThisModelATCommands.SMSDeleteMessageStorageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSDeleteMessageStorageCMD);
+            ThisModelATCommands.SMSDeleteMessageStorageCMD = SharedLib.ModemGSM.AnaliseModemCommand(AnalyzerCMDEnum.SMSDeleteMessageStorage);
             LblStoDel.Image = (ThisModelATCommands.SMSDeleteMessageStorageCMD ? Resources.On : Resources.Off);
             Application.DoEvents();
 
