@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
@@ -485,6 +486,8 @@ namespace PhoneManager
         /// </summary>
         internal static void SaveSettings()
         {
+            // Mono's provider saves a text setting not yet read in this process as empty: read all first.
+            foreach (SettingsProperty p in Settings.Default.Properties) { object read = Settings.Default[p.Name]; }
             Settings.Default.Save();
             if (Settings.Default.LastSerial != "")
                 SaveDefaultSeetingsFileName(GetDefaultSeetings(), CreateNameDefaultSettings(Settings.Default.LastSerial));

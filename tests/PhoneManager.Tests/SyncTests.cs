@@ -143,6 +143,10 @@ namespace PhoneManager.Tests
 
         public void Dispose()
         {
+            foreach (LiveGooglePhoneBook c in SharedLib.GoogleContacts)
+            {
+                if (c.PhoneIndex != "") SharedLib.ModemGSM.PBookPhoneDelete(c.PhoneIndex);
+            }
             SharedLib.ModemGSM.Close();
             Directory.Delete(_dir, true);
         }
