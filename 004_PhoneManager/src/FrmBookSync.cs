@@ -58,7 +58,7 @@ namespace PhoneManager
         /// <summary>
         /// Returns false when the service could not be read; the list is then left as it was.
         /// </summary>
-        public bool Sync()
+        private bool Sync()
         {
             _QtdImport = 0;
             _QtdChange = 0;

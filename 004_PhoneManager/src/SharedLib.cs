@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
@@ -81,6 +80,8 @@ namespace PhoneManager
             ModemGSM.StopBits = ModemConfig.StopBits;
             ModemGSM.WriteTimeout = ModemConfig.WriteTimeout;
             ModemGSM.Open();
+            // Close forgets the command set, so the phone's registered one is set again.
+            ModemGSM.SetValidsAtCommand(ReadRegisterPhoneFileName(CreateNameRegisterPhone(ModemConfig.Serial)));
         }
 
         /// <summary>
@@ -486,8 +487,6 @@ namespace PhoneManager
         /// </summary>
         internal static void SaveSettings()
         {
-            // Mono's provider saves a text setting not yet read in this process as empty: read all first.
-            foreach (SettingsProperty p in Settings.Default.Properties) { object read = Settings.Default[p.Name]; }
             Settings.Default.Save();
             if (Settings.Default.LastSerial != "")
                 SaveDefaultSeetingsFileName(GetDefaultSeetings(), CreateNameDefaultSettings(Settings.Default.LastSerial));

@@ -58,7 +58,8 @@ namespace PhoneManager.Tests
 
         public void Dispose()
         {
-            if (!_phone.HasExited) _phone.Kill();
+            // SIGTERM lets the stand-in remove its port link.
+            if (!_phone.HasExited) Process.Start("kill", _phone.Id.ToString()).WaitForExit();
             _phone.WaitForExit();
             try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
