@@ -130,7 +130,7 @@ namespace PhoneManager
                     _TmCall = new TimeSpan(0, 0, 0); 
                     LblMsg.Text = "";
                     LblMsg.Visible = true;
-                    BntCall.Text = LanguageText.ResourcesText.WordCall;
+                    BntCall.Text = LanguageText.ResourcesText.WordEndCalll;
                     // Cleared before dialling so that a result left over from an earlier call does
                     // not make the first timer tick hang up the new one.
                     SharedLib.IsNoCallDetected = NoCallEventEnum.None;

@@ -149,9 +149,6 @@ namespace PhoneManager {
         }
       }
 
-      this.FindLetter = "";
-      this.FindText = "";
-      
       // These totals cover every contact. The capacity checks in UPB_EventUCPhoneBook rely on
       // them.
       foreach (PhoneBook item in SharedLib.PhonesBook) {

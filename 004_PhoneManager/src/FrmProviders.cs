@@ -105,6 +105,9 @@ namespace PhoneManager
                 case UCProviderActionEnum.CancelAdd:
                     // Cancelling drops an unsaved row without touching the settings.
                     UCProvider UCProviderCancelAdd = (UCProvider)(sender);
+                    // Mono lays out a scrolled FlowLayoutPanel with every row at the top, so rows are
+                    // added and removed with the list scrolled back.
+                    flowLayoutPanel.AutoScrollPosition = new System.Drawing.Point(0, 0);
                     flowLayoutPanel.Controls.Remove(UCProviderCancelAdd);
                     // The panel is never left empty; a blank row stands in when the last one goes.
                     if (flowLayoutPanel.Controls.Count == 0)
@@ -154,6 +157,7 @@ namespace PhoneManager
                     UCProviderClsAdd.NameProvider = "";
 
                     UCProviderClsAdd.NewProvider = true;
+                    flowLayoutPanel.AutoScrollPosition = new System.Drawing.Point(0, 0);
                     flowLayoutPanel.Controls.Add(UCProviderClsAdd);
                     UCProviderClsAdd.AllowAdd = false;
                     UCProviderClsAdd.AllowDelete = true;
@@ -178,6 +182,8 @@ namespace PhoneManager
                         templatesCodeUpdate.Add(CodeNameUpdate);
                         UCProviderUpdate.AllowAdd = true;
                         UCProviderUpdate.AllowDelete = true;
+                        // Saved now, so its delete button removes it instead of cancelling the add.
+                        UCProviderUpdate.NewProvider = false;
                     }
                     else
                     {
@@ -189,7 +195,9 @@ namespace PhoneManager
                     }
                                         
                     // Every change is written to the settings at once, so closing the window needs
-                    // no further save.
+                    // no further save. Mono saves a collection changed in place only once it is set
+                    // again.
+                    PhoneManager.Properties.Settings.Default.OperatorProviders = templatesCodeUpdate;
                     PhoneManager.Properties.Settings.Default.Save();
                     break;
                 case UCProviderActionEnum.Remove:
@@ -204,8 +212,10 @@ namespace PhoneManager
                         templatesCodeDelete.RemoveAt(intIndex);
                     }
 
+                    PhoneManager.Properties.Settings.Default.OperatorProviders = templatesCodeDelete;
                     PhoneManager.Properties.Settings.Default.Save();
                     // The settings are saved before the row leaves the panel.
+                    flowLayoutPanel.AutoScrollPosition = new System.Drawing.Point(0, 0);
                     flowLayoutPanel.Controls.Remove(UCProviderRemove);
                     if (flowLayoutPanel.Controls.Count == 0)
                     {

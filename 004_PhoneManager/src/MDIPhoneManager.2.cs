@@ -177,14 +177,6 @@ namespace PhoneManager
             // for this serial from now on.
             DefaultSeetings ds = SharedLib.LoadDefaultSeetingsFileName(file, Settings.Default.LastSerial);
             SharedLib.SaveDefaultSeetingsFileName(ds, file);
-            //Atualiza Validacao Comandos por IMEI
-            file = SharedLib.CreateNameRegisterPhone(Settings.Default.LastSerial);
-            // The valid AT commands come from the register file, if it exists, before the port is
-            // opened.
-            if (SharedLib.ExistUserFileName(file))
-            {
-                SharedLib.ModemGSM.SetValidsAtCommand(SharedLib.ReadRegisterPhoneFileName(file));
-            }
             if (SharedLib.ReloadWithLanguage == "")
             {
                 this.StatusBarMsg.Text = ResourcesText.Tryingopen + " " + SharedLib.ModemConfig.PortTested + " ...";
@@ -200,6 +192,14 @@ namespace PhoneManager
                 SharedLib.ModemGSM.StopBits = SharedLib.ModemConfig.StopBits;
                 SharedLib.ModemGSM.WriteTimeout = SharedLib.ModemConfig.WriteTimeout;
                 SharedLib.ModemGSM.Open();
+            }
+            //Atualiza Validacao Comandos por IMEI
+            file = SharedLib.CreateNameRegisterPhone(Settings.Default.LastSerial);
+            // The valid AT commands come from the register file, if it exists, after the port is
+            // reopened: closing an open port forgets them.
+            if (SharedLib.ExistUserFileName(file))
+            {
+                SharedLib.ModemGSM.SetValidsAtCommand(SharedLib.ReadRegisterPhoneFileName(file));
             }
             SharedLib.ModemGSM.KeepAlive();
             if (!SharedLib.ModemGSM.Online)
@@ -776,7 +776,9 @@ namespace PhoneManager
         private void MDIPhoneManager_Shown(object sender, EventArgs e)
         {
             // A hidden start leaves only the tray icon. Startup still runs, and its dialogs show
-            // the window again if they are needed.
+            // the window again if they are needed. Mono raises Shown again when Startup shows the
+            // hidden window from inside this handler, so it runs only once.
+            this.Shown -= this.MDIPhoneManager_Shown;
             if (_StartHide)
             {
                 this.Hide();

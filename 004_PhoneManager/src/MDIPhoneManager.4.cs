@@ -304,7 +304,15 @@ namespace PhoneManager
         
         private void menuHelpSeach_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(ResourcesText.URLProject);
+            // Without a program to open the page (no browser), Process.Start throws.
+            try
+            {
+                System.Diagnostics.Process.Start(ResourcesText.URLProject);
+            }
+            catch (Exception ex)
+            {
+                SharedLib.MsgErro(ex.Message);
+            }
         }
 
         #endregion
@@ -403,7 +411,14 @@ namespace PhoneManager
         
         private void menuHelpFaq_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(ResourcesText.UrlFAQ);
+            try
+            {
+                System.Diagnostics.Process.Start(ResourcesText.UrlFAQ);
+            }
+            catch (Exception ex)
+            {
+                SharedLib.MsgErro(ex.Message);
+            }
         }
         
         #endregion

@@ -589,9 +589,9 @@ namespace PhoneManager
             if (SharedLib.GoogleIsLogin || ((PhoneManager.Properties.Settings.Default.DefaultGoogleSaveUser) && (PhoneManager.Properties.Settings.Default.DefaultGoogleSavePwd) && (PhoneManager.Properties.Settings.Default.DefaultGoogleUser != "") && (PhoneManager.Properties.Settings.Default.DefaultGooglePwd != "")))
             {
                 SharedLib.Googleservice = new Google.GData.Contacts.ContactsService(SharedLib.AssemblyProduct);
+                string IDMsgBox = SharedLib.ShowTaskWaitVisible(LanguageText.ResourcesText.connectingGoogle);
                 try
                 {
-                    string IDMsgBox = SharedLib.ShowTaskWaitVisible(LanguageText.ResourcesText.connectingGoogle);
 
                     Google.GData.Contacts.ContactsQuery query;
                     if (SharedLib.GoogleIsLogin)
@@ -611,7 +611,6 @@ namespace PhoneManager
                         SharedLib.GoogleUser = PhoneManager.Properties.Settings.Default.DefaultGoogleUser;
                         SharedLib.GooglePwd = SharedLib.Decrypt(PhoneManager.Properties.Settings.Default.DefaultGooglePwd);
                     }
-                    Taskbar.Notifier.Hide(IDMsgBox);
                 }
                 catch
                 {
@@ -619,6 +618,7 @@ namespace PhoneManager
                     SharedLib.GoogleUser = "";
                     SharedLib.GooglePwd = "";
                 }
+                Taskbar.Notifier.Hide(IDMsgBox);
 
                 if (SharedLib.GoogleIsLogin)
                 {

@@ -82,6 +82,10 @@ namespace PhoneManager
             ModemGSM.Open();
             // Close forgets the command set, so the phone's registered one is set again.
             ModemGSM.SetValidsAtCommand(ReadRegisterPhoneFileName(CreateNameRegisterPhone(ModemConfig.Serial)));
+            // It forgets the IMEI, which names the phone's files, and the reports read at startup.
+            ModemGSM.ReadIMEI();
+            if (ModemGSM.ModelATCommands.SMSSendMessageCMD)
+                ModemGSM.SMSAddRangeStatusReport(ReadReportFileName(CreateNameReport(ModemConfig.Serial)).ToArray());
         }
 
         /// <summary>
