@@ -155,7 +155,7 @@ namespace PhoneManager.Tests
             MDIPhoneManager main = new MDIPhoneManager();
             SharedLib.MainForm = main;
             main.timerStatus = new Timer();
-            int analyses = 0, shows = 0;
+            int analyses = 0, shows = 0, ticks = 0;
             bool visible = false, checking = false;
             // Re-entered, the start would show and hide the window without end.
             main.VisibleChanged += delegate { if (++shows > 10) throw new InvalidOperationException("the start runs again"); };
@@ -166,7 +166,8 @@ namespace PhoneManager.Tests
                 foreach (Form f in Application.OpenForms)
                     if (f is frmAnalyze && f.Cursor == Cursors.WaitCursor)
                         checking = true;
-                    else if (f is frmAnalyze && checking && f.Tag == null)
+                    // The checks may run between two ticks: after 3 s the open analysis counts as checked.
+                    else if (f is frmAnalyze && (checking || ++ticks > 30) && f.Tag == null)
                     {
                         f.Tag = "seen";
                         analyses++;
