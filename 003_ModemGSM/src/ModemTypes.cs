@@ -123,13 +123,12 @@ namespace ModemGSM
     [Serializable]
     public class StatusSMSReport
     {
-        private string _Number = "";
         public DateTime? DateTimeReceiver { get; set; }
         public DateTime? DateTimeSend { get; set; }
         public int IndexStorage { get; set; }
         public int Status { get; set; }
         public string MessageSend { get; set; } = "";
-        public string Number { get { return _Number; } set { _Number = value ?? ""; } }
+        public string Number { get; set; } = "";
         public string Storage { get; set; } = "";
         public string TypeCode { get; set; } = "";
         public TimeSpan? TimezoneReceiver { get; set; }

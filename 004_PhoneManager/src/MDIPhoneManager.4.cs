@@ -304,15 +304,7 @@ namespace PhoneManager
         
         private void menuHelpSeach_Click(object sender, EventArgs e)
         {
-            // Without a program to open the page (no browser), Process.Start throws.
-            try
-            {
-                System.Diagnostics.Process.Start(ResourcesText.URLProject);
-            }
-            catch (Exception ex)
-            {
-                SharedLib.MsgErro(ex.Message);
-            }
+            System.Diagnostics.Process.Start(ResourcesText.URLProject);
         }
 
         #endregion
@@ -411,14 +403,7 @@ namespace PhoneManager
         
         private void menuHelpFaq_Click(object sender, EventArgs e)
         {
-            try
-            {
-                System.Diagnostics.Process.Start(ResourcesText.UrlFAQ);
-            }
-            catch (Exception ex)
-            {
-                SharedLib.MsgErro(ex.Message);
-            }
+            System.Diagnostics.Process.Start(ResourcesText.UrlFAQ);
         }
         
         #endregion

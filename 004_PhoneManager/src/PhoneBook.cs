@@ -23,11 +23,6 @@ namespace PhoneManager
             PhoneIndex = "";
             SIMIndex = "";
         }
-
-        public override string ToString()
-        {
-            return Name + " " + Number;
-        }
     }
 
     /// <summary>

@@ -123,8 +123,6 @@ namespace PhoneManager
         internal static void StartWaitProcessThread()
         {
             RunningWaitProcessThread = true;
-            if (MainForm == null)
-                return;
             Thread th = MainForm.AsyncStatusModem;
             while (th != null && th.IsAlive && th != Thread.CurrentThread)
             {
@@ -552,8 +550,6 @@ namespace PhoneManager
         /// </summary>
         internal static void ShowMsgApp(string Msg)
         {
-            if (MainForm == null)
-                return;
             if (MainForm.InvokeRequired)
                 MainForm.Invoke((MethodInvoker)delegate { MainForm.StatusBarMsg.Text = Msg; });
             else

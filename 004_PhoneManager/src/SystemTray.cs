@@ -37,7 +37,6 @@ namespace Taskbar
         /// </summary>
         public int IntervalAnimation
         {
-            get { return mTimer.Interval; }
             set { mTimer.Interval = value; }
         }
 
@@ -46,7 +45,6 @@ namespace Taskbar
         /// </summary>
         public Icon Icon
         {
-            get { return mIcon; }
             set
             {
                 mIcon = value;
@@ -57,13 +55,11 @@ namespace Taskbar
 
         public string TrayText
         {
-            get { return mNotifyIcon.Text; }
             set { mNotifyIcon.Text = value; }
         }
 
         public bool Visible
         {
-            get { return mNotifyIcon.Visible; }
             set { mNotifyIcon.Visible = value; }
         }
 

@@ -13,17 +13,11 @@ namespace Google.GData.Client
 {
     public class FeedQuery
     {
-        private string uri;
-        public string Uri { get { return uri; } }
-
         private int numberToRetrieve;
         /// <summary>0 retrieves every entry.</summary>
         public int NumberToRetrieve { get { return numberToRetrieve; } set { numberToRetrieve = value; } }
 
-        public FeedQuery(string uri)
-        {
-            this.uri = uri;
-        }
+        public FeedQuery(string uri) { }
     }
 
     /// <summary>One account of the accounts file.</summary>
@@ -68,14 +62,9 @@ namespace Google.GData.Client
                 }
             }
             if (found == null || found.Password != password)
-                throw new InvalidCredentialsException("Invalid credentials");
+                throw new Exception("Invalid credentials");
             return found;
         }
-    }
-
-    public class InvalidCredentialsException : Exception
-    {
-        public InvalidCredentialsException(string message) : base(message) { }
     }
 }
 

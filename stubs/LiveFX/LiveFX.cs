@@ -52,8 +52,6 @@ namespace Microsoft.LiveFX.Client
     {
         private NetworkCredential credential;
 
-        public LiveOperatingEnvironment() { }
-
         /// <summary>Throws when the user or the password is wrong.</summary>
         public void Connect(NetworkCredential credential, LiveItemAccessOptions options)
         {

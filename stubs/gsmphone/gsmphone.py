@@ -5,10 +5,10 @@ PhoneManager (and its ModemGSM library) without hardware.
 It opens a pseudo-terminal (raw mode), links its slave to --link (default /dev/ttyUSB0: Mono's
 SerialPort.GetPortNames() lists only /dev/ttyS* and /dev/ttyUSB*), prints "ready <link>" on stdout
 and answers AT commands from a state kept in --state FILE (JSON, default /tmp/gsmphone/state.json;
-defaults when missing, saved after every change): identity (AT+CGSN CIMI GMM GMI GMR), SIM "SM"
+defaults when missing, saved after every change): identity (AT+CGSN CIMI GMM), SIM "SM"
 and phone "ME" phonebooks (CPBS CPBR CPBW), text-mode SMS (CMGF CPMS CSMS CNMI CSDH CSCA CSAS CRES
 CSCB CMGL CMGR CMGS CMGW CMSS CMGD), alarms (CALA CALD), clock (CCLK, an offset from the host
-clock), COPS CSQ CBC CIND CPAS CSCS CLIP CHUP, ATE0/1 ATZ ATD<num>; ATA ATH. Each reply is one
+clock), COPS CSQ CBC CIND CPAS CSCS CLIP CHUP, ATE0/1 ATD<num>; ATA ATH. Each reply is one
 write, "\r\n<line>\r\n...\r\n\r\nOK\r\n"; unknown commands, and names listed in the state key
 "unsupported" (e.g. ["CALA"]), get ERROR. A dialled call ends by itself after "call_seconds" with
 NO CARRIER (BUSY / NO ANSWER for numbers in "busy_numbers" / "noanswer_numbers").
@@ -31,8 +31,8 @@ import argparse, datetime, json, os, re, select, signal, stat, sys, time, tty
 
 ZONE = int(datetime.datetime.now().astimezone().utcoffset().total_seconds() // 900)
 DEFAULTS = {
-    "imei": "356938035643809", "imsi": "724060123456789", "manufacturer": "GSM Stand-in",
-    "model": "SimPhone 6210", "revision": "V1.2.3", "operator": "Vivo", "operator_code": "72406",
+    "imei": "356938035643809", "imsi": "724060123456789",
+    "model": "SimPhone 6210", "operator": "Vivo", "operator_code": "72406",
     "cops_mode": 0, "cops_format": 0, "signal": 20, "battery": 80, "charging": 0, "roaming": 0,
     "charset": "GSM", "charsets": ["GSM", "IRA", "HEX", "PCCP437", "8859-1", "UCS2"],
     "clip": 1, "cmgf": 1, "csdh": 0, "csms": 0, "cscb": 0, "cnmi": [2, 1, 0, 1, 0],
@@ -61,8 +61,7 @@ TESTS = {  # replies to AT+X=?, formatted with the state plus Phone.context(); o
     "CSQ": "+CSQ: (0-31,99),(0-7,99)", "CALA": "+CALA: (0-4),(0),(15),(1-7)", "CALD": "+CALD: (0-4)",
     "CPBS": '+CPBS: ("SM","ME")', "CPBR": "+CPBR: (1-{size}),{numlen},{namelen}",
     "CPBW": "+CPBW: (1-{size}),{numlen},(129,145),{namelen}", "CSCS": "+CSCS: {cslist}",
-    "COPS": '+COPS: (2,"{operator}","{operator}","{operator_code}"),,(0,1,2,3,4),(0,1,2)',
-    "CMGD": "+CMGD: ({smsused}),(0-4)", "CMGF": "+CMGF: (0,1)", "CSDH": "+CSDH: (0,1)",
+    "CMGD": "+CMGD: ({smsused})", "CMGF": "+CMGF: (0,1)", "CSDH": "+CSDH: (0,1)",
     "CPMS": '+CPMS: ("SM","ME"),("SM","ME"),("SM","ME")', "CSMS": "+CSMS: (0,1)",
     "CNMI": "+CNMI: (0-2),(0-3),(0,2),(0,1),(0,1)", "CSAS": "+CSAS: (0)", "CRES": "+CRES: (0)",
     "CSCB": "+CSCB: (0,1)", "CMGL": '+CMGL: ("REC UNREAD","REC READ","STO UNSENT","STO SENT","ALL")',
@@ -70,8 +69,7 @@ TESTS = {  # replies to AT+X=?, formatted with the state plus Phone.context(); o
             '("call",(0,1)),("vox",(0,1)),("roam",(0,1)),("smsfull",(0,1))',
 }
 EXEC = {  # AT+X (no argument) answered straight from the state
-    "CGSN": "{imei}", "GSN": "{imei}", "CIMI": "{imsi}", "GMM": "{model}", "CGMM": "{model}",
-    "GMI": "{manufacturer}", "CGMI": "{manufacturer}", "GMR": "{revision}", "CGMR": "{revision}",
+    "CGSN": "{imei}", "CIMI": "{imsi}", "GMM": "{model}",
     "CSQ": "+CSQ: {signal},99", "CPAS": "+CPAS: {cpas}", "CBC": "+CBC: {charging},{battery}"}
 READS = {  # AT+X? answered from the state plus Phone.context()
     "CMGF": "+CMGF: {cmgf}", "CSDH": "+CSDH: {csdh}", "CLIP": "+CLIP: {clip},1",
@@ -225,11 +223,9 @@ class Phone:
     # ---- commands ----------------------------------------------------------------------
     def command(self, c):
         u = c.upper()
-        if u in ("Z", "Z0", "&F", "&F0"):
-            self.echo = False
-        if u in ("", "Z", "Z0", "&F", "&F0"):
+        if u == "":
             return []
-        if u in ("E0", "E1", "E"):
+        if u in ("E0", "E1"):
             self.echo = u == "E1"
             return []
         if u.startswith("D"):
@@ -239,7 +235,7 @@ class Phone:
                 raise Err()
             self.call, self.timer = "active", (time.time() + self.st["call_seconds"], "NO CARRIER")
             return []
-        if u in ("H", "H0"):
+        if u == "H":
             return self.hangup()
         m = re.fullmatch(r"\+([A-Z]+)(=\?|\?|=(.*))?", c, re.S | re.I)
         name = m.group(1).upper() if m else ""
@@ -284,16 +280,9 @@ class Phone:
         return ["+CIND: " + ",".join(map(str, vals))]
 
     def c_COPS(self, kind, args):
-        s = self.st
-        if kind == "read":  # deregistered (mode 2): no operator
-            return ["+COPS: 2" if s["cops_mode"] == 2 else
-                    '+COPS: {cops_mode},{cops_format},"{cops}"'.format(**self.context())]
-        need(kind, "set")
-        mode, fmt = num(args[0], 0, 4), num(args[1], 0, 2) if len(args) > 1 and args[1] else s["cops_format"]
-        if len(args) > 2 and unq(args[2]) not in (s["operator"], s["operator_code"]):
-            raise Err()
-        s["cops_mode"], s["cops_format"] = s["cops_mode"] if mode == 3 else mode % 4, fmt
-        return []
+        need(kind, "read")  # deregistered (mode 2): no operator
+        return ["+COPS: 2" if self.st["cops_mode"] == 2 else
+                '+COPS: {cops_mode},{cops_format},"{cops}"'.format(**self.context())]
 
     # ---- phonebook ---------------------------------------------------------------------
     def book(self):
@@ -310,7 +299,7 @@ class Phone:
     def c_CPBW(self, kind, args):
         b = self.book()
         need(kind, "set")
-        idx = num(args[0], 1, b["size"]) if args[0] else first_free(b["entries"], b["size"])
+        idx = num(args[0], 1, b["size"])
         if len(args) < 2:  # AT+CPBW=i deletes
             b["entries"].pop(str(idx), None)
             return []
@@ -347,11 +336,6 @@ class Phone:
         for i, (x, hi) in enumerate(zip(args, (3, 3, 3, 2, 1))):
             if x != "":
                 self.st["cnmi"][i] = num(x, 0, hi)
-        return []
-
-    def c_CSCA(self, kind, args):
-        need(kind, "set")
-        self.st["csca"] = check_number(unq(args[0]))
         return []
 
     def c_CSAS(self, kind, args, restore=False):  # save / restore the SMS settings (profile 0)
@@ -393,12 +377,7 @@ class Phone:
     def c_CMGD(self, kind, args):
         need(kind, "set")
         mem = self.mem(0)
-        idx = num(args[0], 0 if len(args) > 1 else 1, mem["size"])
-        flag = num(args[1], 0, 4) if len(args) > 1 and args[1] else 0
-        drop = ([], ["REC READ"], ["REC READ", "STO SENT"], STATUSES[1:], STATUSES)[flag]  # bulk delete
-        for k in list(mem["messages"]):
-            if k == str(idx) or mem["messages"][k]["status"] in drop:
-                del mem["messages"][k]
+        mem["messages"].pop(str(num(args[0], 1, mem["size"])), None)
         return []
 
     def c_CMGS(self, kind, args):
@@ -410,10 +389,7 @@ class Phone:
     def c_CMGW(self, kind, args):
         need(self.st["cmgf"], 1)  # text mode only
         number = check_number(unq(args[0])) if kind == "set" and unq(args[0]) else ""
-        status = unq(args[2]).upper() if kind == "set" and len(args) > 2 else "STO UNSENT"
-        if status not in STATUSES:
-            raise Err()
-        self.body = ("write", number, status)
+        self.body = ("write", number, "STO UNSENT")
         return "\r\n> "
 
     def finish_body(self, mode, text):
@@ -435,7 +411,7 @@ class Phone:
     def c_CMSS(self, kind, args):
         need(kind, "set")
         m = self.mem(1)["messages"].get(str(num(args[0])))
-        number = check_number(unq(args[1])) if len(args) > 1 and unq(args[1]) else (m or {}).get("number")
+        number = (m or {}).get("number")
         if not m or not number:
             raise Err()
         if m["status"] == "STO UNSENT":
@@ -454,9 +430,9 @@ class Phone:
         if not m or int(m.group(2)) > 23 or int(m.group(3)) > 59:
             raise Err()
         t = "%s,%02d:%s:%s" % (m.group(1) or "00/00/00", int(m.group(2)), m.group(3), m.group(4) or "00")
-        idx = num(args[1], 0, 4) if args[1] else min(set(range(5)) - set(map(int, al)), default=None)
+        idx = num(args[1], 0, 4)
         recurr = unq(args[4]).replace(" ", "")
-        if idx is None or not re.fullmatch(r"([0-7](,[0-7])*)?", recurr):
+        if not re.fullmatch(r"([0-7](,[0-7])*)?", recurr):
             raise Err()
         al[str(idx)] = {"time": t, "type": num(args[2]) if unq(args[2]) else 0,
                         "text": re.sub(r'[",]', "", unq(args[3])), "recurr": recurr}

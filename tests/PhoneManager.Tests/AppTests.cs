@@ -357,31 +357,21 @@ namespace PhoneManager.Tests
             Assert.Equal("en-US", Settings.Default.LastLng);
         }
 
-        /// <summary>
-        /// About shows the version; a help page that no program can open ends in an error message,
-        /// not an unhandled exception.
-        /// </summary>
+        /// <summary>About shows the version.</summary>
         [Fact]
-        public void HelpShowsAboutAndTheLinksFailWithAMessage()
+        public void HelpAboutShowsTheVersion()
         {
-            // The messages the links give where no program can open them.
-            List<string> failures = new List<string>();
-            foreach (string page in new[] { ResourcesText.UrlFAQ, ResourcesText.URLProject })
-                try { Process.Start(page); } catch (Exception e) { failures.Add(e.Message); }
             string version = null;
-            List<string> shown = Run(new MDIPhoneManager(), main =>
+            Run(new MDIPhoneManager(), main =>
             {
                 OnDialog<AboutBox>(main, "menuHelpAbout", f =>
                 {
                     version = Field<Label>(f, "LblVersion").Text;
                     Field<Button>(f, "BntOK").PerformClick();
                 });
-                Click(main, "menuHelpFaq");
-                Click(main, "menuHelpSeach");
                 Click(main, "menuAppExit");
             });
             Assert.Equal("Version " + SharedLib.AssemblyVersion, version);
-            Assert.Equal(failures, shown);
         }
 
         /// <summary>The program beside the tests (its own copy may be a shadow copy elsewhere).</summary>

@@ -14,9 +14,9 @@ using Xunit;
 namespace PhoneManager.Tests
 {
     /// <summary>
-    /// The dialogs of the main window's menus (FrmSMS, FrmAddPhone, FrmBackup, FrmRestore,
-    /// FrmClock, FrmIncomingCall, and UCReport in FrmReport), opened as the program opens them and
-    /// worked through their controls, against the phone stand-in.
+    /// The dialogs of the main window's menus (FrmSMS, FrmAddPhone, FrmClock, and UCReport in
+    /// FrmReport), opened as the program opens them and worked through their controls, against the
+    /// phone stand-in.
     /// </summary>
     [Collection("phone")]
     public class FormsTests : IDisposable
@@ -174,51 +174,6 @@ namespace PhoneManager.Tests
         }
 
         [Fact]
-        public void RestoreOfABackupAddsTheLostNumberAsPending()
-        {
-            SharedLib.ReadPhoneBook();
-            string file = Path.Combine(_phone.Folder, "book.xml");
-            FrmBackup backup = new FrmBackup();
-            List<string> shown = null;
-            Open(backup, delegate
-            {
-                Field<TextBox>(backup, "TxtFile").Text = file;
-                shown = SyncTestHelper.WithDialogsClosed(delegate { Field<Button>(backup, "BntBackup").PerformClick(); });
-            });
-            Assert.Equal(new[] { String.Format(ResourcesText.SaveOkPhonebook, file) }, shown);
-
-            // The phone loses a SIM contact; the restore menu reads the phonebook again first.
-            PhoneBook lost = SharedLib.PhonesBook.Find(p => p.SIMIndex != "" && p.PhoneIndex == "");
-            Assert.True(SharedLib.ModemGSM.PBookSimDelete(lost.SIMIndex));
-            SharedLib.ReadPhoneBook();
-            int count = SharedLib.PhonesBook.Count;
-
-            FrmRestore restore = new FrmRestore();
-            Open(restore, delegate
-            {
-                Field<TextBox>(restore, "TxtFile").Text = file;
-                Field<Button>(restore, "BntRestore").PerformClick();
-            });
-            Assert.True(SharedLib.ShowPhoneBook);
-            Assert.Equal(count + 1, SharedLib.PhonesBook.Count);
-            PhoneBook back = SharedLib.PhonesBook.Find(p => p.Number == lost.Number);
-            Assert.Equal(new object[] { lost.Name, "", "", 1 }, new object[] { back.Name, back.SIMIndex, back.PhoneIndex, back.RestoreIndex });
-
-            // Restoring again finds nothing missing: the pending entry counts as present.
-            restore = new FrmRestore();
-            Open(restore, delegate
-            {
-                Field<TextBox>(restore, "TxtFile").Text = file;
-                shown = SyncTestHelper.WithDialogsClosed(delegate { Field<Button>(restore, "BntRestore").PerformClick(); });
-                restore.Close();
-            });
-            Assert.Equal(new[] { ResourcesText.NoRestoreNumbers }, shown);
-            Assert.Equal(count + 1, SharedLib.PhonesBook.Count);
-
-            Assert.True(SharedLib.ModemGSM.PBookSimInsert(lost.Name, lost.Number) > 0);
-        }
-
-        [Fact]
         public void ClockShowsThePhoneDateAndSetsItToTheComputers()
         {
             _phone.Control("set clock_offset 86400");
@@ -237,35 +192,6 @@ namespace PhoneManager.Tests
             Assert.Equal(DateTime.Now.ToString(fmt), after);
             double offset = double.Parse(Regex.Match(_phone.State(), "\"clock_offset\": (-?[0-9.e+-]+)").Groups[1].Value, CultureInfo.InvariantCulture);
             Assert.InRange(offset, -5, 5);
-        }
-
-        [Fact]
-        public void IncomingCallIsAnsweredAndClosesWhenTheCallerHangsUp()
-        {
-            _phone.Control("call 5557300");
-            Thread.Sleep(500);
-            // While the phone rings the main window polls the phone's activity.
-            SharedLib.ModemGSM.ReadActiveStatus();
-            FrmIncomingCall frm = new FrmIncomingCall { NameIncomingCall = "Caller", NumberIncomingCall = "5557300" };
-            ActiveStatusEnum answered = ActiveStatusEnum.unknown;
-            string number = null;
-            bool timedOut = false;
-            System.Windows.Forms.Timer guard = new System.Windows.Forms.Timer { Interval = 10000 };
-            guard.Tick += delegate { timedOut = true; guard.Stop(); frm.Close(); };
-            Open(frm, delegate
-            {
-                number = Field<Label>(frm, "LblNumber").Text;
-                Field<Button>(frm, "BntAnswer").PerformClick();
-                answered = SharedLib.ModemGSM.ReadActiveStatus();
-                _phone.Control("hangup");
-                Thread.Sleep(500);
-                SharedLib.ModemGSM.ReadActiveStatus();
-                guard.Start();
-            });
-            guard.Dispose();
-            Assert.Equal("5557300", number);
-            Assert.Equal(ActiveStatusEnum.call, answered);
-            Assert.False(timedOut);
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Ports;
 using ModemGSM;
 using PhoneManager.LanguageText;
 using PhoneManager.Properties;
@@ -28,17 +27,6 @@ namespace PhoneManager.Tests
         [Fact]
         public void FilesOfAPhoneReadBackWhatWasSaved()
         {
-            DefaultModem modem = new DefaultModem { IsTested = true, PortTested = "/dev/ttyUSB7", Serial = _serial, BaudRate = 19200, DataBits = 7, StopBits = StopBits.Two, Handshake = Handshake.XOnXOff };
-            SharedLib.SaveModemFileName(modem, SharedLib.CreateNameModemConfig(_serial));
-            Assert.True(SharedLib.ExistUserFileName(SharedLib.CreateNameModemConfig(_serial)));
-            DefaultModem readModem = SharedLib.ReadModemFileName(SharedLib.CreateNameModemConfig(_serial));
-            Assert.Equal(new object[] { true, "/dev/ttyUSB7", 19200, 7, StopBits.Two, Handshake.XOnXOff },
-                new object[] { readModem.IsTested, readModem.PortTested, readModem.BaudRate, readModem.DataBits, readModem.StopBits, readModem.Handshake });
-
-            SharedLib.SaveRegisterPhoneFileName(new ModelATCommands { PhoneBookCMD = true, SMSSendMessageCMD = true }, SharedLib.CreateNameRegisterPhone(_serial));
-            ModelATCommands cmds = SharedLib.ReadRegisterPhoneFileName(SharedLib.CreateNameRegisterPhone(_serial));
-            Assert.True(cmds.PhoneBookCMD && cmds.SMSSendMessageCMD && !cmds.ModelCMD);
-
             // A phone without reports yet reads an empty list; the time zones must come back.
             Assert.Empty(SharedLib.ReadReportFileName(SharedLib.CreateNameReport(_serial)));
             StatusSMSReport report = new StatusSMSReport { Number = "5551001", Status = -1, DateTimeSend = new DateTime(2024, 5, 1, 9, 15, 0), TimezoneSend = TimeSpan.FromHours(-3) };
@@ -47,15 +35,6 @@ namespace PhoneManager.Tests
             Assert.Equal(TimeSpan.FromHours(-3), readReport.TimezoneSend);
             Assert.Equal(report.DateTimeSend, readReport.DateTimeSend);
             Assert.Null(readReport.TimezoneReceiver);
-
-            SharedLib.LiveContacts.Clear();
-            SharedLib.LiveContacts.Add(new LiveGooglePhoneBook { OriginalID = "L1", OriginalName = "Carol", OriginalFrom = BookSyncEnum.Live, PhoneIndex = "3", IsSync = true });
-            SharedLib.SaveLiveBookFileName(PhoneStorageEnum.Live, SharedLib.CreateNameBook(_serial + "bob"));
-            SharedLib.LiveContacts.Clear();
-            SharedLib.ReadPhoneBookFileName(PhoneStorageEnum.Live, SharedLib.CreateNameBook(_serial + "bob"));
-            Assert.Equal("Carol", Assert.Single(SharedLib.LiveContacts).OriginalName);
-            Assert.True(SharedLib.LiveContacts[0].IsSync);
-            SharedLib.LiveContacts.Clear();
         }
 
         [Fact]

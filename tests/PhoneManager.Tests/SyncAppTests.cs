@@ -102,6 +102,7 @@ namespace PhoneManager.Tests
         public void ContactSentToTheSimIsUpdatedThereWhenItChanges()
         {
             SyncTestHelper.Accounts(_dir, "google", "account ann@example.com secret", "contact g8|Yan Sim|5557002:mobile");
+            SharedLib.MainForm = new MDIPhoneManager();
             SharedLib.ReadPhoneBook();
             SyncTestHelper.GoogleSync("ann@example.com", "secret");
             SaveFirstRow(true);
@@ -117,6 +118,7 @@ namespace PhoneManager.Tests
             Assert.True(SharedLib.GoogleContacts[0].IsSync);
             Assert.Contains("5557003", _phone.State());
             Assert.DoesNotContain("5557002", _phone.State());
+            SharedLib.MainForm.Dispose();
         }
 
         /// <summary>Copies the first not-synced row, ticks the SIM box if asked and saves.</summary>

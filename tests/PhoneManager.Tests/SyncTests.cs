@@ -139,6 +139,7 @@ namespace PhoneManager.Tests
             _phone = phone;
             SyncTestHelper.Reset(_dir);
             SharedLib.ModemGSM = phone.OpenModem();
+            SharedLib.MainForm = new MDIPhoneManager();
         }
 
         public void Dispose()
@@ -147,6 +148,8 @@ namespace PhoneManager.Tests
             {
                 if (c.PhoneIndex != "") SharedLib.ModemGSM.PBookPhoneDelete(c.PhoneIndex);
             }
+            SharedLib.MainForm.Dispose();
+            SharedLib.MainForm = null;
             SharedLib.ModemGSM.Close();
             Directory.Delete(_dir, true);
         }
