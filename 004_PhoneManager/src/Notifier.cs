@@ -7,10 +7,11 @@ using System.Windows.Forms;
 namespace Taskbar
 {
     /// <summary>
-    /// Pop-up notices at the bottom right of the screen. They live on the UI thread (the thread of
-    /// the first open form); calls from other threads are queued to it, in order, so Hide after
-    /// Show always finds its pop-up. Under Mono a second UI thread is not an option: libgdiplus
-    /// crashes when two threads draw text at once.
+    /// Pop-up notices at the bottom right of the screen. They live on the thread of the main
+    /// window, whatever form is open or active; calls from other threads are queued to it, in
+    /// order, so Hide after Show always finds its pop-up. A pop-up is disposed, not closed: Mono
+    /// ignores Close while a modal dialog is the active window. Under Mono a second UI thread is
+    /// not an option: libgdiplus crashes when two threads draw text at once.
     /// </summary>
     public static class Notifier
     {
@@ -27,7 +28,7 @@ namespace Taskbar
             RunOnUIThread(delegate
             {
                 NotifierForm frm = new NotifierForm(title, text, waitVisible, mForms.Count);
-                frm.FormClosed += delegate { mForms.Remove(id); };
+                frm.Disposed += delegate { mForms.Remove(id); };
                 mForms[id] = frm;
                 frm.Show();
                 // Painted now: the caller often keeps the UI thread busy until Hide.
@@ -42,7 +43,7 @@ namespace Taskbar
             {
                 NotifierForm frm;
                 if (mForms.TryGetValue(id, out frm))
-                    frm.Close();
+                    frm.Dispose();
             });
         }
 
@@ -52,14 +53,14 @@ namespace Taskbar
             {
                 foreach (NotifierForm frm in new List<NotifierForm>(mForms.Values))
                 {
-                    frm.Close();
+                    frm.Dispose();
                 }
             });
         }
 
         private static void RunOnUIThread(MethodInvoker method)
         {
-            Form main = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            Form main = PhoneManager.SharedLib.MainForm;
             if (main != null && main.InvokeRequired)
                 main.BeginInvoke(method);
             else
@@ -100,7 +101,7 @@ namespace Taskbar
                 {
                     mTimer = new System.Windows.Forms.Timer();
                     mTimer.Interval = AutoHideMilliseconds;
-                    mTimer.Tick += delegate { Close(); };
+                    mTimer.Tick += delegate { Dispose(); };
                     mTimer.Start();
                 }
             }
@@ -116,11 +117,11 @@ namespace Taskbar
                 ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.WindowFrame, ButtonBorderStyle.Solid);
             }
 
-            protected override void OnFormClosed(FormClosedEventArgs e)
+            protected override void Dispose(bool disposing)
             {
-                if (mTimer != null)
+                if (disposing && mTimer != null)
                     mTimer.Dispose();
-                base.OnFormClosed(e);
+                base.Dispose(disposing);
             }
         }
     }

@@ -95,6 +95,45 @@ namespace PhoneManager.Tests
         }
 
         /// <summary>
+        /// The status timer re-reads Google while a dialog is the active window (after Phonebook
+        /// with Google the next tick does so under the open phonebook): its wait notice closes.
+        /// </summary>
+        [Fact]
+        public void GoogleReReadUnderAnOpenDialogClosesItsNotice()
+        {
+            SyncTestHelper.Accounts(_dir, "google", "account ann@example.com secret", "contact g9|Kim|5557009:mobile");
+            SharedLib.GoogleIsLogin = true;
+            SharedLib.GoogleUser = "ann@example.com";
+            SharedLib.GooglePwd = "secret";
+            _files.Add(SharedLib.CreateNameBook(_imei + "ann@example.com"));
+            MDIPhoneManager main = new MDIPhoneManager();
+            SharedLib.MainForm = main;
+            main.timerStatus = new Timer();
+            AboutBox dialog = new AboutBox();
+            dialog.Shown += delegate
+            {
+                // As on a desktop: the window manager has made the dialog the active window.
+                for (int i = 0; i < 100 && Form.ActiveForm != dialog; i++)
+                {
+                    dialog.Activate();
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                typeof(MDIPhoneManager).GetMethod("ReadContactsGoogle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { true });
+                dialog.Close();
+            };
+            dialog.ShowDialog();
+            Application.DoEvents();
+
+            Assert.Equal("Kim", SharedLib.GoogleContacts[0].OriginalName);
+            foreach (Form f in Application.OpenForms)
+            {
+                Assert.NotEqual("NotifierForm", f.GetType().Name);
+            }
+            main.Dispose();
+        }
+
+        /// <summary>
         /// A contact sent to the SIM from the sync window, then changed in the account, is
         /// rewritten in its SIM slot on the next save.
         /// </summary>
