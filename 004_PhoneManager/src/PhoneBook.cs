@@ -23,6 +23,12 @@ namespace PhoneManager
             PhoneIndex = "";
             SIMIndex = "";
         }
+
+        // The text the Dial window's contact list shows for each entry.
+        public override string ToString()
+        {
+            return Name + " " + Number;
+        }
     }
 
     /// <summary>

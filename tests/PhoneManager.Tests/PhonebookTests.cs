@@ -214,11 +214,13 @@ namespace PhoneManager.Tests
         [Fact]
         public void MemoryOneIsStoredDialledAndHungUp()
         {
-            string display = null, during = null, message = null;
+            string display = null, during = null, message = null, listed = null;
+            SharedLib.PhonesBook = new List<PhoneBook> { new PhoneBook { Name = "Quinn", Number = "5554700", SIMIndex = "1" } };
             ActiveStatusEnum calling = ActiveStatusEnum.unknown, after = ActiveStatusEnum.unknown;
             FrmDial frm = new FrmDial();
             Open(frm, delegate
             {
+                listed = Field<ListBox>(frm, "LstAgenda").GetItemText(Field<ListBox>(frm, "LstAgenda").Items[0]);
                 Field<Button>(frm, "BntSettings").PerformClick();
                 Field<TextBox>(frm, "TxtNome1").Text = "Desk";
                 Field<TextBox>(frm, "TxtNumber1").Text = "5554100";
@@ -235,6 +237,7 @@ namespace PhoneManager.Tests
             });
 
             Assert.Equal(new[] { "Desk", "5554100" }, new[] { Settings.Default.DefaultPhoneM1Name, Settings.Default.DefaultPhoneM1Number });
+            Assert.Equal("Quinn 5554700", listed);
             Assert.Equal("5554100", display);
             Assert.Equal(ResourcesText.WordEndCalll, during);
             Assert.Equal(ActiveStatusEnum.call, calling);
