@@ -332,46 +332,36 @@ namespace PhoneManager.Tests
 
         /// <summary>
         /// Português closes the window and the next pass of Program.Main's loop opens it in pt-BR
-        /// on the same open port; English brings it back.
+        /// on the same open port, its dialogs too; English brings it back. About shows the version.
         /// </summary>
         [Fact]
         public void LanguageSwitchReopensTheWindowInPortugueseAndBack()
         {
             List<string> captions = new List<string>();
             bool open = false;
+            Action<MDIPhoneManager> about = main => OnDialog<AboutBox>(main, "menuHelpAbout", f =>
+            {
+                captions.Add(Field<Label>(f, "LblVersion").Text);
+                Field<Button>(f, "BntOK").PerformClick();
+            });
             Run(new MDIPhoneManager(), main => Click(main, "menuLngPTBR"));
             Assert.Equal("pt-BR", Settings.Default.LastLng);
             Run(new MDIPhoneManager(SharedLib.ReloadWithLanguage), main =>
             {
                 captions.Add(Field<ToolStripItem>(main, "menuApp").Text);
+                about(main);
                 open = SharedLib.ModemGSM.Online;
                 Click(main, "menuLngEUA");
             });
             Run(new MDIPhoneManager(SharedLib.ReloadWithLanguage), main =>
             {
                 captions.Add(Field<ToolStripItem>(main, "menuApp").Text);
+                about(main);
                 Click(main, "menuAppExit");
             });
-            Assert.Equal(new[] { "&Aplicativo", "&Application" }, captions);
+            Assert.Equal(new[] { "&Aplicativo", "Versão " + SharedLib.AssemblyVersion, "&Application", "Version " + SharedLib.AssemblyVersion }, captions);
             Assert.True(open);
             Assert.Equal("en-US", Settings.Default.LastLng);
-        }
-
-        /// <summary>About shows the version.</summary>
-        [Fact]
-        public void HelpAboutShowsTheVersion()
-        {
-            string version = null;
-            Run(new MDIPhoneManager(), main =>
-            {
-                OnDialog<AboutBox>(main, "menuHelpAbout", f =>
-                {
-                    version = Field<Label>(f, "LblVersion").Text;
-                    Field<Button>(f, "BntOK").PerformClick();
-                });
-                Click(main, "menuAppExit");
-            });
-            Assert.Equal("Version " + SharedLib.AssemblyVersion, version);
         }
 
         /// <summary>The program beside the tests (its own copy may be a shadow copy elsewhere).</summary>
