@@ -313,7 +313,8 @@ namespace PhoneManager
 
         private void MDIPhoneManager_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Move;
+            // Only a dragged form (a title bar drag) is taken; files or text are refused.
+            e.Effect = e.Data.GetData(e.Data.GetFormats()[0]) is Form ? DragDropEffects.Move : DragDropEffects.None;
         }
 
         private void MDIPhoneManager_DragDrop(object sender, DragEventArgs e)

@@ -281,11 +281,11 @@ namespace PhoneManager
                         case ModemGSM.ActiveStatusEnum.Disconnected:
                         case ModemGSM.ActiveStatusEnum.Offline:
                         case ModemGSM.ActiveStatusEnum.Error:
-                            // Status text is written only while the window can be seen. The label
-                            // is set from this worker thread without Invoke.
+                            // Status text is written only while the window can be seen, through
+                            // the window's own thread.
                             if (WindowState != FormWindowState.Minimized && Visible)
                             {
-                                ((MDIPhoneManager) Obj).StatusBarMsg.Text = PhoneManager.LanguageText.ResourcesText.Tryingopen + " " + SharedLib.ModemConfig.PortTested + " ...";
+                                SharedLib.ShowMsgApp(PhoneManager.LanguageText.ResourcesText.Tryingopen + " " + SharedLib.ModemConfig.PortTested + " ...");
                             }
                             SharedLib.ModemReOpen();
                             break;
@@ -532,7 +532,7 @@ namespace PhoneManager
 
             if (WindowState != FormWindowState.Minimized && Visible) 
             {
-                ((MDIPhoneManager) Obj).StatusBarMsg.Text = "";
+                SharedLib.ShowMsgApp("");
             }
 
 
@@ -550,8 +550,8 @@ namespace PhoneManager
         {
             ShowMenusAndToolbarAction();
             ShowModel();
-            ShowToolBarSignal();
             ShowToolBarNameOperator();
+            ShowToolBarSignal();
             ShowToolBarBatttery();
             ShowToolBarStatus();
 
@@ -584,8 +584,8 @@ namespace PhoneManager
             ShowModel();
             ShowModemConfig();
             ShowToolBarStatus();
-            ShowToolBarSignal();
             ShowToolBarNameOperator();
+            ShowToolBarSignal();
             ShowToolBarBatttery();
             ShowMenusAndToolbarAction();
             ShowPhonebookCount();           //Mostra no menu processamento do telefonebook
@@ -714,11 +714,10 @@ namespace PhoneManager
                         //Ve se achou na Configuração do App  exibi o nome correto
                         foreach (string oper in PhoneManager.Properties.Settings.Default.OperatorProviders)
                         {
-                            // Each setting entry is expected as "code,name"; a match is a
-                            // substring of the whole entry. For example, an entry "72405,Name"
-                            // turns OperName "72405" into "Name". An entry without a comma throws
-                            // IndexOutOfRangeException.
-                            if (oper.Contains(str))
+                            // Each setting entry is expected as "code,name"; a match is the whole
+                            // code. For example, an entry "72405,Name" turns OperName "72405" into
+                            // "Name". An entry without a comma throws IndexOutOfRangeException.
+                            if (oper.Split(',')[0] == str)
                             {
                                 str = oper.Split(',')[1];
                                 break;
@@ -739,8 +738,6 @@ namespace PhoneManager
 
         /// <summary>
         /// Must run after ShowToolBarNameOperator so that the tray text uses the operator tooltip.
-        /// In RefreshStatusModem it runs before it, so there the tray text shows the tooltip from
-        /// the previous refresh.
         /// </summary>
         private void ShowToolBarSignal()
         {

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -171,6 +172,7 @@ namespace PhoneManager.Tests
             Assert.Equal(new[] { false, false }, new[] { seen[0], seen[1] });
             Assert.True(Settings.Default.DefaultAutoDetect);
 
+            string traySignal = null;
             List<string> shown = Run(new MDIPhoneManager(), main =>
             {
                 seen[0] = SharedLib.ModemGSM.Online;
@@ -178,10 +180,35 @@ namespace PhoneManager.Tests
                 seen[1] = SharedLib.ModemGSM.IsOpen;
                 Click(main, "TrayIconMenuConnect");
                 seen[2] = SharedLib.ModemGSM.Online;
+                // The next status pass, then the refresh of the tick after it.
+                foreach (string pass in new[] { "GetStatusModem", "RefreshStatusModem" })
+                {
+                    MethodInfo m = typeof(MDIPhoneManager).GetMethod(pass, BindingFlags.NonPublic | BindingFlags.Instance);
+                    m.Invoke(main, m.GetParameters().Length == 0 ? null : new object[] { main });
+                }
+                traySignal = Field<ToolStripItem>(main, "TrayIconMenuSignal").Text;
                 Click(main, "menuAppExit");
             });
             Assert.Equal(new[] { true, false, true }, seen);
+            Assert.Equal(ResourcesText.HomeOper + " Vivo", traySignal);
             Assert.Empty(shown);
+        }
+
+        /// <summary>A form dragged by its title onto the main window moves there; text is refused.</summary>
+        [Fact]
+        public void TitleDragMovesTheFormAndOtherDataIsRefused()
+        {
+            using (MDIPhoneManager main = new MDIPhoneManager())
+            using (FrmDefault form = new FrmDefault())
+            {
+                DragEventArgs text = new DragEventArgs(new DataObject("text"), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+                DragEventArgs drag = new DragEventArgs(new DataObject(form), 0, 120, 80, DragDropEffects.Move, DragDropEffects.None);
+                foreach (DragEventArgs e in new[] { text, drag })
+                    typeof(MDIPhoneManager).GetMethod("MDIPhoneManager_DragEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, e });
+                typeof(MDIPhoneManager).GetMethod("MDIPhoneManager_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, drag });
+                Assert.Equal(new[] { DragDropEffects.None, DragDropEffects.Move }, new[] { text.Effect, drag.Effect });
+                Assert.Equal(new Point(120, 80), form.Location);
+            }
         }
 
         /// <summary>The pinned menu bar hides the menus; the toolbar's status then connects.</summary>
