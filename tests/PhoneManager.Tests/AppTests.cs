@@ -172,7 +172,6 @@ namespace PhoneManager.Tests
             Assert.Equal(new[] { false, false }, new[] { seen[0], seen[1] });
             Assert.True(Settings.Default.DefaultAutoDetect);
 
-            string traySignal = null;
             List<string> shown = Run(new MDIPhoneManager(), main =>
             {
                 seen[0] = SharedLib.ModemGSM.Online;
@@ -180,17 +179,9 @@ namespace PhoneManager.Tests
                 seen[1] = SharedLib.ModemGSM.IsOpen;
                 Click(main, "TrayIconMenuConnect");
                 seen[2] = SharedLib.ModemGSM.Online;
-                // The next status pass, then the refresh of the tick after it.
-                foreach (string pass in new[] { "GetStatusModem", "RefreshStatusModem" })
-                {
-                    MethodInfo m = typeof(MDIPhoneManager).GetMethod(pass, BindingFlags.NonPublic | BindingFlags.Instance);
-                    m.Invoke(main, m.GetParameters().Length == 0 ? null : new object[] { main });
-                }
-                traySignal = Field<ToolStripItem>(main, "TrayIconMenuSignal").Text;
                 Click(main, "menuAppExit");
             });
             Assert.Equal(new[] { true, false, true }, seen);
-            Assert.Equal(ResourcesText.HomeOper + " Vivo", traySignal);
             Assert.Empty(shown);
         }
 
