@@ -331,8 +331,9 @@ namespace PhoneManager
 
         private void TxtNome1_DragEnter(object sender, DragEventArgs e)
         {   
-            // Accepts every drag as a copy without checking the data type.
-            e.Effect = DragDropEffects.Copy; 
+            // Accepts only a contact dragged from the list, as a copy.
+            if (e.Data.GetDataPresent(typeof(PhoneBook)))
+                e.Effect = DragDropEffects.Copy; 
         }
 
         private void TxtNumber1_DragDrop(object sender, DragEventArgs e)
@@ -345,7 +346,8 @@ namespace PhoneManager
 
         private void TxtNumber1_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Copy; 
+            if (e.Data.GetDataPresent(typeof(PhoneBook)))
+                e.Effect = DragDropEffects.Copy; 
         }
 
         private void TxtNome2_DragDrop(object sender, DragEventArgs e)
@@ -358,7 +360,8 @@ namespace PhoneManager
 
         private void TxtNome2_DragEnter(object sender, DragEventArgs e)
         {   
-            e.Effect = DragDropEffects.Copy; 
+            if (e.Data.GetDataPresent(typeof(PhoneBook)))
+                e.Effect = DragDropEffects.Copy; 
         }
 
         private void TxtNumber2_DragDrop(object sender, DragEventArgs e)
@@ -371,7 +374,8 @@ namespace PhoneManager
 
         private void TxtNumber2_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Copy; 
+            if (e.Data.GetDataPresent(typeof(PhoneBook)))
+                e.Effect = DragDropEffects.Copy; 
         }
 
         private void TxtNome3_DragDrop(object sender, DragEventArgs e)
@@ -384,7 +388,8 @@ namespace PhoneManager
 
         private void TxtNome3_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Copy; 
+            if (e.Data.GetDataPresent(typeof(PhoneBook)))
+                e.Effect = DragDropEffects.Copy; 
         }
 
         private void TxtNumber3_DragDrop(object sender, DragEventArgs e)
@@ -397,7 +402,8 @@ namespace PhoneManager
 
         private void TxtNumber3_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.Copy; 
+            if (e.Data.GetDataPresent(typeof(PhoneBook)))
+                e.Effect = DragDropEffects.Copy; 
         }
 
         private void TxtNumber1_KeyPress(object sender, KeyPressEventArgs e)
@@ -498,8 +504,9 @@ namespace PhoneManager
 
         private void LblNumDial_DragEnter(object sender, DragEventArgs e)
         {
-            // Outside Ready the effect is left unset, so the drop is refused.
-            if (_StatusPhone == StatusPhoneEnum.Ready)
+            // Outside Ready, or for anything but a contact, the effect is left unset, so the drop
+            // is refused.
+            if (_StatusPhone == StatusPhoneEnum.Ready && e.Data.GetDataPresent(typeof(PhoneBook)))
             {
                 e.Effect = DragDropEffects.Copy;
             }
@@ -524,7 +531,7 @@ namespace PhoneManager
 
         private void BntCall_DragEnter(object sender, DragEventArgs e)
         {
-            if (_StatusPhone == StatusPhoneEnum.Ready)
+            if (_StatusPhone == StatusPhoneEnum.Ready && e.Data.GetDataPresent(typeof(PhoneBook)))
             {
                 e.Effect = DragDropEffects.Copy;
             }
@@ -532,11 +539,11 @@ namespace PhoneManager
 
         /// <summary>
         /// KeyPreview is set in the designer, so keys reach this handler before the focused
-        /// control.
+        /// control; while the settings panel covers the keypad they are left to its text boxes.
         /// </summary>
         private void FrmDial_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (_StatusPhone == StatusPhoneEnum.Ready)
+            if (_StatusPhone == StatusPhoneEnum.Ready && !PnlSetting.Visible)
             {
                 if (e.KeyChar == 08)
                 {
@@ -555,7 +562,7 @@ namespace PhoneManager
 
         private void FrmDial_KeyDown(object sender, KeyEventArgs e)
         {
-            if (_StatusPhone == StatusPhoneEnum.Ready)
+            if (_StatusPhone == StatusPhoneEnum.Ready && !PnlSetting.Visible)
             {
                 // Delete removes the last character, like BntCE.
                 if (e.KeyData == Keys.Delete)
@@ -574,6 +581,12 @@ namespace PhoneManager
 
         private void FrmDial_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A call still in progress is ended with the window.
+            if (_StatusPhone == StatusPhoneEnum.call)
+            {
+                timerCall.Stop();
+                SharedLib.ModemGSM.HangUp();
+            }
             SharedLib.ModemGSM.NoCallDetected -= new Modem.NoCallEventHandler(ModemGSM_NoCallDetected);
         }
 

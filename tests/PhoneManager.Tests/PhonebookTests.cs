@@ -217,10 +217,19 @@ namespace PhoneManager.Tests
             string display = null, during = null, message = null, listed = null;
             SharedLib.PhonesBook = new List<PhoneBook> { new PhoneBook { Name = "Quinn", Number = "5554700", SIMIndex = "1" } };
             ActiveStatusEnum calling = ActiveStatusEnum.unknown, after = ActiveStatusEnum.unknown;
+            // Text dragged in from another program is refused; a contact from the list is taken.
+            List<DragDropEffects> drops = new List<DragDropEffects>();
             FrmDial frm = new FrmDial();
             Open(frm, delegate
             {
                 listed = Field<ListBox>(frm, "LstAgenda").GetItemText(Field<ListBox>(frm, "LstAgenda").Items[0]);
+                foreach (object data in new[] { "5559999", Field<ListBox>(frm, "LstAgenda").Items[0] })
+                    foreach (string target in new[] { "TxtNome1", "LblNumDial" })
+                    {
+                        DragEventArgs drag = new DragEventArgs(new DataObject(data), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+                        Raise(Field<Control>(frm, target), "OnDragEnter", drag);
+                        drops.Add(drag.Effect);
+                    }
                 Field<Button>(frm, "BntSettings").PerformClick();
                 Field<TextBox>(frm, "TxtNome1").Text = "Desk";
                 Field<TextBox>(frm, "TxtNumber1").Text = "5554100";
@@ -233,7 +242,12 @@ namespace PhoneManager.Tests
                 Field<Button>(frm, "BntCall").PerformClick();
                 after = SharedLib.ModemGSM.ReadActiveStatus();
                 message = Field<Label>(frm, "LblMsg").Text;
+                // Closing the window during a call ends the call.
+                Field<Button>(frm, "BntM1").PerformClick();
+                Field<Button>(frm, "BntCall").PerformClick();
+                Console.Error.WriteLine("DBG in " + SharedLib.ModemGSM.ReadActiveStatus() + " " + Field<Button>(frm, "BntCall").Text + " " + SharedLib.ModemGSM.Error);
                 frm.Close();
+                Console.Error.WriteLine("DBG closed " + SharedLib.ModemGSM.ReadActiveStatus());
             });
 
             Assert.Equal(new[] { "Desk", "5554100" }, new[] { Settings.Default.DefaultPhoneM1Name, Settings.Default.DefaultPhoneM1Number });
@@ -243,6 +257,8 @@ namespace PhoneManager.Tests
             Assert.Equal(ActiveStatusEnum.call, calling);
             Assert.Equal(ActiveStatusEnum.Ready, after);
             Assert.EndsWith(" " + ResourcesText.MsgCancel + " 5554100", message);
+            Assert.Equal(ActiveStatusEnum.Ready, SharedLib.ModemGSM.ReadActiveStatus());
+            Assert.Equal(new[] { DragDropEffects.None, DragDropEffects.None, DragDropEffects.Copy, DragDropEffects.Copy }, drops.ToArray());
         }
 
         /// <summary>
