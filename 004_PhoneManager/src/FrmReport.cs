@@ -169,7 +169,11 @@ namespace PhoneManager
             }
 
 
-            this.flowLayoutPanelReport.Controls.Clear();
+            // The old rows are disposed, which also takes them out of the panel.
+            while (this.flowLayoutPanelReport.Controls.Count > 0)
+            {
+                this.flowLayoutPanelReport.Controls[0].Dispose();
+            }
             List<StatusSMSReport> lst = SharedLib.ModemGSM.SMSStatusReport;
             OrderReportSMSDesc ord = new OrderReportSMSDesc();
             // Sort reorders lst itself, and rows are added in that order.

@@ -142,15 +142,19 @@ namespace PhoneManager.Tests
             SharedLib.ModemGSM.SMSAddStatusReport(report);
             FrmReport rep = new FrmReport();
             bool deleteEnabled = false;
+            Control row = null;
             Open(rep, delegate
             {
                 Raise(Field<PictureBox>(rep, "PctStop"), "OnClick", EventArgs.Empty);
                 Raise(Field<LinkLabel>(rep, "lnkAllBox"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
                 deleteEnabled = Field<Button>(rep, "BntDelete").Enabled;
+                row = Field<FlowLayoutPanel>(rep, "flowLayoutPanelReport").Controls[0];
                 Field<Button>(rep, "BntDelete").PerformClick();
                 rep.Close();
             });
             Assert.True(deleteEnabled);
+            // The rebuilt list disposes the rows it replaced.
+            Assert.True(row.IsDisposed);
             Assert.DoesNotContain(report, SharedLib.ModemGSM.SMSStatusReport);
         }
 
