@@ -284,6 +284,9 @@ namespace PhoneManager
             }
             else if (PerformConect)
             {
+                // Ok tests the chosen port, so the modem's own port is chosen first; choosing it
+                // also enables Ok.
+                cboComPort.SelectedIndex = cboComPort.Items.IndexOf(SharedLib.ModemGSM.PortName);
                 BntOk.PerformClick();
             }
             

@@ -219,6 +219,12 @@ namespace PhoneManager.Tests
                 OnDialog<FrmModemSet>(main, "menuToolsModem", f => Field<Button>(f, "BntCancel").PerformClick());
                 Assert.Equal(9600, SharedLib.ModemGSM.BaudRate);
                 Assert.True(SharedLib.ModemGSM.Online);
+                // Shown to connect at once, the dialog tests the modem's port and closes.
+                FrmModemSet connect = new FrmModemSet { PerformConect = true };
+                SharedLib.ModemConfig = new DefaultModem();
+                connect.Shown += delegate { connect.Close(); };
+                connect.ShowDialog();
+                Assert.Equal(PhoneStandIn.PortName, SharedLib.ModemConfig.PortTested);
                 OnDialog<FrmModemSet>(main, "menuToolsModem", f =>
                 {
                     Field<ComboBox>(f, "cboComPort").SelectedItem = PhoneStandIn.PortName;
