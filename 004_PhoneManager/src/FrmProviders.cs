@@ -64,7 +64,7 @@ namespace PhoneManager
             {
                 index = index + 1;
                 // The code is the part before the first comma and the name the part after it.
-                string[] CodeNameColl = CodeName.Split(',');
+                string[] CodeNameColl = CodeName.Split(new char[] { ',' }, 2);
                 
                 UCProvider UCProviderCls = new UCProvider();
                 UCProviderCls.EventUCProvider += new UCProvider.UCProviderEventHandler(template_EventUCProvider);
@@ -129,7 +129,7 @@ namespace PhoneManager
                     {
                         // The remaining rows are renumbered by position, and the add button moves
                         // to whatever row is now last.
-                        for (int I = 0; I < flowLayoutPanel.Controls.Count - 1; I++)
+                        for (int I = 0; I < flowLayoutPanel.Controls.Count; I++)
                         {
                             ((UCProvider)(flowLayoutPanel.Controls[I])).Index = I;
    
@@ -190,7 +190,8 @@ namespace PhoneManager
                         // Replacing in place keeps the order of the saved list, and with it the
                         // row indexes.
                         templatesCodeUpdate[intIndexUpdate] = CodeNameUpdate;
-                        UCProviderUpdate.AllowAdd = false;
+                        // The last row keeps its add button.
+                        UCProviderUpdate.AllowAdd = flowLayoutPanel.Controls.IndexOf(UCProviderUpdate) == flowLayoutPanel.Controls.Count - 1;
                         UCProviderUpdate.AllowDelete = true;
                     }
                                         
@@ -233,7 +234,7 @@ namespace PhoneManager
                     }
                     else
                     {
-                        for (int I = 0; I < flowLayoutPanel.Controls.Count - 1; I++)
+                        for (int I = 0; I < flowLayoutPanel.Controls.Count; I++)
                         {
                             ((UCProvider)flowLayoutPanel.Controls[I]).Index = I;
                         }

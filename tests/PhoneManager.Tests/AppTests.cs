@@ -307,7 +307,7 @@ namespace PhoneManager.Tests
         public void OperatorAddedEditedAndRemovedIsSaved()
         {
             List<bool> saved = new List<bool>();
-            bool below = false;
+            bool below = false, addable = false;
             Run(new MDIPhoneManager(), main =>
             {
                 OnDialog<FrmProviders>(main, "menuToolsListOper", f =>
@@ -325,6 +325,8 @@ namespace PhoneManager.Tests
                         Settings.Default.Reload();
                         saved.Add(Settings.Default.OperatorProviders.Contains("72499," + name));
                     }
+                    // The edited last row still offers the add button.
+                    addable = Field<Button>(row, "BntAdd").Enabled;
                     Field<Button>(row, "BntDel").PerformClick();
                     Settings.Default.Reload();
                     saved.Add(Settings.Default.OperatorProviders.Contains("72499,Test Net 2"));
@@ -333,6 +335,7 @@ namespace PhoneManager.Tests
                 Click(main, "menuAppExit");
             });
             Assert.True(below);
+            Assert.True(addable);
             Assert.Equal(new[] { true, true, false }, saved);
         }
 
