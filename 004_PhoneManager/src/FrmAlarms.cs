@@ -195,6 +195,7 @@ namespace PhoneManager
             else
             {
                 SharedLib.StartWaitProcessThread();
+                bool bSaved = true;
                 for (int i = 1; i < 6; i++)
                 {
                     int pos = i -1;
@@ -215,7 +216,8 @@ namespace PhoneManager
 
                                 SharedLib.ShowMsgApp(SharedLib.ModemGSM.Error);
                                 // A failure stops the loop, so the later alarms are not processed.
-                                // The form still closes below.
+                                // The form then stays open with the edits.
+                                bSaved = false;
                                 break;
                             }
                         }
@@ -302,6 +304,7 @@ namespace PhoneManager
                             // alarm index.
                             SharedLib.ModemGSM.SetError(LanguageText.ResourcesText.ErrAlarm + " " + a.Index.ToString());
                             SharedLib.ShowMsgApp(SharedLib.ModemGSM.Error);
+                            bSaved = false;
                             break;
                         }
                     }
@@ -310,7 +313,8 @@ namespace PhoneManager
                 // This is paired with StartWaitProcessThread above and is reached after a break as
                 // well.
                 SharedLib.EndWaitProcessThread();
-                Close();
+                if (bSaved)
+                    Close();
             }
         }
 
