@@ -237,6 +237,12 @@ namespace PhoneManager.Tests
                 OnDialog<FrmModemSet>(main, "menuToolsModem", f => Field<Button>(f, "BntCancel").PerformClick());
                 Assert.Equal(9600, SharedLib.ModemGSM.BaudRate);
                 Assert.True(SharedLib.ModemGSM.Online);
+                // Shown to connect at once, the dialog tests the modem's port and closes.
+                FrmModemSet connect = new FrmModemSet { PerformConect = true };
+                SharedLib.ModemConfig = new DefaultModem();
+                connect.Shown += delegate { connect.Close(); };
+                connect.ShowDialog();
+                Assert.Equal(PhoneStandIn.PortName, SharedLib.ModemConfig.PortTested);
                 OnDialog<FrmModemSet>(main, "menuToolsModem", f =>
                 {
                     Field<ComboBox>(f, "cboComPort").SelectedItem = PhoneStandIn.PortName;
@@ -319,7 +325,7 @@ namespace PhoneManager.Tests
         public void OperatorAddedEditedAndRemovedIsSaved()
         {
             List<bool> saved = new List<bool>();
-            bool below = false;
+            bool below = false, addable = false;
             Run(new MDIPhoneManager(), main =>
             {
                 OnDialog<FrmProviders>(main, "menuToolsListOper", f =>
@@ -337,6 +343,8 @@ namespace PhoneManager.Tests
                         Settings.Default.Reload();
                         saved.Add(Settings.Default.OperatorProviders.Contains("72499," + name));
                     }
+                    // The edited last row still offers the add button.
+                    addable = Field<Button>(row, "BntAdd").Enabled;
                     Field<Button>(row, "BntDel").PerformClick();
                     Settings.Default.Reload();
                     saved.Add(Settings.Default.OperatorProviders.Contains("72499,Test Net 2"));
@@ -345,6 +353,7 @@ namespace PhoneManager.Tests
                 Click(main, "menuAppExit");
             });
             Assert.True(below);
+            Assert.True(addable);
             Assert.Equal(new[] { true, true, false }, saved);
         }
 
