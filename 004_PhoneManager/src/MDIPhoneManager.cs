@@ -719,7 +719,7 @@ namespace PhoneManager
                             // "Name". An entry without a comma throws IndexOutOfRangeException.
                             if (oper.Split(',')[0] == str)
                             {
-                                str = oper.Split(',')[1];
+                                str = oper.Split(new char[] { ',' }, 2)[1];
                                 break;
                             }
                         }
