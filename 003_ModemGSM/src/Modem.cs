@@ -896,7 +896,8 @@ namespace ModemGSM
                 Thread.Sleep(_delayCmd);
 
                 // The timeout clock is reset on every chunk received. ReadTimeout therefore bounds
-                // the silence between chunks, not the whole reply.
+                // the silence between chunks, not the whole reply. An infinite ReadTimeout (-1)
+                // waits for the reply.
                 StartTimeOut = DateTime.Now;      
 
                 // Inicia timeout
@@ -923,7 +924,7 @@ namespace ModemGSM
                         if (ContinueCommand)
                             break;
                     }
-                    else if ((DateTime.Now.Subtract(StartTimeOut).TotalMilliseconds) > ReadTimeout)
+                    else if (ReadTimeout != InfiniteTimeout && (DateTime.Now.Subtract(StartTimeOut).TotalMilliseconds) > ReadTimeout)
                     {
                         // ERROR 
                         _Error = "TIMEOUT";

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO.Ports;
 using System.Reflection;
 using System.Threading;
@@ -94,6 +95,15 @@ namespace PhoneManager.Tests
             Assert.Equal(ActiveStatusEnum.Ready, m.ReadActiveStatus());
             Assert.Equal("", m.Error);
             m.Close();
+            // With the default, infinite read timeout a command waits for a phone that answers late
+            // (the stand-in is stopped for a moment).
+            int pid = ((Process)typeof(PhoneStandIn).GetField("_phone", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_phone)).Id;
+            Modem patient = new Modem(1) { PortName = PhoneStandIn.PortName, BaudRate = 9600 };
+            patient.Open();
+            Process.Start("kill", "-STOP " + pid).WaitForExit();
+            new Thread(() => { Thread.Sleep(300); Process.Start("kill", "-CONT " + pid).WaitForExit(); }).Start();
+            Assert.NotNull(patient.ReadSignalQuality());
+            patient.Close();
         }
 
         private static void Drive(Modem m)
