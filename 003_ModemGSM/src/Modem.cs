@@ -127,7 +127,7 @@ namespace ModemGSM
 
         /// <summary>
         /// Handles unsolicited modem output: RING and CLIP, call-end codes, and SMS status reports.
-        /// It never runs while a command is waiting for its own reply (_InternalCommand). Only the
+        /// It never reads while a command is waiting for its own reply (_InternalCommand). Only the
         /// first non-empty line decides the event; for RING the second line is read as the caller
         /// ID.
         /// </summary>
@@ -150,7 +150,8 @@ namespace ModemGSM
             // faz esta chamada para esperar entrar todos os dados!
             Thread.Sleep(500);
 
-            if (!IsOpen)
+            // A command sent during the pause reads its own reply.
+            if (!IsOpen || _InternalCommand)
                 return;
 
             Data = ReadExisting();
@@ -163,7 +164,8 @@ namespace ModemGSM
                 if (!IsOpen)
                     return;
 
-                Data += ReadExisting();
+                if (!_InternalCommand)
+                    Data += ReadExisting();
             }
             
             cmds = SplitResponse(Data);
@@ -276,9 +278,9 @@ namespace ModemGSM
 
                         // After quotes are removed, fields 4 and 5 hold a send and a receive stamp
                         // in the form date time±zone, with the date split on '/' and the time on
-                        // ':'. Field 2 is the number and field 6 the status. A stamp that is
-                        // missing or shaped differently throws an IndexOutOfRange or Format
-                        // exception here.
+                        // ':'. The year has two digits, of this century. Field 2 is the number and
+                        // field 6 the status. A stamp that is missing or shaped differently throws
+                        // an IndexOutOfRange or Format exception here.
                         Send = cmds[4].Trim();
                         Number = Send.Trim().Split(new char[] { ' ' })[0];
                         TZ = Send.Trim().Split(new char[] { ' ' })[1];
@@ -289,7 +291,7 @@ namespace ModemGSM
                         var = TZ.Split(new char[] {  '-','+' });
                         TimeZones = var[0].Split(new char[] { ':' });
 
-                        Report.DateTimeSend = new DateTime(int.Parse(vars[0].Trim()), int.Parse(vars[1].Trim()), int.Parse(vars[2].Trim()), int.Parse(TimeZones[0].Trim()), int.Parse(TimeZones[1].Trim()), int.Parse(TimeZones[2].Trim()));
+                        Report.DateTimeSend = new DateTime(2000 + int.Parse(vars[0].Trim()) % 100, int.Parse(vars[1].Trim()), int.Parse(vars[2].Trim()), int.Parse(TimeZones[0].Trim()), int.Parse(TimeZones[1].Trim()), int.Parse(TimeZones[2].Trim()));
                         // The zone in the stamp counts quarter hours, as in the GSM SMS time
                         // stamp. For example 14:30:00-12 gives 12 * 15 = 180 minutes, which the
                         // sign check below turns into minus three hours.
@@ -307,7 +309,7 @@ namespace ModemGSM
                         var = TZ.Split(new char[] { '-', '+' });
                         TimeZones = var[0].Split(new char[] { ':' });
  
-                        Report.DateTimeReceiver = new DateTime(int.Parse(vars[0].Trim()), int.Parse(vars[1].Trim()), int.Parse(vars[2].Trim()), int.Parse(TimeZones[0].Trim()), int.Parse(TimeZones[1].Trim()), int.Parse(TimeZones[2].Trim()));
+                        Report.DateTimeReceiver = new DateTime(2000 + int.Parse(vars[0].Trim()) % 100, int.Parse(vars[1].Trim()), int.Parse(vars[2].Trim()), int.Parse(TimeZones[0].Trim()), int.Parse(TimeZones[1].Trim()), int.Parse(TimeZones[2].Trim()));
                         Report.TimezoneReceiver = new TimeSpan(0 ,  int.Parse(var[1].Trim()) * 15 , 0);
 
                         if (TZ.Contains("-"))
@@ -375,7 +377,7 @@ namespace ModemGSM
                         var = TZ.Split(new char[] { '-', '+' });
                         TimeZones = var[0].Split(new char[] { ':' });
 
-                        Report.DateTimeReceiver = new DateTime(int.Parse(vars[0].Trim()), int.Parse(vars[1].Trim()), int.Parse(vars[2].Trim()), int.Parse(TimeZones[0].Trim()), int.Parse(TimeZones[1].Trim()), int.Parse(TimeZones[2].Trim()));
+                        Report.DateTimeReceiver = new DateTime(2000 + int.Parse(vars[0].Trim()) % 100, int.Parse(vars[1].Trim()), int.Parse(vars[2].Trim()), int.Parse(TimeZones[0].Trim()), int.Parse(TimeZones[1].Trim()), int.Parse(TimeZones[2].Trim()));
                         Report.TimezoneReceiver = new TimeSpan(0, int.Parse(var[1].Trim()) * 15, 0);
 
                         if (TZ.Contains("-"))

@@ -152,8 +152,20 @@ namespace PhoneManager.Tests
             Drive(m);
             Assert.Equal("5557003", reports[1].Number);
             Assert.Equal(GroupReportEnum.ReceiverOk, reports[1].GroupReport);
-            Assert.True(reports[1].DateTimeSend.HasValue);
+            Assert.Equal(DateTime.Now.Year, reports[1].DateTimeSend.Value.Year);
+            Assert.Equal(DateTime.Now.Year, reports[1].DateTimeReceiver.Value.Year);
             m.Close();
+
+            // A command sent while the handler waits for more data reads its own reply.
+            Modem slow = new Modem(700) { PortName = PhoneStandIn.PortName, BaudRate = 9600, ReadTimeout = 5000 };
+            slow.Open();
+            Thread handler = new Thread(() => typeof(Modem).GetMethod("Modem_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(slow, new object[] { slow, null }));
+            handler.Start();
+            Thread.Sleep(200);
+            Assert.NotNull(slow.ReadSignalQuality());
+            handler.Join();
+            slow.Close();
         }
 
         [Fact]
