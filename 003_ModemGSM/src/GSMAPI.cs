@@ -788,7 +788,9 @@ namespace ModemGSM
                 }
                 if (!Cmd.Contains("ERROR"))
                 {
-                    Cmd = Cmd.Replace("OK", "");
+                    // Only the final OK is removed; an OK inside a message body stays.
+                    Cmd = Cmd.TrimEnd();
+                    if (Cmd.EndsWith("OK")) { Cmd = Cmd.Substring(0, Cmd.Length - 2); }
                     // Splitting on the response prefix (the list command without "AT", plus ":")
                     // gives one chunk per message: a header line followed by the body lines.
                     String[] Messagens = Cmd.Split(
@@ -837,15 +839,15 @@ namespace ModemGSM
                             if (LinesItem[4].Trim() != "")
                             {
                                 // The date and time field is expected as "yy/MM/dd hh:mm:ss±zz",
-                                // with a space between date and time. The year is used as written,
-                                // so "15" becomes year 15, not 2015.
+                                // with a space between date and time. The two-digit year is of
+                                // this century, so "15" becomes 2015 (a four-digit year stays).
                                 String StringDate = LinesItem[4].Trim().Split(new char[1] { ' ' })[0];
                                 String StringTime = LinesItem[4].Trim().Split(new char[1] { ' ' })[1];
                                 String[] Sdate = StringDate.Split(new char[1] { '/' });
                                 String[] Sdate1 = StringDate.Split(new char[1] { '/' });
                                 String[] Stimez = StringTime.Split(new char[2] { '-', '+' });
                                 String[] Stime = Stimez[0].Split(new char[1] { ':' });
-                                ItemTmp.DateTime = new DateTime(Int32.Parse(Sdate1[0].Trim())
+                                ItemTmp.DateTime = new DateTime(2000 + Int32.Parse(Sdate1[0].Trim()) % 100
                                     , Int32.Parse(Sdate1[1].Trim())
                                     , Int32.Parse(Sdate1[2].Trim())
                                     , Int32.Parse(Stime[0].Trim())
@@ -860,16 +862,13 @@ namespace ModemGSM
                                 }
                             }
                             String TmpStrMessage = "";
-                            // Lines after the header form the body. A final bare "OK" line is
-                            // dropped.
+                            // Lines after the header form the body. The final OK was removed above,
+                            // so a body line "OK" is kept.
                             for (Int32 LoopA = 1; LoopA < Lines.Length; LoopA++)
                             {
-                                if (LoopA == Lines.Length-1 && Lines[LoopA] == "OK") { continue; }
                                 TmpStrMessage += Lines[LoopA];
-                                // A line break is kept only while the line index is at most the
-                                // header field count. Longer bodies have later lines joined
-                                // without breaks.
-                                if (LoopA <= LinesItem.Length) { TmpStrMessage += "\n"; }
+                                // Every line ends in a line break, however long the body is.
+                                TmpStrMessage += "\n";
                             }
                             // Leading and trailing line breaks are trimmed here, but breaks inside
                             // the body are kept.
@@ -1525,8 +1524,8 @@ namespace ModemGSM
                     {
                         Ret.GSMmodes[li] = Int32.Parse(GsmModes[li].Trim());
                     }
-                    // After the set command, the reply is parsed for the three flags at positions
-                    // 1–3. GSMmode is taken from the argument, not from the reply.
+                    // After the set command, the reply holds the three flags at positions 0–2
+                    // (no mode). GSMmode is taken from the argument, not from the reply.
                     Cmd = SerialPort.SendCommand(ATCOMMAND.SMSMessageService_CMD + "=" + Mode);
                 }
                 if (!Cmd.Contains("ERROR"))
@@ -1535,9 +1534,9 @@ namespace ModemGSM
                     String[] GsmType = Cmd.Split(new char[] { ',' }
                                     , StringSplitOptions.RemoveEmptyEntries);
                     Ret.GSMmode =Mode;
-                    Ret.GSMmt = GsmType[1].Trim() == "1" ? true : false;
-                    Ret.GSMmo = GsmType[2].Trim() == "1" ? true : false;
-                    Ret.GSMbm = GsmType[3].Trim() == "1" ? true : false;
+                    Ret.GSMmt = GsmType[0].Trim() == "1" ? true : false;
+                    Ret.GSMmo = GsmType[1].Trim() == "1" ? true : false;
+                    Ret.GSMbm = GsmType[2].Trim() == "1" ? true : false;
                 }
                 else
                 {

@@ -169,7 +169,7 @@ class Phone:
         return ("-" if q < 0 else "+") + "%02d" % abs(q)
 
     def stamp(self):
-        return self.now().strftime("%Y/%m/%d %H:%M:%S") + self.zone()
+        return self.now().strftime("%y/%m/%d %H:%M:%S") + self.zone()
 
     def enc(self, s):
         cs = self.st["charset"]
