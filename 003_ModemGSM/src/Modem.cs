@@ -1006,7 +1006,8 @@ namespace ModemGSM
 
         /// <summary>
         /// Like SMSFindStatusReportByNumber, but the send time stored with the report must also
-        /// equal DtSend. Reports without a send time never match.
+        /// equal DtSend. Reports without a send time never match. A report with exactly this
+        /// number matches whatever its status, so a confirmed one is found too.
         /// </summary>
         public StatusSMSReport SMSFindStatusReportByNumberDateSend(string number, DateTime DtSend)
         {
@@ -1021,7 +1022,7 @@ namespace ModemGSM
 
                     continue;
                 }
-                else if ((v.Number.Length == number.Length) && (v.Number == number) && (v.Status < 0))
+                else if ((v.Number.Length == number.Length) && (v.Number == number))
                 {
                     if( v.DateTimeSend.HasValue &&  ( v.DateTimeSend.Value == DtSend ))
                         return v;

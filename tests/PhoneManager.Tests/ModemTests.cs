@@ -184,6 +184,9 @@ namespace PhoneManager.Tests
             Assert.Null(m.SMSFindStatusReportByNumberDateSend("5552222", sent));
             Assert.NotNull(m.SMSFindStatusReportByNumberDateSend("+5551111", sent));
             Assert.NotNull(m.SMSFindStatusReportByNumber("555111"));
+            StatusSMSReport delivered = new StatusSMSReport { Number = "5553333", Status = 0, DateTimeSend = sent };
+            m.SMSAddStatusReport(delivered);
+            Assert.Same(delivered, m.SMSFindStatusReportByNumberDateSend("5553333", sent));
         }
     }
 }
