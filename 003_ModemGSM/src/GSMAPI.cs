@@ -1788,15 +1788,15 @@ namespace ModemGSM
                         break;
                 }
                 TmpCmd += "\"";
-                // For any repeat other than Days, all seven days 1–7 are sent. For Days, only the
-                // flagged ones are sent.
-                if (Alarm.Mon == true || Alarm.Repeat != RepeatAlamrEnum.Days) { TmpCmd += "1,"; };
-                if (Alarm.Tus == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "2,"; };
-                if (Alarm.Wed == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "3,"; };
-                if (Alarm.Thu == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "4,"; };
-                if (Alarm.Fri == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "5,"; };
-                if (Alarm.Sat == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "6,"; };
-                if (Alarm.Sun == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "7,"; };
+                // For EveryDay all seven days 1–7 are sent, for Days only the flagged ones, and
+                // for Once none.
+                if ((Alarm.Mon == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "1,"; };
+                if ((Alarm.Tus == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "2,"; };
+                if ((Alarm.Wed == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "3,"; };
+                if ((Alarm.Thu == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "4,"; };
+                if ((Alarm.Fri == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "5,"; };
+                if ((Alarm.Sat == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "6,"; };
+                if ((Alarm.Sun == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "7,"; };
                 // The trailing comma after the last day is removed. If Days is chosen with no day
                 // flagged, the list is sent empty.
                 if (TmpCmd.EndsWith(",")) { TmpCmd = TmpCmd.Substring(0, TmpCmd.Length - 1); }

@@ -78,6 +78,9 @@ namespace PhoneManager.Tests
             Assert.True(read.Mon && read.Sun && !read.Tus);
             Assert.True(m.AlarmsDelete(3));
             Assert.DoesNotContain(m.ReadAlarms(), a => a.Index == 3);
+            Assert.True(m.AlarmsWrite(new GSMAlarm { Index = 4, Hours = 6, Minutes = 10, Repeat = RepeatAlamrEnum.Once }), m.Error);
+            Assert.Equal(RepeatAlamrEnum.Once, m.ReadAlarms().Find(a => a.Index == 4).Repeat);
+            Assert.True(m.AlarmsDelete(4));
             m.Close();
         }
 
