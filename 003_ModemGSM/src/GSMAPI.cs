@@ -2056,8 +2056,8 @@ namespace ModemGSM
                 else { SerialPort.SetError("ERROR ADD MEM PHONEBOOK "); }
             }
             catch (Exception exc) { SerialPort.SetError(exc.Message); }
-            // The found index is returned even when the write fails. Callers must check
-            // SerialPort.Error to tell a stored entry from a failed one.
+            // A failed write returns -1, not the free index found.
+            if (SerialPort.Error != "") { return -1; }
             return ret;
         }
         /// <summary>
@@ -2155,7 +2155,8 @@ namespace ModemGSM
                 else { SerialPort.SetError("ERROR ADD SIM PHONEBOOK "); }
             }
             catch (Exception exc) { SerialPort.SetError(exc.Message); }
-            // As with AddPBookMEM, the index comes back even if the write did not return OK.
+            // As with AddPBookMEM, a failed write returns -1.
+            if (SerialPort.Error != "") { return -1; }
             return ret;
         }
         /// <summary>
