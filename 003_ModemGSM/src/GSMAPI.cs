@@ -204,10 +204,8 @@ namespace ModemGSM
                             // exception that empties nothing already added.
                             for (Int32 li = 0; li < BooksArraysValues.Length; li += 4)
                             {
-                                // This checks the length of the whole array, not what is left of
-                                // it. So it only skips replies with fewer than three fields in
-                                // total.
-                                if (BooksArraysValues.Length < 3)
+                                // A trailing entry with fewer than four fields is skipped.
+                                if (BooksArraysValues.Length - li < 4)
                                 {
                                     continue;
                                 }
@@ -354,7 +352,7 @@ namespace ModemGSM
                     // Worked example: raw 60 with minvalue 20 gives (40 * 100) / 80 = 50. Integer
                     // division truncates, so raw 61 also gives 50. A minvalue of 100 makes the
                     // divisor zero; the catch handles that, and the result is null.
-                    Cmd = ((Ret * 100) / (100 - minvalue)).ToString("###", new System.Globalization.CultureInfo("en-US"));
+                    Cmd = ((Ret * 100) / (100 - minvalue)).ToString("##0", new System.Globalization.CultureInfo("en-US"));
                 }
                 else { SerialPort.SetError("ERROR READ BATTERY"); }
             }

@@ -875,7 +875,7 @@ namespace ModemGSM
             // byte itself ends an SMS body typed after the prompt.
             if (!cmd.EndsWith(Char.ConvertFromUtf32(26)))
             { 
-                if( !(cmd.EndsWith(Char.ConvertFromUtf32(13)) && cmd.EndsWith("\n")))
+                if( !(cmd.EndsWith(Char.ConvertFromUtf32(13)) || cmd.EndsWith("\n")))
                     cmd += "\r";
             }
             
