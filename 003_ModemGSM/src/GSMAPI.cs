@@ -784,11 +784,13 @@ namespace ModemGSM
                     Cmd = SerialPort.SendCommand(ATCOMMAND.SMSListMessage_CMD + "=\""
                         + TypeList + "\"");
                 }
-                if (!Cmd.Contains("ERROR"))
+                // The list succeeded when its reply ends in OK; an ERROR inside a message body
+                // does not count.
+                if (Cmd.TrimEnd().EndsWith("OK"))
                 {
                     // Only the final OK is removed; an OK inside a message body stays.
                     Cmd = Cmd.TrimEnd();
-                    if (Cmd.EndsWith("OK")) { Cmd = Cmd.Substring(0, Cmd.Length - 2); }
+                    Cmd = Cmd.Substring(0, Cmd.Length - 2);
                     // Splitting on the response prefix (the list command without "AT", plus ":")
                     // gives one chunk per message: a header line followed by the body lines.
                     String[] Messagens = Cmd.Split(

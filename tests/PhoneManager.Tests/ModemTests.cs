@@ -56,10 +56,10 @@ namespace PhoneManager.Tests
             Assert.Equal(LocationSMS.Sent, kept.Location);
             Assert.True(m.SMSDeleteMessage(index));
             Assert.DoesNotContain(m.SMSListMessagesTextFormat(), s => s.ID == index);
-            _phone.Control("sms 5557004 Looks OK to me");
+            _phone.Control("sms 5557004 Looks OK to me, no ERROR");
             Thread.Sleep(500);
             SMSStorage received = m.SMSListMessagesTextFormat().Find(s => s.Number == "5557004");
-            Assert.Equal("Looks OK to me", received.Message);
+            Assert.Equal("Looks OK to me, no ERROR", received.Message);
             Assert.Equal(DateTime.Now.Year, received.DateTime.Value.Year);
             Assert.True(m.SMSDeleteMessage(received.ID));
             Assert.True(m.SMSSetService(0).GSMmt, m.Error);
