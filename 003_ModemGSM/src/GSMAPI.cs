@@ -204,10 +204,8 @@ namespace ModemGSM
                             // exception that empties nothing already added.
                             for (Int32 li = 0; li < BooksArraysValues.Length; li += 4)
                             {
-                                // This checks the length of the whole array, not what is left of
-                                // it. So it only skips replies with fewer than three fields in
-                                // total.
-                                if (BooksArraysValues.Length < 3)
+                                // A trailing entry with fewer than four fields is skipped.
+                                if (BooksArraysValues.Length - li < 4)
                                 {
                                     continue;
                                 }
@@ -354,7 +352,7 @@ namespace ModemGSM
                     // Worked example: raw 60 with minvalue 20 gives (40 * 100) / 80 = 50. Integer
                     // division truncates, so raw 61 also gives 50. A minvalue of 100 makes the
                     // divisor zero; the catch handles that, and the result is null.
-                    Cmd = ((Ret * 100) / (100 - minvalue)).ToString("###", new System.Globalization.CultureInfo("en-US"));
+                    Cmd = ((Ret * 100) / (100 - minvalue)).ToString("##0", new System.Globalization.CultureInfo("en-US"));
                 }
                 else { SerialPort.SetError("ERROR READ BATTERY"); }
             }
@@ -786,9 +784,13 @@ namespace ModemGSM
                     Cmd = SerialPort.SendCommand(ATCOMMAND.SMSListMessage_CMD + "=\""
                         + TypeList + "\"");
                 }
-                if (!Cmd.Contains("ERROR"))
+                // The list succeeded when its reply ends in OK; an ERROR inside a message body
+                // does not count.
+                if (Cmd.TrimEnd().EndsWith("OK"))
                 {
-                    Cmd = Cmd.Replace("OK", "");
+                    // Only the final OK is removed; an OK inside a message body stays.
+                    Cmd = Cmd.TrimEnd();
+                    Cmd = Cmd.Substring(0, Cmd.Length - 2);
                     // Splitting on the response prefix (the list command without "AT", plus ":")
                     // gives one chunk per message: a header line followed by the body lines.
                     String[] Messagens = Cmd.Split(
@@ -837,15 +839,15 @@ namespace ModemGSM
                             if (LinesItem[4].Trim() != "")
                             {
                                 // The date and time field is expected as "yy/MM/dd hh:mm:ss±zz",
-                                // with a space between date and time. The year is used as written,
-                                // so "15" becomes year 15, not 2015.
+                                // with a space between date and time. The two-digit year is of
+                                // this century, so "15" becomes 2015 (a four-digit year stays).
                                 String StringDate = LinesItem[4].Trim().Split(new char[1] { ' ' })[0];
                                 String StringTime = LinesItem[4].Trim().Split(new char[1] { ' ' })[1];
                                 String[] Sdate = StringDate.Split(new char[1] { '/' });
                                 String[] Sdate1 = StringDate.Split(new char[1] { '/' });
                                 String[] Stimez = StringTime.Split(new char[2] { '-', '+' });
                                 String[] Stime = Stimez[0].Split(new char[1] { ':' });
-                                ItemTmp.DateTime = new DateTime(Int32.Parse(Sdate1[0].Trim())
+                                ItemTmp.DateTime = new DateTime(2000 + Int32.Parse(Sdate1[0].Trim()) % 100
                                     , Int32.Parse(Sdate1[1].Trim())
                                     , Int32.Parse(Sdate1[2].Trim())
                                     , Int32.Parse(Stime[0].Trim())
@@ -860,16 +862,13 @@ namespace ModemGSM
                                 }
                             }
                             String TmpStrMessage = "";
-                            // Lines after the header form the body. A final bare "OK" line is
-                            // dropped.
+                            // Lines after the header form the body. The final OK was removed above,
+                            // so a body line "OK" is kept.
                             for (Int32 LoopA = 1; LoopA < Lines.Length; LoopA++)
                             {
-                                if (LoopA == Lines.Length-1 && Lines[LoopA] == "OK") { continue; }
                                 TmpStrMessage += Lines[LoopA];
-                                // A line break is kept only while the line index is at most the
-                                // header field count. Longer bodies have later lines joined
-                                // without breaks.
-                                if (LoopA <= LinesItem.Length) { TmpStrMessage += "\n"; }
+                                // Every line ends in a line break, however long the body is.
+                                TmpStrMessage += "\n";
                             }
                             // Leading and trailing line breaks are trimmed here, but breaks inside
                             // the body are kept.
@@ -1525,8 +1524,8 @@ namespace ModemGSM
                     {
                         Ret.GSMmodes[li] = Int32.Parse(GsmModes[li].Trim());
                     }
-                    // After the set command, the reply is parsed for the three flags at positions
-                    // 1–3. GSMmode is taken from the argument, not from the reply.
+                    // After the set command, the reply holds the three flags at positions 0–2
+                    // (no mode). GSMmode is taken from the argument, not from the reply.
                     Cmd = SerialPort.SendCommand(ATCOMMAND.SMSMessageService_CMD + "=" + Mode);
                 }
                 if (!Cmd.Contains("ERROR"))
@@ -1535,9 +1534,9 @@ namespace ModemGSM
                     String[] GsmType = Cmd.Split(new char[] { ',' }
                                     , StringSplitOptions.RemoveEmptyEntries);
                     Ret.GSMmode =Mode;
-                    Ret.GSMmt = GsmType[1].Trim() == "1" ? true : false;
-                    Ret.GSMmo = GsmType[2].Trim() == "1" ? true : false;
-                    Ret.GSMbm = GsmType[3].Trim() == "1" ? true : false;
+                    Ret.GSMmt = GsmType[0].Trim() == "1" ? true : false;
+                    Ret.GSMmo = GsmType[1].Trim() == "1" ? true : false;
+                    Ret.GSMbm = GsmType[2].Trim() == "1" ? true : false;
                 }
                 else
                 {
@@ -1789,15 +1788,15 @@ namespace ModemGSM
                         break;
                 }
                 TmpCmd += "\"";
-                // For any repeat other than Days, all seven days 1–7 are sent. For Days, only the
-                // flagged ones are sent.
-                if (Alarm.Mon == true || Alarm.Repeat != RepeatAlamrEnum.Days) { TmpCmd += "1,"; };
-                if (Alarm.Tus == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "2,"; };
-                if (Alarm.Wed == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "3,"; };
-                if (Alarm.Thu == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "4,"; };
-                if (Alarm.Fri == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "5,"; };
-                if (Alarm.Sat == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "6,"; };
-                if (Alarm.Sun == true || Alarm.Repeat != RepeatAlamrEnum.Days ) { TmpCmd += "7,"; };
+                // For EveryDay all seven days 1–7 are sent, for Days only the flagged ones, and
+                // for Once none.
+                if ((Alarm.Mon == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "1,"; };
+                if ((Alarm.Tus == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "2,"; };
+                if ((Alarm.Wed == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "3,"; };
+                if ((Alarm.Thu == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "4,"; };
+                if ((Alarm.Fri == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "5,"; };
+                if ((Alarm.Sat == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "6,"; };
+                if ((Alarm.Sun == true && Alarm.Repeat == RepeatAlamrEnum.Days) || Alarm.Repeat == RepeatAlamrEnum.EveryDay) { TmpCmd += "7,"; };
                 // The trailing comma after the last day is removed. If Days is chosen with no day
                 // flagged, the list is sent empty.
                 if (TmpCmd.EndsWith(",")) { TmpCmd = TmpCmd.Substring(0, TmpCmd.Length - 1); }
@@ -2057,8 +2056,8 @@ namespace ModemGSM
                 else { SerialPort.SetError("ERROR ADD MEM PHONEBOOK "); }
             }
             catch (Exception exc) { SerialPort.SetError(exc.Message); }
-            // The found index is returned even when the write fails. Callers must check
-            // SerialPort.Error to tell a stored entry from a failed one.
+            // A failed write returns -1, not the free index found.
+            if (SerialPort.Error != "") { return -1; }
             return ret;
         }
         /// <summary>
@@ -2156,7 +2155,8 @@ namespace ModemGSM
                 else { SerialPort.SetError("ERROR ADD SIM PHONEBOOK "); }
             }
             catch (Exception exc) { SerialPort.SetError(exc.Message); }
-            // As with AddPBookMEM, the index comes back even if the write did not return OK.
+            // As with AddPBookMEM, a failed write returns -1.
+            if (SerialPort.Error != "") { return -1; }
             return ret;
         }
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO.Ports;
 using System.Reflection;
 using System.Threading;
@@ -55,6 +56,13 @@ namespace PhoneManager.Tests
             Assert.Equal(LocationSMS.Sent, kept.Location);
             Assert.True(m.SMSDeleteMessage(index));
             Assert.DoesNotContain(m.SMSListMessagesTextFormat(), s => s.ID == index);
+            _phone.Control("sms 5557004 Looks OK to me, no ERROR");
+            Thread.Sleep(500);
+            SMSStorage received = m.SMSListMessagesTextFormat().Find(s => s.Number == "5557004");
+            Assert.Equal("Looks OK to me, no ERROR", received.Message);
+            Assert.Equal(DateTime.Now.Year, received.DateTime.Value.Year);
+            Assert.True(m.SMSDeleteMessage(received.ID));
+            Assert.True(m.SMSSetService(0).GSMmt, m.Error);
             m.Close();
         }
 
@@ -70,6 +78,9 @@ namespace PhoneManager.Tests
             Assert.True(read.Mon && read.Sun && !read.Tus);
             Assert.True(m.AlarmsDelete(3));
             Assert.DoesNotContain(m.ReadAlarms(), a => a.Index == 3);
+            Assert.True(m.AlarmsWrite(new GSMAlarm { Index = 4, Hours = 6, Minutes = 10, Repeat = RepeatAlamrEnum.Once }), m.Error);
+            Assert.Equal(RepeatAlamrEnum.Once, m.ReadAlarms().Find(a => a.Index == 4).Repeat);
+            Assert.True(m.AlarmsDelete(4));
             m.Close();
         }
 
@@ -94,6 +105,15 @@ namespace PhoneManager.Tests
             Assert.Equal(ActiveStatusEnum.Ready, m.ReadActiveStatus());
             Assert.Equal("", m.Error);
             m.Close();
+            // With the default, infinite read timeout a command waits for a phone that answers late
+            // (the stand-in is stopped for a moment).
+            int pid = ((Process)typeof(PhoneStandIn).GetField("_phone", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_phone)).Id;
+            Modem patient = new Modem(1) { PortName = PhoneStandIn.PortName, BaudRate = 9600 };
+            patient.Open();
+            Process.Start("kill", "-STOP " + pid).WaitForExit();
+            new Thread(() => { Thread.Sleep(300); Process.Start("kill", "-CONT " + pid).WaitForExit(); }).Start();
+            Assert.NotNull(patient.ReadSignalQuality());
+            patient.Close();
         }
 
         private static void Drive(Modem m)
@@ -142,8 +162,20 @@ namespace PhoneManager.Tests
             Drive(m);
             Assert.Equal("5557003", reports[1].Number);
             Assert.Equal(GroupReportEnum.ReceiverOk, reports[1].GroupReport);
-            Assert.True(reports[1].DateTimeSend.HasValue);
+            Assert.Equal(DateTime.Now.Year, reports[1].DateTimeSend.Value.Year);
+            Assert.Equal(DateTime.Now.Year, reports[1].DateTimeReceiver.Value.Year);
             m.Close();
+
+            // A command sent while the handler waits for more data reads its own reply.
+            Modem slow = new Modem(700) { PortName = PhoneStandIn.PortName, BaudRate = 9600, ReadTimeout = 5000 };
+            slow.Open();
+            Thread handler = new Thread(() => typeof(Modem).GetMethod("Modem_DataReceived", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(slow, new object[] { slow, null }));
+            handler.Start();
+            Thread.Sleep(200);
+            Assert.NotNull(slow.ReadSignalQuality());
+            handler.Join();
+            slow.Close();
         }
 
         [Fact]
@@ -155,6 +187,9 @@ namespace PhoneManager.Tests
             Assert.Null(m.SMSFindStatusReportByNumberDateSend("5552222", sent));
             Assert.NotNull(m.SMSFindStatusReportByNumberDateSend("+5551111", sent));
             Assert.NotNull(m.SMSFindStatusReportByNumber("555111"));
+            StatusSMSReport delivered = new StatusSMSReport { Number = "5553333", Status = 0, DateTimeSend = sent };
+            m.SMSAddStatusReport(delivered);
+            Assert.Same(delivered, m.SMSFindStatusReportByNumberDateSend("5553333", sent));
         }
     }
 }
