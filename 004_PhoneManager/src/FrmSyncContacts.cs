@@ -587,10 +587,6 @@ namespace PhoneManager
 
                     if (pb.IsHasChange())
                     {
-                        obj.IsSync = true;
-                        obj.Name = pb.NameContact;
-                        obj.Number = pb.NumberContact;
-
                         sendmsg = true;
 
                         bool lblPhoneNew = false;
@@ -636,8 +632,9 @@ namespace PhoneManager
                         int SimIndex = -1;
 
                         // New entries are written before updates. The first modem failure records
-                        // the contact for the message and stops the whole loop. Contacts already
-                        // written keep their changes.
+                        // the contact for the message and skips its remaining writes; once what was
+                        // written is recorded, it stops the whole loop. Contacts already written
+                        // keep their changes.
                         if (lblPhoneNew)
                         {
                             PhnIndex = SharedLib.ModemGSM.PBookPhoneInsert(pb.NameContact, pb.NumberContact);
@@ -669,11 +666,10 @@ namespace PhoneManager
                                 isError = true;
                                 NameErr = pb.NameContact;
                                 NumberErr = pb.NumberContact;
-                                break;
                             }
                         }
 
-                        if (lblPhoneUpdate)
+                        if (lblPhoneUpdate && !isError)
                         {
                             isPhoneUp = SharedLib.ModemGSM.PBookPhoneUpdate(pb.PhoneID, pb.NameContact, pb.NumberContact);
 
@@ -682,11 +678,10 @@ namespace PhoneManager
                                 isError = true;
                                 NameErr = pb.NameContact;
                                 NumberErr = pb.NumberContact;
-                                break;
                             }
                         }
 
-                        if (lblSimUpdate)
+                        if (lblSimUpdate && !isError)
                         {
                             isSimUp = SharedLib.ModemGSM.PBookSimUpdate(pb.SIMID, pb.NameContact, pb.NumberContact);
 
@@ -695,13 +690,22 @@ namespace PhoneManager
                                 isError = true;
                                 NameErr = pb.NameContact;
                                 NumberErr = pb.NumberContact;
-                                break;
                             }
                         }
 
-                        // The next steps keep PhonesBook in step with the device. A contact always
-                        // ends up as one entry carrying both indexes, and a replaced entry is
-                        // removed before the merged one is added.
+                        // The contact counts as synced with these values only once every write
+                        // succeeded.
+                        if (!isError)
+                        {
+                            obj.IsSync = true;
+                            obj.Name = pb.NameContact;
+                            obj.Number = pb.NumberContact;
+                        }
+
+                        // The next steps keep PhonesBook in step with the device, also for the
+                        // entry written before a failure. A contact written in full ends up as one
+                        // entry carrying both indexes, and a replaced entry is removed before the
+                        // merged one is added.
                         if (isOkPhone && isOkSIM)
                         {
                             obj.PhoneIndex = PhnIndex.ToString();
@@ -773,7 +777,7 @@ namespace PhoneManager
 
                         // Only updates were made, so the entry keeps its indexes. It is found by
                         // phone index first and by SIM index if that finds nothing.
-                        if ((isSimUp || isPhoneUp) && !isOkPhone && !isOkSIM)
+                        if ((isSimUp || isPhoneUp) && !isOkPhone && !isOkSIM && !isError)
                         {
                             PhoneBook obj1 = SharedLib.FindPhoneByID(pb.PhoneID, false);
 
@@ -791,6 +795,11 @@ namespace PhoneManager
                             SharedLib.PhonesBook.Remove(obj1);
                             SharedLib.PhonesBook.Add(ph);
 
+                        }
+
+                        if (isError)
+                        {
+                            break;
                         }
                     }
                 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Google.GData.Contacts;
 using Microsoft.LiveFX.Client;
@@ -147,6 +149,7 @@ namespace PhoneManager.Tests
             foreach (LiveGooglePhoneBook c in SharedLib.GoogleContacts)
             {
                 if (c.PhoneIndex != "") SharedLib.ModemGSM.PBookPhoneDelete(c.PhoneIndex);
+                if (c.SIMIndex != "") SharedLib.ModemGSM.PBookSimDelete(c.SIMIndex);
             }
             SharedLib.MainForm.Dispose();
             SharedLib.MainForm = null;
@@ -154,6 +157,11 @@ namespace PhoneManager.Tests
             Directory.Delete(_dir, true);
         }
 
+        /// <summary>
+        /// A contact sent to the phone and to a SIM with no free slot: the phone's entry is kept
+        /// and the contact stays not synced; once the SIM has room, the next save adds only the
+        /// SIM's entry.
+        /// </summary>
         [Fact]
         public void ImportedGoogleContactIsWrittenToThePhone()
         {
@@ -163,24 +171,56 @@ namespace PhoneManager.Tests
 
             FrmSyncContacts frm = new FrmSyncContacts();
             frm.Filter = FilterTypeEnum.NotSync;
-            List<string> shown = null;
+            List<string> refused = null, shown = null;
+            bool syncedAfterRefusal = true;
+            string phoneAfterRefusal = null;
             frm.Shown += delegate
             {
                 FlowLayoutPanel panel = SyncTestHelper.Field<FlowLayoutPanel>(frm, "flowLayoutPanel");
                 UCSyncPhonebook row = (UCSyncPhonebook)panel.Controls[0];
                 SyncTestHelper.Field<Button>(row, "BntCopy").PerformClick();
                 SyncTestHelper.Field<CheckBox>(row, "ChkSendP").Checked = true;
-                shown = SyncTestHelper.WithDialogsClosed(delegate { SyncTestHelper.Field<Button>(frm, "BntSave").PerformClick(); });
+                SyncTestHelper.Field<CheckBox>(row, "ChkSendS").Checked = true;
+                SimSize(0);
+                refused = SyncTestHelper.WithDialogsClosed(delegate { SyncTestHelper.Field<Button>(frm, "BntSave").PerformClick(); });
+                SimSize(250);
+                syncedAfterRefusal = SharedLib.GoogleContacts[0].IsSync;
+                phoneAfterRefusal = SharedLib.GoogleContacts[0].PhoneIndex;
+                foreach (UCSyncPhonebook again in SyncTestHelper.Rows(frm))
+                {
+                    SyncTestHelper.Field<CheckBox>(again, "ChkSendS").Checked = true;
+                    shown = SyncTestHelper.WithDialogsClosed(delegate { SyncTestHelper.Field<Button>(frm, "BntSave").PerformClick(); });
+                }
                 frm.Close();
             };
             frm.ShowDialog();
 
+            Assert.Contains(PhoneManager.LanguageText.ResourcesText.WordName + " : Zoe Sync", Assert.Single(refused));
+            Assert.False(syncedAfterRefusal);
+            Assert.NotEqual("", phoneAfterRefusal);
             Assert.Equal(new[] { PhoneManager.LanguageText.ResourcesText.SyncOKAct }, shown);
             LiveGooglePhoneBook c = SharedLib.GoogleContacts[0];
             Assert.True(c.IsSync);
-            Assert.NotEqual("", c.PhoneIndex);
-            Assert.Contains("Zoe Sync", _phone.State());
+            Assert.Equal(phoneAfterRefusal, c.PhoneIndex);
+            Assert.NotEqual("", c.SIMIndex);
+            Assert.Equal(2, Regex.Matches(_phone.State(), "Zoe Sync").Count);
             Assert.Contains("5557001", _phone.State());
+        }
+
+        /// <summary>Sets the size of the phone's SIM book: the last "size" of its phonebooks.</summary>
+        private void SimSize(int size)
+        {
+            string state = _phone.State();
+            int start = state.IndexOf('{', state.IndexOf("\"phonebooks\""));
+            int end = start, depth = 0;
+            do
+            {
+                depth += state[end] == '{' ? 1 : state[end] == '}' ? -1 : 0;
+                end++;
+            } while (depth > 0);
+            string books = Regex.Replace(state.Substring(start, end - start), @"\s+", " ");
+            _phone.Control("set phonebooks " + Regex.Replace(books, @"\d+ \} \}$", size + " } }"));
+            System.Threading.Thread.Sleep(300);
         }
     }
 
@@ -272,6 +312,12 @@ namespace PhoneManager.Tests
                 timer.Dispose();
             }
             return shown;
+        }
+
+        /// <summary>The contact rows the sync window shows.</summary>
+        public static List<UCSyncPhonebook> Rows(FrmSyncContacts frm)
+        {
+            return new List<UCSyncPhonebook>(Field<FlowLayoutPanel>(frm, "flowLayoutPanel").Controls.OfType<UCSyncPhonebook>());
         }
 
         public static T Field<T>(object owner, string name)
