@@ -77,8 +77,7 @@ namespace PhoneManager
             bool show = true;
 
             // This counts matches from the Live and Google lists using the source, sync and search
-            // filters. It does not re-check the phone-book entries the way LoadContacts does under
-            // NotSync.
+            // filters. Under NotSync it re-checks the phone-book entries the way LoadContacts does.
             foreach (LiveGooglePhoneBook contLG in SharedLib.LiveContacts)
             {
                 LiveGooglePhoneBook cont = contLG;
@@ -89,6 +88,15 @@ namespace PhoneManager
                 {
                     case FilterTypeEnum.NotSync:
                         show = !cont.IsSync;
+
+                        // A synced contact whose phone or SIM entry was deleted or changed counts too.
+                        PhoneBook pb = SharedLib.FindPhoneByID(cont.PhoneIndex, false);
+                        PhoneBook sm = SharedLib.FindPhoneByID(cont.SIMIndex, true);
+                        if ((cont.PhoneIndex != "" && (pb == null || cont.Name != pb.Name || cont.Number != pb.Number)) ||
+                            (cont.SIMIndex != "" && (sm == null || cont.Name != sm.Name || cont.Number != sm.Number)))
+                        {
+                            show = true;
+                        }
                         break;
                     case FilterTypeEnum.Live:
                         show = (cont.OriginalFrom == BookSyncEnum.Live);
@@ -136,6 +144,15 @@ namespace PhoneManager
                 {
                     case FilterTypeEnum.NotSync:
                         show = !cont.IsSync;
+
+                        // A synced contact whose phone or SIM entry was deleted or changed counts too.
+                        PhoneBook pb = SharedLib.FindPhoneByID(cont.PhoneIndex, false);
+                        PhoneBook sm = SharedLib.FindPhoneByID(cont.SIMIndex, true);
+                        if ((cont.PhoneIndex != "" && (pb == null || cont.Name != pb.Name || cont.Number != pb.Number)) ||
+                            (cont.SIMIndex != "" && (sm == null || cont.Name != sm.Name || cont.Number != sm.Number)))
+                        {
+                            show = true;
+                        }
                         break;
                     case FilterTypeEnum.Live:
                         show = (cont.OriginalFrom == BookSyncEnum.Live);
@@ -368,9 +385,6 @@ namespace PhoneManager
                     this.flowLayoutPanel.Controls.Add(pb);
                 }
             }
-
-            this.FindText = "";
-            this.FindLetter = "";
 
             // The usage counts cover the whole phone book, not just this page. An entry stored in
             // both memories counts once on each side.

@@ -116,6 +116,47 @@ namespace PhoneManager.Tests
             Assert.Equal(2, SharedLib.GetQtdNotSyncContacts());
         }
 
+        /// <summary>
+        /// The sync window's pages hold what its filters show: the not-synced filter also lists a
+        /// synced contact whose SIM entry is gone, and a letter filter stays on for the next page.
+        /// </summary>
+        [Fact]
+        public void SyncWindowPagesThroughTheFilteredContacts()
+        {
+            int items = PhoneManager.Properties.Settings.Default.DefaultSyncItemsOfPage;
+            PhoneManager.Properties.Settings.Default.DefaultSyncItemsOfPage = 2;
+            SharedLib.PhonesBook = new List<PhoneBook>();
+            foreach (string name in new[] { "Pat 1", "Pat 2", "Pat 3", "Quinn", "Rui" })
+            {
+                SharedLib.GoogleContacts.Add(new LiveGooglePhoneBook { OriginalID = name, OriginalName = name, OriginalNumber = "5556000",
+                    OriginalFrom = BookSyncEnum.Goolgle, Name = name, Number = "5556000", IsSync = name == "Rui", SIMIndex = name == "Rui" ? "7" : "" });
+            }
+            string pages = null;
+            List<string> last = null, letter = null;
+            bool ruiSynced = true;
+            FrmSyncContacts frm = new FrmSyncContacts();
+            frm.Filter = FilterTypeEnum.NotSync;
+            frm.Shown += delegate
+            {
+                pages = SyncTestHelper.Field<Label>(frm, "LblTotPg").Text;
+                SyncTestHelper.Field<NumericUpDown>(frm, "UpDnPag").Value = 3;
+                last = SyncTestHelper.Rows(frm).ConvertAll(r => r.NameLiveGoogleContact);
+                ruiSynced = SyncTestHelper.Rows(frm).TrueForAll(r => r.IsSync);
+                LinkLabel p = SyncTestHelper.Field<LinkLabel>(frm, "Lnk_P");
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, new object[] { EventArgs.Empty });
+                SyncTestHelper.Field<NumericUpDown>(frm, "UpDnPag").Value = 2;
+                letter = SyncTestHelper.Rows(frm).ConvertAll(r => r.NameLiveGoogleContact);
+                frm.Close();
+            };
+            frm.ShowDialog();
+            PhoneManager.Properties.Settings.Default.DefaultSyncItemsOfPage = items;
+
+            Assert.Equal(PhoneManager.LanguageText.ResourcesText.WordOf + " 3", pages);
+            Assert.Equal(new[] { "Rui" }, last);
+            Assert.False(ruiSynced);
+            Assert.Equal(new[] { "Pat 3" }, letter);
+        }
+
         [Fact]
         public void SilentSyncWithAPasswordChangedSinceLoginKeepsTheListAndShowsNothing()
         {
