@@ -475,8 +475,8 @@ namespace PhoneManager
                 this.ChkAddS.Enabled = true;
             }
 
-            // This test runs after the name test, so its else branch sets the final Enabled state
-            // of both check boxes.
+            // This test runs after the name test, so its else branch enables both check boxes only
+            // while the name is not blank either.
             if (this.TxtNumber.Text.Trim() == "")
             {
                 this.ChkAddP.Enabled = false;
@@ -487,7 +487,7 @@ namespace PhoneManager
                 this.TxtName.MaxLength = Math.Max(SharedLib.PhoneBookMEMNameMaxLength, SharedLib.PhoneBookSIMNameMaxLength);
                 this.TxtNumber.MaxLength = Math.Max(SharedLib.PhoneBookMEMNumberMaxLength, SharedLib.PhoneBookSIMNumberMaxLength);
             }
-            else
+            else if (this.TxtName.Text.Trim() != "")
             {
                 this.ChkAddP.Enabled = true;
                 this.ChkAddS.Enabled = true;
@@ -522,7 +522,7 @@ namespace PhoneManager
                 this.TxtName.MaxLength = Math.Max(SharedLib.PhoneBookMEMNameMaxLength, SharedLib.PhoneBookSIMNameMaxLength);
                 this.TxtNumber.MaxLength = Math.Max(SharedLib.PhoneBookMEMNumberMaxLength, SharedLib.PhoneBookSIMNumberMaxLength);
             }
-            else
+            else if (this.TxtName.Text.Trim() != "")
             {
                 this.ChkAddP.Enabled = true;
                 this.ChkAddS.Enabled = true;

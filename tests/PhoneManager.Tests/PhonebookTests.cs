@@ -23,6 +23,7 @@ namespace PhoneManager.Tests
         private readonly string _charSet = Settings.Default.DefaultCharSet;
         private readonly string _lastLng = Settings.Default.LastLng;
         private readonly int _pageItems = Settings.Default.DefaultBookItemsOfPage;
+        private readonly int _syncPageItems = Settings.Default.DefaultSyncItemsOfPage;
         private readonly string _m1Name = Settings.Default.DefaultPhoneM1Name;
         private readonly string _m1Number = Settings.Default.DefaultPhoneM1Number;
         private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
@@ -50,6 +51,7 @@ namespace PhoneManager.Tests
             Settings.Default.DefaultCharSet = _charSet;
             Settings.Default.LastLng = _lastLng;
             Settings.Default.DefaultBookItemsOfPage = _pageItems;
+            Settings.Default.DefaultSyncItemsOfPage = _syncPageItems;
             Settings.Default.DefaultPhoneM1Name = _m1Name;
             Settings.Default.DefaultPhoneM1Number = _m1Number;
             Thread.CurrentThread.CurrentCulture = _culture;
@@ -277,15 +279,21 @@ namespace PhoneManager.Tests
             Assert.Equal(NoCallEventEnum.None, SharedLib.IsNoCallDetected);
         }
 
+        /// <summary>
+        /// Pages of the phonebook's own size; a row whose name is cleared offers no store.
+        /// </summary>
         [Fact]
         public void LetterFilterPagesThroughItsOwnMatches()
         {
+            Settings.Default.DefaultSyncItemsOfPage = 10;
+            SharedLib.PhoneBookMEMRanger = new RangerValue { Min = 1, Max = 500 };
             SharedLib.PhonesBook = new List<PhoneBook>();
             for (int i = 1; i <= 17; i++)
                 SharedLib.PhonesBook.Add(new PhoneBook { Name = "Pat " + i.ToString("00"), Number = "55546" + i.ToString("00"), PhoneIndex = i.ToString() });
             SharedLib.PhonesBook.Add(new PhoneBook { Name = "Quinn", Number = "5554700", SIMIndex = "1" });
             string pages = null;
             List<string> names = null;
+            bool[] storable = null;
             FrmPhoneBook frm = new FrmPhoneBook();
             Open(frm, delegate
             {
@@ -293,11 +301,17 @@ namespace PhoneManager.Tests
                 pages = Field<Label>(frm, "LblTotPg").Text;
                 Field<NumericUpDown>(frm, "UpDnPag").Value = 2;
                 names = Rows(frm).ConvertAll(r => r.NameContact);
+                UCPhoneBook row = Rows(frm)[0];
+                Field<TextBox>(row, "TxtName").Text = "";
+                bool afterName = Field<CheckBox>(row, "ChkAddP").Enabled || Field<CheckBox>(row, "ChkAddS").Enabled;
+                Field<TextBox>(row, "TxtNumber").Text = "5554699";
+                storable = new[] { afterName, Field<CheckBox>(row, "ChkAddP").Enabled || Field<CheckBox>(row, "ChkAddS").Enabled };
                 frm.Close();
             });
 
             Assert.Equal(ResourcesText.WordOf + " 2", pages);
             Assert.Equal(new[] { "Pat 16", "Pat 17" }, names);
+            Assert.Equal(new[] { false, false }, storable);
         }
 
         /// <summary>
