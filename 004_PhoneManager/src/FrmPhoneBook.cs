@@ -447,6 +447,9 @@ namespace PhoneManager {
                 }
                 else {
                   Forced.PhoneIndex = "";
+                  // An entry left in neither storage is gone from the modem.
+                  if (Forced.SIMIndex == "")
+                    SharedLib.PhonesBook.Remove(Forced);
                 }
               }
             }
@@ -487,6 +490,8 @@ namespace PhoneManager {
                 }
                 else {
                   Forced.SIMIndex = "";
+                  if (Forced.PhoneIndex == "")
+                    SharedLib.PhonesBook.Remove(Forced);
                 }
               }
             }
@@ -527,9 +532,9 @@ namespace PhoneManager {
               }
             }
 
-            // ErrorOnAct can only come from this contact here, because the loop breaks on any
-            // earlier failure.
-            if ((IsNEW_PHONE || IsNEW_SIM) && !ErrorOnAct) {
+            // Each insert that succeeded is recorded, even when another write of this contact
+            // failed.
+            if (RespPhoneInsert > 0 || RespSIMInsert > 0) {
               if (IsNEW_PHONE) {
                 // When only one side was inserted, the other side's existing index is copied from
                 // the list, so the entry keeps both slots.
@@ -563,7 +568,8 @@ namespace PhoneManager {
               }
               else {
                 // A contact new to both storages gets a fresh list entry. Otherwise the existing
-                // entry, found by its other index, gets the new slot.
+                // entry, found by its other index, gets the new slot; a contact whose other slot was
+                // just deleted gets a fresh entry too.
                 if (IsNEW_PHONE && IsNEW_SIM) {
                   SharedLib.PhonesBook.Add(New);
                 }
@@ -575,6 +581,8 @@ namespace PhoneManager {
                     Edit2 = SharedLib.FindPhoneByID(RespPhoneInsert.ToString(), false);
                     if (Edit2 != null)
                       Edit2.SIMIndex = RespSIMInsert.ToString();
+                    else
+                      SharedLib.PhonesBook.Add(New);
                   }
                 }
               }

@@ -122,10 +122,14 @@ namespace PhoneManager.Tests
         {
             int mem = SharedLib.ModemGSM.PBookPhoneInsert("ann lee", "5554001");
             int sim = SharedLib.ModemGSM.PBookSimInsert("Drop Me", "5554002");
+            SharedLib.ModemGSM.PBookPhoneInsert("Sim Bound", "5554003");
             List<string> shown = null;
             WhenShown<FrmPhoneBook>(frm =>
             {
                 UCPhoneBook ann = Rows(frm).Find(r => r.NameContact == "ann lee");
+                UCPhoneBook move = Rows(frm).Find(r => r.NameContact == "Sim Bound");
+                Field<CheckBox>(move, "ChkAddS").Checked = true;
+                Field<CheckBox>(move, "ChkAddP").Checked = false;
                 Field<CheckBox>(Rows(frm).Find(r => r.NameContact == "Drop Me"), "ChkDel").Checked = true;
                 Raise(Field<LinkLabel>(frm, "LnkUFL"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
                 Field<TextBox>(ann, "TxtNumber").Text = "5554009";
@@ -139,7 +143,13 @@ namespace PhoneManager.Tests
             Assert.DoesNotMatch(Entry(sim, "5554002", ".*"), _phone.State());
             Assert.Equal("Ann Lee", SharedLib.FindPhoneByID(mem.ToString(), false).Name);
             Assert.DoesNotContain(SharedLib.PhonesBook, p => p.Number == "5554002");
+            PhoneBook moved = Assert.Single(SharedLib.PhonesBook, p => p.Number == "5554003");
+            Assert.Equal("", moved.PhoneIndex);
+            Assert.NotEqual("", moved.SIMIndex);
+            Assert.Matches(Entry(int.Parse(moved.SIMIndex), "5554003", "Sim Bound"), _phone.State());
+            Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(_phone.State(), "Sim Bound").Count);
             SharedLib.ModemGSM.PBookPhoneDelete(mem.ToString());
+            SharedLib.ModemGSM.PBookSimDelete(moved.SIMIndex);
         }
 
         [Fact]
