@@ -240,6 +240,11 @@ namespace PhoneManager
 
             this.Cursor = Cursors.WaitCursor;
 
+            // The rows taken off the panel are disposed with their windows.
+            foreach (UCSyncPhonebook row in this.flowLayoutPanel.Controls.OfType<UCSyncPhonebook>().ToArray())
+            {
+                row.Dispose();
+            }
             this.flowLayoutPanel.Controls.Clear();
 
             this.QtdSIM = 0;
@@ -863,6 +868,10 @@ namespace PhoneManager
             this.SyncContacts.Sort(new OrderLiveGooglePhoneBook());
 
 
+            foreach (UCSyncPhonebook row in this.flowLayoutPanel.Controls.OfType<UCSyncPhonebook>().ToArray())
+            {
+                row.Dispose();
+            }
             this.flowLayoutPanel.Controls.Clear();
 
             // The reload keeps the current page. CalcPages moves it back if it no longer exists.
