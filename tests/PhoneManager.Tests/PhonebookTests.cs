@@ -147,7 +147,7 @@ namespace PhoneManager.Tests
             Assert.Equal("", moved.PhoneIndex);
             Assert.NotEqual("", moved.SIMIndex);
             Assert.Matches(Entry(int.Parse(moved.SIMIndex), "5554003", "Sim Bound"), _phone.State());
-            Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(_phone.State(), "Sim Bound").Count);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(_phone.State(), "Sim Bound"));
             SharedLib.ModemGSM.PBookPhoneDelete(mem.ToString());
             SharedLib.ModemGSM.PBookSimDelete(moved.SIMIndex);
         }
