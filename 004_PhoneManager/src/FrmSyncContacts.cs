@@ -77,8 +77,7 @@ namespace PhoneManager
             bool show = true;
 
             // This counts matches from the Live and Google lists using the source, sync and search
-            // filters. It does not re-check the phone-book entries the way LoadContacts does under
-            // NotSync.
+            // filters. Under NotSync it re-checks the phone-book entries the way LoadContacts does.
             foreach (LiveGooglePhoneBook contLG in SharedLib.LiveContacts)
             {
                 LiveGooglePhoneBook cont = contLG;
@@ -89,6 +88,15 @@ namespace PhoneManager
                 {
                     case FilterTypeEnum.NotSync:
                         show = !cont.IsSync;
+
+                        // A synced contact whose phone or SIM entry was deleted or changed counts too.
+                        PhoneBook pb = SharedLib.FindPhoneByID(cont.PhoneIndex, false);
+                        PhoneBook sm = SharedLib.FindPhoneByID(cont.SIMIndex, true);
+                        if ((cont.PhoneIndex != "" && (pb == null || cont.Name != pb.Name || cont.Number != pb.Number)) ||
+                            (cont.SIMIndex != "" && (sm == null || cont.Name != sm.Name || cont.Number != sm.Number)))
+                        {
+                            show = true;
+                        }
                         break;
                     case FilterTypeEnum.Live:
                         show = (cont.OriginalFrom == BookSyncEnum.Live);
@@ -136,6 +144,15 @@ namespace PhoneManager
                 {
                     case FilterTypeEnum.NotSync:
                         show = !cont.IsSync;
+
+                        // A synced contact whose phone or SIM entry was deleted or changed counts too.
+                        PhoneBook pb = SharedLib.FindPhoneByID(cont.PhoneIndex, false);
+                        PhoneBook sm = SharedLib.FindPhoneByID(cont.SIMIndex, true);
+                        if ((cont.PhoneIndex != "" && (pb == null || cont.Name != pb.Name || cont.Number != pb.Number)) ||
+                            (cont.SIMIndex != "" && (sm == null || cont.Name != sm.Name || cont.Number != sm.Number)))
+                        {
+                            show = true;
+                        }
                         break;
                     case FilterTypeEnum.Live:
                         show = (cont.OriginalFrom == BookSyncEnum.Live);
@@ -223,6 +240,11 @@ namespace PhoneManager
 
             this.Cursor = Cursors.WaitCursor;
 
+            // The rows taken off the panel are disposed with their windows.
+            foreach (UCSyncPhonebook row in this.flowLayoutPanel.Controls.OfType<UCSyncPhonebook>().ToArray())
+            {
+                row.Dispose();
+            }
             this.flowLayoutPanel.Controls.Clear();
 
             this.QtdSIM = 0;
@@ -368,9 +390,6 @@ namespace PhoneManager
                     this.flowLayoutPanel.Controls.Add(pb);
                 }
             }
-
-            this.FindText = "";
-            this.FindLetter = "";
 
             // The usage counts cover the whole phone book, not just this page. An entry stored in
             // both memories counts once on each side.
@@ -587,10 +606,6 @@ namespace PhoneManager
 
                     if (pb.IsHasChange())
                     {
-                        obj.IsSync = true;
-                        obj.Name = pb.NameContact;
-                        obj.Number = pb.NumberContact;
-
                         sendmsg = true;
 
                         bool lblPhoneNew = false;
@@ -636,8 +651,9 @@ namespace PhoneManager
                         int SimIndex = -1;
 
                         // New entries are written before updates. The first modem failure records
-                        // the contact for the message and stops the whole loop. Contacts already
-                        // written keep their changes.
+                        // the contact for the message and skips its remaining writes; once what was
+                        // written is recorded, it stops the whole loop. Contacts already written
+                        // keep their changes.
                         if (lblPhoneNew)
                         {
                             PhnIndex = SharedLib.ModemGSM.PBookPhoneInsert(pb.NameContact, pb.NumberContact);
@@ -669,11 +685,10 @@ namespace PhoneManager
                                 isError = true;
                                 NameErr = pb.NameContact;
                                 NumberErr = pb.NumberContact;
-                                break;
                             }
                         }
 
-                        if (lblPhoneUpdate)
+                        if (lblPhoneUpdate && !isError)
                         {
                             isPhoneUp = SharedLib.ModemGSM.PBookPhoneUpdate(pb.PhoneID, pb.NameContact, pb.NumberContact);
 
@@ -682,11 +697,10 @@ namespace PhoneManager
                                 isError = true;
                                 NameErr = pb.NameContact;
                                 NumberErr = pb.NumberContact;
-                                break;
                             }
                         }
 
-                        if (lblSimUpdate)
+                        if (lblSimUpdate && !isError)
                         {
                             isSimUp = SharedLib.ModemGSM.PBookSimUpdate(pb.SIMID, pb.NameContact, pb.NumberContact);
 
@@ -695,13 +709,22 @@ namespace PhoneManager
                                 isError = true;
                                 NameErr = pb.NameContact;
                                 NumberErr = pb.NumberContact;
-                                break;
                             }
                         }
 
-                        // The next steps keep PhonesBook in step with the device. A contact always
-                        // ends up as one entry carrying both indexes, and a replaced entry is
-                        // removed before the merged one is added.
+                        // The contact counts as synced with these values only once every write
+                        // succeeded.
+                        if (!isError)
+                        {
+                            obj.IsSync = true;
+                            obj.Name = pb.NameContact;
+                            obj.Number = pb.NumberContact;
+                        }
+
+                        // The next steps keep PhonesBook in step with the device, also for the
+                        // entry written before a failure. A contact written in full ends up as one
+                        // entry carrying both indexes, and a replaced entry is removed before the
+                        // merged one is added.
                         if (isOkPhone && isOkSIM)
                         {
                             obj.PhoneIndex = PhnIndex.ToString();
@@ -773,7 +796,7 @@ namespace PhoneManager
 
                         // Only updates were made, so the entry keeps its indexes. It is found by
                         // phone index first and by SIM index if that finds nothing.
-                        if ((isSimUp || isPhoneUp) && !isOkPhone && !isOkSIM)
+                        if ((isSimUp || isPhoneUp) && !isOkPhone && !isOkSIM && !isError)
                         {
                             PhoneBook obj1 = SharedLib.FindPhoneByID(pb.PhoneID, false);
 
@@ -791,6 +814,11 @@ namespace PhoneManager
                             SharedLib.PhonesBook.Remove(obj1);
                             SharedLib.PhonesBook.Add(ph);
 
+                        }
+
+                        if (isError)
+                        {
+                            break;
                         }
                     }
                 }
@@ -840,6 +868,10 @@ namespace PhoneManager
             this.SyncContacts.Sort(new OrderLiveGooglePhoneBook());
 
 
+            foreach (UCSyncPhonebook row in this.flowLayoutPanel.Controls.OfType<UCSyncPhonebook>().ToArray())
+            {
+                row.Dispose();
+            }
             this.flowLayoutPanel.Controls.Clear();
 
             // The reload keeps the current page. CalcPages moves it back if it no longer exists.
