@@ -257,9 +257,7 @@ namespace PhoneManager.Tests
                 // Closing the window during a call ends the call.
                 Field<Button>(frm, "BntM1").PerformClick();
                 Field<Button>(frm, "BntCall").PerformClick();
-                Console.Error.WriteLine("DBG in " + SharedLib.ModemGSM.ReadActiveStatus() + " " + Field<Button>(frm, "BntCall").Text + " " + SharedLib.ModemGSM.Error);
                 frm.Close();
-                Console.Error.WriteLine("DBG closed " + SharedLib.ModemGSM.ReadActiveStatus());
             });
 
             Assert.Equal(new[] { "Desk", "5554100" }, new[] { Settings.Default.DefaultPhoneM1Name, Settings.Default.DefaultPhoneM1Number });
