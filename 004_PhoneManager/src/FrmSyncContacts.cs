@@ -68,6 +68,18 @@ namespace PhoneManager
         }
 
         /// <summary>
+        /// True when the contact's phone or SIM entry was deleted or no longer holds its name and
+        /// number, the check LoadContacts makes under NotSync.
+        /// </summary>
+        private static bool IsEntryChanged(LiveGooglePhoneBook cont)
+        {
+            PhoneBook pb = SharedLib.FindPhoneByID(cont.PhoneIndex, false);
+            PhoneBook sm = SharedLib.FindPhoneByID(cont.SIMIndex, true);
+            return (cont.PhoneIndex != "" && (pb == null || cont.Name != pb.Name || cont.Number != pb.Number)) ||
+                (cont.SIMIndex != "" && (sm == null || cont.Name != sm.Name || cont.Number != sm.Number));
+        }
+
+        /// <summary>
         /// calcula a quantidade de paginas de acordo com o filtro
         /// </summary>
         /// <param name="IniPage">Pagina que deve apontar depois do calculo</param>
@@ -87,16 +99,8 @@ namespace PhoneManager
                 switch (this.Filter)
                 {
                     case FilterTypeEnum.NotSync:
-                        show = !cont.IsSync;
-
                         // A synced contact whose phone or SIM entry was deleted or changed counts too.
-                        PhoneBook pb = SharedLib.FindPhoneByID(cont.PhoneIndex, false);
-                        PhoneBook sm = SharedLib.FindPhoneByID(cont.SIMIndex, true);
-                        if ((cont.PhoneIndex != "" && (pb == null || cont.Name != pb.Name || cont.Number != pb.Number)) ||
-                            (cont.SIMIndex != "" && (sm == null || cont.Name != sm.Name || cont.Number != sm.Number)))
-                        {
-                            show = true;
-                        }
+                        show = !cont.IsSync || IsEntryChanged(cont);
                         break;
                     case FilterTypeEnum.Live:
                         show = (cont.OriginalFrom == BookSyncEnum.Live);
@@ -143,16 +147,8 @@ namespace PhoneManager
                 switch (this.Filter)
                 {
                     case FilterTypeEnum.NotSync:
-                        show = !cont.IsSync;
-
                         // A synced contact whose phone or SIM entry was deleted or changed counts too.
-                        PhoneBook pb = SharedLib.FindPhoneByID(cont.PhoneIndex, false);
-                        PhoneBook sm = SharedLib.FindPhoneByID(cont.SIMIndex, true);
-                        if ((cont.PhoneIndex != "" && (pb == null || cont.Name != pb.Name || cont.Number != pb.Number)) ||
-                            (cont.SIMIndex != "" && (sm == null || cont.Name != sm.Name || cont.Number != sm.Number)))
-                        {
-                            show = true;
-                        }
+                        show = !cont.IsSync || IsEntryChanged(cont);
                         break;
                     case FilterTypeEnum.Live:
                         show = (cont.OriginalFrom == BookSyncEnum.Live);
