@@ -107,7 +107,7 @@ namespace PhoneManager.Tests
             m.Close();
             // With the default, infinite read timeout a command waits for a phone that answers late
             // (the stand-in is stopped for a moment).
-            int pid = ((Process)typeof(PhoneStandIn).GetField("_phone", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_phone)).Id;
+            int pid = _phone.ProcessId;
             Modem patient = new Modem(1) { PortName = PhoneStandIn.PortName, BaudRate = 9600 };
             patient.Open();
             Process.Start("kill", "-STOP " + pid).WaitForExit();

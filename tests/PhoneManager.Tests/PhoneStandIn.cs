@@ -53,6 +53,9 @@ namespace PhoneManager.Tests
                 w.Write(line + "\n");
         }
 
+        /// <summary>The stand-in's process, e.g. to pause the phone.</summary>
+        public int ProcessId { get { return _phone.Id; } }
+
         /// <summary>The stand-in's saved state (JSON text).</summary>
         public string State() { return File.ReadAllText(StateFile); }
 

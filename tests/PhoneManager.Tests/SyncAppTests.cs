@@ -55,6 +55,15 @@ namespace PhoneManager.Tests
             Directory.Delete(_dir, true);
         }
 
+        /// <summary>The main window, as SharedLib knows it, with its status polling left out.</summary>
+        private static MDIPhoneManager NewMainWindow()
+        {
+            MDIPhoneManager main = new MDIPhoneManager();
+            SharedLib.MainForm = main;
+            main.timerStatus = new Timer();
+            return main;
+        }
+
         /// <summary>
         /// The status pass signs in to Live with the saved password and imports its contacts; a
         /// Google sign-in whose password changed since is dropped, and its wait notice closed.
@@ -71,9 +80,7 @@ namespace PhoneManager.Tests
             SharedLib.GoogleUser = "ann@example.com";
             SharedLib.GooglePwd = "secret";
             _files.Add(SharedLib.CreateNameBook(_imei + "bob@example.com"));
-            MDIPhoneManager main = new MDIPhoneManager();
-            SharedLib.MainForm = main;
-            main.timerStatus = new Timer();
+            MDIPhoneManager main = NewMainWindow();
             SharedLib.ReadInfoModem = false;
             SharedLib.ReadInfoLive = SharedLib.ReadInfoGoogle = true;
 
@@ -106,9 +113,7 @@ namespace PhoneManager.Tests
             SharedLib.GoogleUser = "ann@example.com";
             SharedLib.GooglePwd = "secret";
             _files.Add(SharedLib.CreateNameBook(_imei + "ann@example.com"));
-            MDIPhoneManager main = new MDIPhoneManager();
-            SharedLib.MainForm = main;
-            main.timerStatus = new Timer();
+            MDIPhoneManager main = NewMainWindow();
             AboutBox dialog = new AboutBox();
             dialog.Shown += delegate
             {
@@ -193,9 +198,7 @@ namespace PhoneManager.Tests
             Settings.Default.LastSerial = _imei;
             Settings.Default.DefaultAutoDetect = true;
             SharedLib.SaveSettings();
-            MDIPhoneManager main = new MDIPhoneManager();
-            SharedLib.MainForm = main;
-            main.timerStatus = new Timer();
+            MDIPhoneManager main = NewMainWindow();
             int analyses = 0, shows = 0, ticks = 0;
             bool visible = false, checking = false;
             // Re-entered, the start would show and hide the window without end.
