@@ -3,8 +3,8 @@
 # (under Xvfb when there is no display). The stand-in's state and control channel live in ~/.gsmphone.
 set -euo pipefail
 cd "$(dirname "$0")"
-exe=004_PhoneManager/bin/Debug/net48/PhoneManager.exe
-[ -f "$exe" ] || dotnet build 004_PhoneManager/PhoneManager.csproj
+exe=PhoneManager/bin/Debug/net48/PhoneManager.exe
+[ -f "$exe" ] || dotnet build PhoneManager/PhoneManager.csproj
 [ -f stubs/ptyfix/ptyfix.so ] || gcc -shared -fPIC -o stubs/ptyfix/ptyfix.so stubs/ptyfix/ptyfix.c -ldl
 mkdir -p ~/.gsmphone
 python3 stubs/gsmphone/gsmphone.py --link /dev/ttyUSB0 --state ~/.gsmphone/state.json --control ~/.gsmphone/control &
