@@ -113,7 +113,6 @@ namespace ModemGSM
         private string[] SplitResponse(string response)
         {
             List<string> sep = new List<string>();
-            string[] Ret;
             sep.Add(NewLine);
             if (!NewLine.Contains("\n"))
                 sep.Add("\n");
@@ -121,8 +120,7 @@ namespace ModemGSM
             if (!NewLine.Contains("\r"))
                 sep.Add("\r");
 
-            Ret = response.Split(sep.ToArray(), StringSplitOptions.RemoveEmptyEntries);
-            return Ret;
+            return response.Split(sep.ToArray(), StringSplitOptions.RemoveEmptyEntries);
         }
 
         /// <summary>
@@ -1112,7 +1110,6 @@ namespace ModemGSM
         {
             _Error = "";
             string[] Ports;
-            List <string> lstPorts;
             List<PortFound> Models;
             string portcurrent;
 
@@ -1123,13 +1120,11 @@ namespace ModemGSM
             if(IsOpen) Close();
             
             Ports = SerialPort.GetPortNames();
-            lstPorts = new List<string>();
-            lstPorts.AddRange(Ports);
            
             Models = new List<PortFound>();
             
             portcurrent = PortName;
-            foreach (string v in lstPorts)
+            foreach (string v in Ports)
             {
                 PortName = v;
 
@@ -1338,8 +1333,7 @@ namespace ModemGSM
         /// </summary>
         public List<SMSStorage> SMSListMessagesTextFormat()
         {
-            List<SMSStorage> Ret = SMSListMessagesTextFormat(LocationSMS.All);
-            _SMSMessages = Ret;
+            _SMSMessages = SMSListMessagesTextFormat(LocationSMS.All);
             return _SMSMessages;
         }
 
@@ -1391,7 +1385,7 @@ namespace ModemGSM
                 _Error = "ERROR PORT NOT OPEN";
             }
 
-            return Ret; ;
+            return Ret;
         }
 
        public string ReadIMSI()
@@ -1946,7 +1940,6 @@ namespace ModemGSM
        public bool AlarmsWrite(GSMAlarm Alarm)
        {
            _Error = "";
-           bool Ret = false;
 
            if (IsOpen)
            {
@@ -1972,7 +1965,6 @@ namespace ModemGSM
        public bool AlarmsDelete(int Index)
        {
            _Error = "";
-           bool Ret = false;
 
            if (IsOpen)
            {
@@ -1998,7 +1990,6 @@ namespace ModemGSM
        public bool CharSetWrite(string CharSet)
        {
            _Error = "";
-           bool Ret = false;
 
            if (IsOpen)
            {
@@ -2024,7 +2015,6 @@ namespace ModemGSM
        public bool ClockDateTimeWrite()
        {
            _Error = "";
-           bool Ret = false;
 
            if (IsOpen)
            {
