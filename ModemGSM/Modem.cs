@@ -131,13 +131,13 @@ namespace ModemGSM
         /// </summary>
         private void Modem_DataReceived(System.Object sender, SerialDataReceivedEventArgs e)
         {
-            string Data , Cmd ;
-            string[] cmds,vars;
-            string Number;
+            string Data , Number ;
+            string[] cmds,DateParts;
+            string Date;
             StatusSMSReport Report;
             string Send, Receiver, TZ;
-            string[] var;
-            string[] TimeZones;
+            string[] TimeAndZone;
+            string[] TimeParts;
 
             if (!IsOpen)
                 return;
@@ -193,11 +193,11 @@ namespace ModemGSM
                     // Once quotes are removed, the CLIP line looks like 15111111,129. The number
                     // is the first comma field, and the type code after it is dropped.
                     cmds = Data.Split(new char[] { ',' });
-                    Cmd = cmds[0].Trim();
+                    Number = cmds[0].Trim();
 
                     if (this.IncomingCallDetected != null)
                     {
-                        this.IncomingCallDetected(this, new RingEventArgs(Cmd)); // event
+                        this.IncomingCallDetected(this, new RingEventArgs(Number)); // event
                     }
                 }
             }
@@ -280,35 +280,35 @@ namespace ModemGSM
                         // field 6 the status. A stamp that is missing or shaped differently throws
                         // an IndexOutOfRange or Format exception here.
                         Send = cmds[4].Trim();
-                        Number = Send.Trim().Split(new char[] { ' ' })[0];
+                        Date = Send.Trim().Split(new char[] { ' ' })[0];
                         TZ = Send.Trim().Split(new char[] { ' ' })[1];
 
-                        vars = Number.Split(new char[] { '/' });
-                        // Splitting on both signs leaves the time in var[0] and the zone count in
-                        // var[1]. The sign itself is recovered from TZ afterwards.
-                        var = TZ.Split(new char[] {  '-','+' });
-                        TimeZones = var[0].Split(new char[] { ':' });
+                        DateParts = Date.Split(new char[] { '/' });
+                        // Splitting on both signs leaves the time in TimeAndZone[0] and the zone count
+                        // in TimeAndZone[1]. The sign itself is recovered from TZ afterwards.
+                        TimeAndZone = TZ.Split(new char[] {  '-','+' });
+                        TimeParts = TimeAndZone[0].Split(new char[] { ':' });
 
-                        Report.DateTimeSend = new DateTime(2000 + int.Parse(vars[0].Trim()) % 100, int.Parse(vars[1].Trim()), int.Parse(vars[2].Trim()), int.Parse(TimeZones[0].Trim()), int.Parse(TimeZones[1].Trim()), int.Parse(TimeZones[2].Trim()));
+                        Report.DateTimeSend = new DateTime(2000 + int.Parse(DateParts[0].Trim()) % 100, int.Parse(DateParts[1].Trim()), int.Parse(DateParts[2].Trim()), int.Parse(TimeParts[0].Trim()), int.Parse(TimeParts[1].Trim()), int.Parse(TimeParts[2].Trim()));
                         // The zone in the stamp counts quarter hours, as in the GSM SMS time
                         // stamp. For example 14:30:00-12 gives 12 * 15 = 180 minutes, which the
                         // sign check below turns into minus three hours.
-                        Report.TimezoneSend = new TimeSpan(0 , int.Parse(var[1].Trim()) * 15 , 0);
+                        Report.TimezoneSend = new TimeSpan(0 , int.Parse(TimeAndZone[1].Trim()) * 15 , 0);
 
                         if (TZ.Contains("-"))
                             Report.TimezoneSend = Report.TimezoneSend.Value.Negate();
 
                         Receiver = cmds[5].Trim();
                       
-                        Number = Receiver.Trim().Split(new char[] { ' ' })[0];
+                        Date = Receiver.Trim().Split(new char[] { ' ' })[0];
                         TZ = Receiver.Trim().Split(new char[] { ' ' })[1];
                         
-                        vars = Number.Split(new char[] { '/' });
-                        var = TZ.Split(new char[] { '-', '+' });
-                        TimeZones = var[0].Split(new char[] { ':' });
+                        DateParts = Date.Split(new char[] { '/' });
+                        TimeAndZone = TZ.Split(new char[] { '-', '+' });
+                        TimeParts = TimeAndZone[0].Split(new char[] { ':' });
  
-                        Report.DateTimeReceiver = new DateTime(2000 + int.Parse(vars[0].Trim()) % 100, int.Parse(vars[1].Trim()), int.Parse(vars[2].Trim()), int.Parse(TimeZones[0].Trim()), int.Parse(TimeZones[1].Trim()), int.Parse(TimeZones[2].Trim()));
-                        Report.TimezoneReceiver = new TimeSpan(0 ,  int.Parse(var[1].Trim()) * 15 , 0);
+                        Report.DateTimeReceiver = new DateTime(2000 + int.Parse(DateParts[0].Trim()) % 100, int.Parse(DateParts[1].Trim()), int.Parse(DateParts[2].Trim()), int.Parse(TimeParts[0].Trim()), int.Parse(TimeParts[1].Trim()), int.Parse(TimeParts[2].Trim()));
+                        Report.TimezoneReceiver = new TimeSpan(0 ,  int.Parse(TimeAndZone[1].Trim()) * 15 , 0);
 
                         if (TZ.Contains("-"))
                             Report.TimezoneReceiver = Report.TimezoneReceiver.Value.Negate();
@@ -368,15 +368,15 @@ namespace ModemGSM
                         // receive time is filled in, and the status is fixed at 0.
                         Receiver = cmds[2].Trim();
                        
-                        Number = Receiver.Trim().Split(new char[] { ' ' })[0];
+                        Date = Receiver.Trim().Split(new char[] { ' ' })[0];
                         TZ = Receiver.Trim().Split(new char[] { ' ' })[1];
 
-                        vars = Number.Split(new char[] { '/' });
-                        var = TZ.Split(new char[] { '-', '+' });
-                        TimeZones = var[0].Split(new char[] { ':' });
+                        DateParts = Date.Split(new char[] { '/' });
+                        TimeAndZone = TZ.Split(new char[] { '-', '+' });
+                        TimeParts = TimeAndZone[0].Split(new char[] { ':' });
 
-                        Report.DateTimeReceiver = new DateTime(2000 + int.Parse(vars[0].Trim()) % 100, int.Parse(vars[1].Trim()), int.Parse(vars[2].Trim()), int.Parse(TimeZones[0].Trim()), int.Parse(TimeZones[1].Trim()), int.Parse(TimeZones[2].Trim()));
-                        Report.TimezoneReceiver = new TimeSpan(0, int.Parse(var[1].Trim()) * 15, 0);
+                        Report.DateTimeReceiver = new DateTime(2000 + int.Parse(DateParts[0].Trim()) % 100, int.Parse(DateParts[1].Trim()), int.Parse(DateParts[2].Trim()), int.Parse(TimeParts[0].Trim()), int.Parse(TimeParts[1].Trim()), int.Parse(TimeParts[2].Trim()));
+                        Report.TimezoneReceiver = new TimeSpan(0, int.Parse(TimeAndZone[1].Trim()) * 15, 0);
 
                         if (TZ.Contains("-"))
                             Report.TimezoneReceiver = Report.TimezoneReceiver.Value.Negate();
@@ -852,7 +852,7 @@ namespace ModemGSM
             _Error = "";
             byte[] Data;
             StringBuilder sb;
-            string Data1;
+            string Chunk;
             DateTime StartTimeOut;
 
             // A threshold of 1 makes DataReceived fire on every incoming byte. The handler depends
@@ -909,13 +909,13 @@ namespace ModemGSM
                         // reset timeout entre dados recebidos
                         StartTimeOut = DateTime.Now;
 
-                        Data1 = ReadExisting();
-                        sb.Append(Data1);
+                        Chunk = ReadExisting();
+                        sb.Append(Chunk);
 
                         // The reply ends when the latest chunk contains OK or ERROR. A reply split
                         // so that the final code arrives across two chunks keeps the loop running
                         // until the next chunk or the timeout.
-                        if( Data1.Contains("OK") || Data1.Contains("ERROR") )
+                        if( Chunk.Contains("OK") || Chunk.Contains("ERROR") )
                             break;
 
                         // Continue mode returns after the first chunk. It is used for replies that
@@ -2043,7 +2043,7 @@ namespace ModemGSM
        {
            _Error = "";
            bool Ret = false;
-           string DateTimeRet;
+           string DateTimeText;
 
            if (IsOpen)
            {
@@ -2051,9 +2051,9 @@ namespace ModemGSM
                if (_Online)
                {
                    // The modem clock format is yy/MM/dd,HH:mm:ss, so the century is dropped.
-                   DateTimeRet = Date.ToString("yy/MM/dd");
-                   DateTimeRet = DateTimeRet + "," + Date.ToString("HH:mm:ss");
-                   Ret = GSMAPI.SetDateTime(this , DateTimeRet);
+                   DateTimeText = Date.ToString("yy/MM/dd");
+                   DateTimeText = DateTimeText + "," + Date.ToString("HH:mm:ss");
+                   Ret = GSMAPI.SetDateTime(this , DateTimeText);
                }
            }
            else
@@ -2236,13 +2236,13 @@ namespace ModemGSM
            _Error = "";
 
            bool Ret = false ;
-           bool wasClosed = true;
+           bool wasOpen = true;
 
            try
            {
                if (IsOpen == false)
                {
-                   wasClosed = false;
+                   wasOpen = false;
                    Open();
                    // Gives the modem time to settle after the port opens, before the first AT
                    // probe.
@@ -2266,7 +2266,7 @@ namespace ModemGSM
            {
                // Only a port this call opened itself is closed, so a connection the caller already
                // had stays usable.
-               if (IsOpen == true && wasClosed == false)
+               if (IsOpen == true && wasOpen == false)
                {
                    Close();
                }
