@@ -517,7 +517,7 @@ namespace ModemGSM
                     String[] Param = Cmd.Split(',');
                     // The first field is the enabled flag. The second is the provisioned state,
                     // which stays null for any value other than "0" or "1".
-                    Ret.Enabled = Param[0].Trim() == "1" ? true : false;
+                    Ret.Enabled = Param[0].Trim() == "1";
                     if (Param[1].Trim() == "1") { Ret.Provisioned = true; }
                     if (Param[1].Trim() == "0") { Ret.Provisioned = false; }
                 }
@@ -844,12 +844,11 @@ namespace ModemGSM
                                 String StringDate = LinesItem[4].Trim().Split(new char[1] { ' ' })[0];
                                 String StringTime = LinesItem[4].Trim().Split(new char[1] { ' ' })[1];
                                 String[] Sdate = StringDate.Split(new char[1] { '/' });
-                                String[] Sdate1 = StringDate.Split(new char[1] { '/' });
                                 String[] Stimez = StringTime.Split(new char[2] { '-', '+' });
                                 String[] Stime = Stimez[0].Split(new char[1] { ':' });
-                                ItemTmp.DateTime = new DateTime(2000 + Int32.Parse(Sdate1[0].Trim()) % 100
-                                    , Int32.Parse(Sdate1[1].Trim())
-                                    , Int32.Parse(Sdate1[2].Trim())
+                                ItemTmp.DateTime = new DateTime(2000 + Int32.Parse(Sdate[0].Trim()) % 100
+                                    , Int32.Parse(Sdate[1].Trim())
+                                    , Int32.Parse(Sdate[2].Trim())
                                     , Int32.Parse(Stime[0].Trim())
                                     , Int32.Parse(Stime[1].Trim())
                                     , Int32.Parse(Stime[2].Trim()));
@@ -1490,9 +1489,9 @@ namespace ModemGSM
                     // The read reply must hold four fields: the mode followed by the three support
                     // flags, where "1" means supported.
                     Ret.GSMmode = Int32.Parse(GsmType[0].Trim());
-                    Ret.GSMmt = GsmType[1].Trim()=="1"?true:false;
-                    Ret.GSMmo = GsmType[2].Trim() == "1"?true:false;
-                    Ret.GSMbm = GsmType[3].Trim() == "1"?true:false;
+                    Ret.GSMmt = GsmType[1].Trim()=="1";
+                    Ret.GSMmo = GsmType[2].Trim() == "1";
+                    Ret.GSMbm = GsmType[3].Trim() == "1";
                 }
                 else
                 {
@@ -1534,9 +1533,9 @@ namespace ModemGSM
                     String[] GsmType = Cmd.Split(new char[] { ',' }
                                     , StringSplitOptions.RemoveEmptyEntries);
                     Ret.GSMmode =Mode;
-                    Ret.GSMmt = GsmType[0].Trim() == "1" ? true : false;
-                    Ret.GSMmo = GsmType[1].Trim() == "1" ? true : false;
-                    Ret.GSMbm = GsmType[2].Trim() == "1" ? true : false;
+                    Ret.GSMmt = GsmType[0].Trim() == "1";
+                    Ret.GSMmo = GsmType[1].Trim() == "1";
+                    Ret.GSMbm = GsmType[2].Trim() == "1";
                 }
                 else
                 {
