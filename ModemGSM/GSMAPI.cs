@@ -643,7 +643,7 @@ namespace ModemGSM
         /// <returns></returns>
         public static Boolean SetStorageSMS(Modem SerialPort, String ReadDelete, String WriteSend, String Receiver)
         {
-            Boolean Ret = false;
+            Boolean ReadDeleteKnown = false;
             // Each name must match an entry in the lists held in SerialPort.SMSStorages exactly,
             // including case. These loops run outside the try, so an exception thrown here reaches
             // the caller.
@@ -651,31 +651,31 @@ namespace ModemGSM
             {
                 if (It == ReadDelete)
                 {
-                    Ret = true;
+                    ReadDeleteKnown = true;
                     break;
                 }
             }
-            Boolean Ret1 = false;
+            Boolean WriteSendKnown = false;
             foreach (String It in SerialPort.SMSStorages.StoWriteSend)
             {
                 if (It == WriteSend)
                 {
-                    Ret1 = true;
+                    WriteSendKnown = true;
                     break;
                 }
             }
-            Boolean Ret2 = false;
+            Boolean ReceiverKnown = false;
             foreach (String It in SerialPort.SMSStorages.StoReceiver) 
             {
                 if (It == Receiver)
                 {
-                    Ret2 = true;
+                    ReceiverKnown = true;
                     break;
                 }
             }
             // Nothing is sent unless all three storages are known. In that case no error is
             // recorded and the method returns false.
-            if (!(Ret && Ret1 != false && Ret2))
+            if (!(ReadDeleteKnown && WriteSendKnown && ReceiverKnown))
             {
                 return false;
             }
@@ -905,9 +905,9 @@ namespace ModemGSM
 
                 if (!Cmd.Contains("ERROR"))
                 {
-                    String[] TmpResult1 = Cmd.Split(',');
+                    String[] Modes = Cmd.Split(',');
                     // This assumes the test reply is "(0,1)" with text mode as the second value.
-                    Ret = TmpResult1[1].Trim() == "1";
+                    Ret = Modes[1].Trim() == "1";
                 }
                 else { SerialPort.SetError("ERROR READ SMS FORMAT TEXT"); }
             }
@@ -933,9 +933,9 @@ namespace ModemGSM
                 Cmd = Cmd.Replace(")", "");
                 if (!Cmd.Contains("ERROR"))
                 {
-                    String[] TmpResult1 = Cmd.Split(',');
+                    String[] Modes = Cmd.Split(',');
                     // PDU support is taken from the first value of the same test reply being "0".
-                    Ret = TmpResult1[0].Trim() == "0";
+                    Ret = Modes[0].Trim() == "0";
                 }
                 else { SerialPort.SetError("ERROR READ SMS FORMAT PDU"); }
             }
@@ -1718,26 +1718,26 @@ namespace ModemGSM
                         // minutes at offset 3.
                         Tmp.Hours = Int32.Parse(TmpCmd[1].Substring(0, 2).Trim());
                         Tmp.Minutes = Int32.Parse(TmpCmd[1].Substring(3, 2).Trim());
-                        int x = 0;
+                        int DayCount = 0;
                         for (Int32 LoopEvery = 5; LoopEvery < TmpCmd.Length; LoopEvery++) 
                         {
                             // Days run from 1 = Monday to 7 = Sunday. Repeated numbers count more
-                            // than once toward x.
-                            if (TmpCmd[LoopEvery].Trim() == "1") { x++; Tmp.Mon = true; continue; }
-                            if (TmpCmd[LoopEvery].Trim() == "2") { x++; Tmp.Tus = true; continue; }
-                            if (TmpCmd[LoopEvery].Trim() == "3") { x++; Tmp.Wed = true; continue; }
-                            if (TmpCmd[LoopEvery].Trim() == "4") { x++; Tmp.Thu = true; continue; }
-                            if (TmpCmd[LoopEvery].Trim() == "5") { x++; Tmp.Fri = true; continue; }
-                            if (TmpCmd[LoopEvery].Trim() == "6") { x++; Tmp.Sat = true; continue; }
-                            if (TmpCmd[LoopEvery].Trim() == "7") { x++; Tmp.Sun = true; continue; }
+                            // than once toward DayCount.
+                            if (TmpCmd[LoopEvery].Trim() == "1") { DayCount++; Tmp.Mon = true; continue; }
+                            if (TmpCmd[LoopEvery].Trim() == "2") { DayCount++; Tmp.Tus = true; continue; }
+                            if (TmpCmd[LoopEvery].Trim() == "3") { DayCount++; Tmp.Wed = true; continue; }
+                            if (TmpCmd[LoopEvery].Trim() == "4") { DayCount++; Tmp.Thu = true; continue; }
+                            if (TmpCmd[LoopEvery].Trim() == "5") { DayCount++; Tmp.Fri = true; continue; }
+                            if (TmpCmd[LoopEvery].Trim() == "6") { DayCount++; Tmp.Sat = true; continue; }
+                            if (TmpCmd[LoopEvery].Trim() == "7") { DayCount++; Tmp.Sun = true; continue; }
                         }
                         Tmp.Repeat =RepeatAlamrEnum.Once;
                         // Seven days means EveryDay, one to six means Days, and none means Once.
-                        if (x == 7)
+                        if (DayCount == 7)
                         {
                             Tmp.Repeat =RepeatAlamrEnum.EveryDay;
                         }
-                        else if(x>0)
+                        else if(DayCount>0)
                         {
                             Tmp.Repeat = RepeatAlamrEnum.Days;
                         }
