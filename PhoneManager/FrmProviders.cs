@@ -55,19 +55,19 @@ namespace PhoneManager
         {
             // Each operator is stored as one "code,name" string, and the row index follows the
             // position in this collection.
-            System.Collections.Specialized.StringCollection templatesCode = PhoneManager.Properties.Settings.Default.OperatorProviders;
+            System.Collections.Specialized.StringCollection operatorProviders = PhoneManager.Properties.Settings.Default.OperatorProviders;
             int index = -1;
             // Layout is held until every row has been added, so the panel lays out once instead of
             // once per row.
             flowLayoutPanel.SuspendLayout();
-            foreach (string CodeName in templatesCode)
+            foreach (string CodeName in operatorProviders)
             {
                 index = index + 1;
                 // The code is the part before the first comma and the name the part after it.
                 string[] CodeNameColl = CodeName.Split(new char[] { ',' }, 2);
                 
                 UCProvider UCProviderCls = new UCProvider();
-                UCProviderCls.EventUCProvider += new UCProvider.UCProviderEventHandler(template_EventUCProvider);
+                UCProviderCls.EventUCProvider += new UCProvider.UCProviderEventHandler(provider_EventUCProvider);
 
                 UCProviderCls.Index = index;
                 UCProviderCls.Code = CodeNameColl[0];
@@ -75,7 +75,7 @@ namespace PhoneManager
                 UCProviderCls.NewProvider = false;
                 flowLayoutPanel.Controls.Add(UCProviderCls);
                 // Only the last row offers the add button, so a new row always goes at the end.
-                if (index == templatesCode.Count - 1)
+                if (index == operatorProviders.Count - 1)
                     UCProviderCls.AllowAdd = true;
                 
                 UCProviderCls.AllowDelete = true;
@@ -85,7 +85,7 @@ namespace PhoneManager
             if (index == -1)
             {
                 UCProvider UCProviderCls = new UCProvider();
-                UCProviderCls.EventUCProvider += new UCProvider.UCProviderEventHandler(template_EventUCProvider);
+                UCProviderCls.EventUCProvider += new UCProvider.UCProviderEventHandler(provider_EventUCProvider);
 
                 UCProviderCls.Index = 0;
                 UCProviderCls.Code = "";
@@ -98,7 +98,7 @@ namespace PhoneManager
             flowLayoutPanel.ResumeLayout();
         }
 
-        private void template_EventUCProvider(object sender, UCProviderEventArgs e)
+        private void provider_EventUCProvider(object sender, UCProviderEventArgs e)
         {
             switch (e.Action)
             {
@@ -113,7 +113,7 @@ namespace PhoneManager
                     if (flowLayoutPanel.Controls.Count == 0)
                     {
                         UCProvider UCProviderCls = new UCProvider();
-                        UCProviderCls.EventUCProvider += new UCProvider.UCProviderEventHandler(template_EventUCProvider);
+                        UCProviderCls.EventUCProvider += new UCProvider.UCProviderEventHandler(provider_EventUCProvider);
 
                         UCProviderCls.Index = 0;
                         UCProviderCls.Code = "";
@@ -148,7 +148,7 @@ namespace PhoneManager
 
 
                     UCProvider UCProviderClsAdd = new UCProvider();
-                    UCProviderClsAdd.EventUCProvider += new UCProvider.UCProviderEventHandler(template_EventUCProvider);
+                    UCProviderClsAdd.EventUCProvider += new UCProvider.UCProviderEventHandler(provider_EventUCProvider);
 
                     // The new row's index is the row count before it is added, e.g. three rows
                     // give index 3.
@@ -170,16 +170,16 @@ namespace PhoneManager
                     // are saved as "X1,Net".
                     string CodeNameUpdate = UCProviderUpdate.Code.Trim() + "," + UCProviderUpdate.NameProvider.Trim();
 
-                    System.Collections.Specialized.StringCollection templatesCodeUpdate = PhoneManager.Properties.Settings.Default.OperatorProviders;
+                    System.Collections.Specialized.StringCollection operatorProvidersUpdate = PhoneManager.Properties.Settings.Default.OperatorProviders;
 
                     string CodeNameUpdateOriginal = UCProviderUpdate.CodeOriginal.Trim() + "," + UCProviderUpdate.NameProviderOriginal.Trim();
 
                     // The entry is looked up by the pair as it was before editing; a miss means
                     // the row was never saved, so it is appended rather than replaced.
-                    int intIndexUpdate = templatesCodeUpdate.IndexOf(CodeNameUpdateOriginal);
+                    int intIndexUpdate = operatorProvidersUpdate.IndexOf(CodeNameUpdateOriginal);
                     if (intIndexUpdate < 0)
                     {
-                        templatesCodeUpdate.Add(CodeNameUpdate);
+                        operatorProvidersUpdate.Add(CodeNameUpdate);
                         UCProviderUpdate.AllowAdd = true;
                         UCProviderUpdate.AllowDelete = true;
                         // Saved now, so its delete button removes it instead of cancelling the add.
@@ -189,7 +189,7 @@ namespace PhoneManager
                     {
                         // Replacing in place keeps the order of the saved list, and with it the
                         // row indexes.
-                        templatesCodeUpdate[intIndexUpdate] = CodeNameUpdate;
+                        operatorProvidersUpdate[intIndexUpdate] = CodeNameUpdate;
                         // The last row keeps its add button.
                         UCProviderUpdate.AllowAdd = flowLayoutPanel.Controls.IndexOf(UCProviderUpdate) == flowLayoutPanel.Controls.Count - 1;
                         UCProviderUpdate.AllowDelete = true;
@@ -198,22 +198,22 @@ namespace PhoneManager
                     // Every change is written to the settings at once, so closing the window needs
                     // no further save. Mono saves a collection changed in place only once it is set
                     // again.
-                    PhoneManager.Properties.Settings.Default.OperatorProviders = templatesCodeUpdate;
+                    PhoneManager.Properties.Settings.Default.OperatorProviders = operatorProvidersUpdate;
                     PhoneManager.Properties.Settings.Default.Save();
                     break;
                 case UCProviderActionEnum.Remove:
                     UCProvider UCProviderRemove = (UCProvider)(sender);
-                    System.Collections.Specialized.StringCollection templatesCodeDelete = PhoneManager.Properties.Settings.Default.OperatorProviders;
+                    System.Collections.Specialized.StringCollection operatorProvidersDelete = PhoneManager.Properties.Settings.Default.OperatorProviders;
                     string CodeNameDelete = UCProviderRemove.Code.Trim() + "," + UCProviderRemove.NameProvider.Trim();
                     // Deletion matches the row's current text, and IndexOf finds only the first
                     // equal entry, so of two identical pairs just one is removed.
-                    int intIndex =templatesCodeDelete.IndexOf(CodeNameDelete);
+                    int intIndex =operatorProvidersDelete.IndexOf(CodeNameDelete);
                     if (intIndex > -1)
                     {
-                        templatesCodeDelete.RemoveAt(intIndex);
+                        operatorProvidersDelete.RemoveAt(intIndex);
                     }
 
-                    PhoneManager.Properties.Settings.Default.OperatorProviders = templatesCodeDelete;
+                    PhoneManager.Properties.Settings.Default.OperatorProviders = operatorProvidersDelete;
                     PhoneManager.Properties.Settings.Default.Save();
                     // The settings are saved before the row leaves the panel.
                     flowLayoutPanel.AutoScrollPosition = new System.Drawing.Point(0, 0);
@@ -221,7 +221,7 @@ namespace PhoneManager
                     if (flowLayoutPanel.Controls.Count == 0)
                     {
                         UCProvider UCProviderCls = new UCProvider();
-                        UCProviderCls.EventUCProvider += new UCProvider.UCProviderEventHandler(template_EventUCProvider);
+                        UCProviderCls.EventUCProvider += new UCProvider.UCProviderEventHandler(provider_EventUCProvider);
 
                         UCProviderCls.Index = 0;
                         UCProviderCls.Code = "";
