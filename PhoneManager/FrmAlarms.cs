@@ -57,8 +57,8 @@ namespace PhoneManager
         private void LoadAlarms()
         {            
             this.Cursor = Cursors.WaitCursor;
-            System.Collections.Generic.List<ModemGSM.GSMAlarm> als = SharedLib.ModemGSM.ReadAlarms();
-            foreach (ModemGSM.GSMAlarm a in als)
+            System.Collections.Generic.List<ModemGSM.GSMAlarm> alarms = SharedLib.ModemGSM.ReadAlarms();
+            foreach (ModemGSM.GSMAlarm a in alarms)
             {
                 // a.Index is zero-based and pos is the one-based control suffix. An index outside
                 // 0 to 4 throws here.
@@ -130,7 +130,7 @@ namespace PhoneManager
                 }
                 // This is the same slot as a.Index. It records the mode even when the index did
                 // not change and no event fired.
-                AlarmsRepeate[int.Parse(pos.ToString()) -1] = cb.SelectedIndex;
+                AlarmsRepeate[pos - 1] = cb.SelectedIndex;
             }
             this.Cursor = Cursors.Default;
         }
@@ -160,7 +160,7 @@ namespace PhoneManager
         {
             // The Tag of label1 to label5 is "1" to "5" and matches the control suffixes.
             string pos =((Control)sender).Tag.ToString();
-            PictureBox pct = (PictureBox)PnlFrm.Controls.Find("PctAlm" + pos.ToString(), false)[0];
+            PictureBox pct = (PictureBox)PnlFrm.Controls.Find("PctAlm" + pos, false)[0];
             // The comparison ignores case. The designer starts every alarm as "Off".
             if (pct.Tag.ToString().ToLower() == "off")
             {
@@ -171,7 +171,7 @@ namespace PhoneManager
             {
                 pct.Tag = "Off";
                 pct.Image = Properties.Resources.Off;
-                ComboBox cb = (ComboBox)PnlFrm.Controls.Find("CboRep" + pos.ToString(), false)[0];
+                ComboBox cb = (ComboBox)PnlFrm.Controls.Find("CboRep" + pos, false)[0];
                 // Resetting the repeat mode to 0 also greys the days through the change handler,
                 // if the index changes.
                 cb.SelectedIndex = 0;
@@ -234,15 +234,15 @@ namespace PhoneManager
                         ComboBox cb = (ComboBox)PnlFrm.Controls.Find("CboRep" + i.ToString(), false)[0];
                         // The mode comes from AlarmsRepeate, which CboRep_SelectedIndexChanged
                         // keeps equal to the combo's index.
-                        if (AlarmsRepeate[int.Parse(i.ToString()) -1] == 0)
+                        if (AlarmsRepeate[i - 1] == 0)
                         {
                             a.Repeat = ModemGSM.RepeatAlamrEnum.Once;
                         }
-                        if (AlarmsRepeate[int.Parse(i.ToString()) - 1] == 1)
+                        if (AlarmsRepeate[i - 1] == 1)
                         {
                             a.Repeat = ModemGSM.RepeatAlamrEnum.EveryDay;
                         }
-                        if (AlarmsRepeate[int.Parse(i.ToString()) - 1] == 2)
+                        if (AlarmsRepeate[i - 1] == 2)
                         {
                             a.Repeat = ModemGSM.RepeatAlamrEnum.Days;
                         }
