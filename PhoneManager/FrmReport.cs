@@ -30,7 +30,7 @@ namespace PhoneManager
             bool bTimer = this.timerReport.Enabled;
             this.timerReport.Stop();
 
-            StatusSMSReport srt;
+            StatusSMSReport report;
             bool bDelete = false;
             foreach (UCReport uc in this.flowLayoutPanelReport.Controls)
             {
@@ -38,12 +38,12 @@ namespace PhoneManager
                 {
                     // Rows are matched to stored reports by number and sent time. A checked row
                     // must have a sent time, because .Value throws when it is empty.
-                    srt = SharedLib.ModemGSM.SMSFindStatusReportByNumberDateSend(uc.Number, uc.DateTimeSent.Value);
+                    report = SharedLib.ModemGSM.SMSFindStatusReportByNumberDateSend(uc.Number, uc.DateTimeSent.Value);
                     // The report may no longer be in the modem's list; such rows are skipped.
-                    if (srt != null)
+                    if (report != null)
                     {
                         bDelete = true;
-                        SharedLib.ModemGSM.SMSRemoveStatusReport(srt);
+                        SharedLib.ModemGSM.SMSRemoveStatusReport(report);
                     }
                 }
             }
@@ -143,29 +143,29 @@ namespace PhoneManager
 
             this.Cursor = Cursors.WaitCursor;
 
-            // Filter index 0 shows everything. Indexes 1 to 3 match a single group, with gr equal
-            // to gr1. Index 4 matches both errors that are not retried.
-            GroupReportEnum gr = GroupReportEnum.None;
-            GroupReportEnum gr1 = GroupReportEnum.None;
+            // Filter index 0 shows everything. Indexes 1 to 3 match a single group, with firstGroup
+            // equal to secondGroup. Index 4 matches both errors that are not retried.
+            GroupReportEnum firstGroup = GroupReportEnum.None;
+            GroupReportEnum secondGroup = GroupReportEnum.None;
             if (this.CboFilter.SelectedIndex == 1)
             {
-                gr = GroupReportEnum.TemporaryErrorAllowTry;
-                gr1 = GroupReportEnum.TemporaryErrorAllowTry;
+                firstGroup = GroupReportEnum.TemporaryErrorAllowTry;
+                secondGroup = GroupReportEnum.TemporaryErrorAllowTry;
             }
             else if (this.CboFilter.SelectedIndex == 2)
             {
-                gr = GroupReportEnum.ReceiverOk;
-                gr1 = GroupReportEnum.ReceiverOk;
+                firstGroup = GroupReportEnum.ReceiverOk;
+                secondGroup = GroupReportEnum.ReceiverOk;
             }
             else if (this.CboFilter.SelectedIndex == 3)
             {
-                gr = GroupReportEnum.WaitReport;
-                gr1 = GroupReportEnum.WaitReport;
+                firstGroup = GroupReportEnum.WaitReport;
+                secondGroup = GroupReportEnum.WaitReport;
             }
             else if (this.CboFilter.SelectedIndex == 4)
             {
-                gr = GroupReportEnum.TemporaryErrorNotTry;
-                gr1 = GroupReportEnum.PermanentErrorNotTry;
+                firstGroup = GroupReportEnum.TemporaryErrorNotTry;
+                secondGroup = GroupReportEnum.PermanentErrorNotTry;
             }
 
 
@@ -184,11 +184,11 @@ namespace PhoneManager
             foreach (StatusSMSReport sr in lst)
             {
                 bAdd = false;
-                if (gr == GroupReportEnum.None || gr1 == GroupReportEnum.None)
+                if (firstGroup == GroupReportEnum.None || secondGroup == GroupReportEnum.None)
                 {
                     bAdd = true;
                 }
-                else if (sr.GroupReport == gr || sr.GroupReport == gr1)
+                else if (sr.GroupReport == firstGroup || sr.GroupReport == secondGroup)
                 {
                     bAdd = true;
                 }
