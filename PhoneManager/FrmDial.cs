@@ -632,9 +632,9 @@ namespace PhoneManager
                 // are cut, leaving "12345678".
                 if (LblNumDial.Text.Length >= Properties.Settings.Default.DefaultCodeOper.Length)
                 {
-                    string ddd = Properties.Settings.Default.DefaultCodeOper.ToUpper().Replace("X", "");
+                    string operatorCode = Properties.Settings.Default.DefaultCodeOper.ToUpper().Replace("X", "");
 
-                    if (LblNumDial.Text.StartsWith(ddd))
+                    if (LblNumDial.Text.StartsWith(operatorCode))
                     {
                         LblNumDial.Text = LblNumDial.Text.Substring(Properties.Settings.Default.DefaultCodeOper.Length);
                     }

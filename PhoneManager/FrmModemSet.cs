@@ -174,7 +174,7 @@ namespace PhoneManager
                 return;
             }
 
-            Cursor oldCursos = Cursor;
+            Cursor oldCursor = Cursor;
             Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
             BntOk.Enabled = false;
@@ -202,7 +202,7 @@ namespace PhoneManager
             // ModemIsPhone is only evaluated when the port actually opened.
             if ((!SharedLib.ModemGSM.IsOpen) || (!SharedLib.ModemGSM.ModemIsPhone()))
             {
-                Cursor = oldCursos;
+                Cursor = oldCursor;
                 SharedLib.ShowMsgApp(SharedLib.ModemGSM.Error);
                 SharedLib.ModemGSM.Close();
                 SharedLib.ReadInfoModem = false;
@@ -234,7 +234,7 @@ namespace PhoneManager
                 SharedLib.SaveModemFileName(SharedLib.ModemConfig, SharedLib.CreateNameModemConfig(imei));
 
                 SharedLib.ModemGSM.Close();
-                Cursor = oldCursos ;
+                Cursor = oldCursor ;
                 this.Close();
             }
         }
