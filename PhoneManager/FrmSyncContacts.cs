@@ -90,10 +90,8 @@ namespace PhoneManager
 
             // This counts matches from the Live and Google lists using the source, sync and search
             // filters. Under NotSync it re-checks the phone-book entries the way LoadContacts does.
-            foreach (LiveGooglePhoneBook contLG in SharedLib.LiveContacts)
+            foreach (LiveGooglePhoneBook cont in SharedLib.LiveContacts)
             {
-                LiveGooglePhoneBook cont = contLG;
-
                 show = true;
 
                 switch (this.Filter)
@@ -138,10 +136,8 @@ namespace PhoneManager
                 }
             }
 
-            foreach (LiveGooglePhoneBook contLG in SharedLib.GoogleContacts)
+            foreach (LiveGooglePhoneBook cont in SharedLib.GoogleContacts)
             {
-                LiveGooglePhoneBook cont = contLG;
-
                 show = true;
 
                 switch (this.Filter)
@@ -252,10 +248,8 @@ namespace PhoneManager
             int EndIndex = IniIndex + Properties.Settings.Default.DefaultSyncItemsOfPage - 1;
             int Index = 0;
 
-            foreach (LiveGooglePhoneBook contLG in this.SyncContacts)
+            foreach (LiveGooglePhoneBook cont in this.SyncContacts)
             {
-                LiveGooglePhoneBook cont = contLG;
-
                 show = true;
 
                 switch (this.Filter)
@@ -569,14 +563,14 @@ namespace PhoneManager
             {
                 // One source contact can carry several numbers, so the number type is part of the
                 // lookup key together with the source ID.
-                LiveGooglePhoneBook obj = null;
+                LiveGooglePhoneBook contact = null;
                 if(pb.From == BookSyncEnum.Live)
                 {
-                    obj = SharedLib.FindPhoneByFromLiveGoogleID(BookSyncEnum.Live, pb.NumberType, pb.LiveGoogleID);
+                    contact = SharedLib.FindPhoneByFromLiveGoogleID(BookSyncEnum.Live, pb.NumberType, pb.LiveGoogleID);
                 }
                 else if(pb.From == BookSyncEnum.Goolgle)
                 {
-                    obj = SharedLib.FindPhoneByFromLiveGoogleID(BookSyncEnum.Goolgle, pb.NumberType, pb.LiveGoogleID);
+                    contact = SharedLib.FindPhoneByFromLiveGoogleID(BookSyncEnum.Goolgle, pb.NumberType, pb.LiveGoogleID);
                 }
 
                 //primeiro verifico se deve excluir 
@@ -586,12 +580,12 @@ namespace PhoneManager
                     // the phone or SIM are left as they are.
                     if (pb.From == BookSyncEnum.Live)
                     {
-                        SharedLib.LiveContacts.Remove(obj);
+                        SharedLib.LiveContacts.Remove(contact);
                         sendmsg = true;
                     }
                     else if (pb.From == BookSyncEnum.Goolgle)
                     {
-                        SharedLib.GoogleContacts.Remove(obj);
+                        SharedLib.GoogleContacts.Remove(contact);
                         sendmsg = true;
                     }
 
@@ -604,22 +598,22 @@ namespace PhoneManager
                     {
                         sendmsg = true;
 
-                        bool lblPhoneNew = false;
-                        bool lblSimNew = false;
-                        bool lblPhoneUpdate = false;
-                        bool lblSimUpdate = false;
+                        bool insertPhone = false;
+                        bool insertSim = false;
+                        bool updatePhone = false;
+                        bool updateSim = false;
 
                         if (pb.SendSIM)
                         {
                             if (pb.SIMID != "")
                             {
-                                lblSimUpdate = true;
-                                lblSimNew = false;
+                                updateSim = true;
+                                insertSim = false;
                             }
                             else
                             {
-                                lblSimUpdate = false;
-                                lblSimNew = true;
+                                updateSim = false;
+                                insertSim = true;
                             }
                         }
 
@@ -627,13 +621,13 @@ namespace PhoneManager
                         {
                             if (pb.PhoneID != "")
                             {
-                                lblPhoneUpdate = true;
-                                lblPhoneNew = false;
+                                updatePhone = true;
+                                insertPhone = false;
                             }
                             else
                             {
-                                lblPhoneUpdate = false;
-                                lblPhoneNew = true;
+                                updatePhone = false;
+                                insertPhone = true;
                             }
                         }
 
@@ -650,7 +644,7 @@ namespace PhoneManager
                         // the contact for the message and skips its remaining writes; once what was
                         // written is recorded, it stops the whole loop. Contacts already written
                         // keep their changes.
-                        if (lblPhoneNew)
+                        if (insertPhone)
                         {
                             PhnIndex = SharedLib.ModemGSM.PBookPhoneInsert(pb.NameContact, pb.NumberContact);
 
@@ -668,7 +662,7 @@ namespace PhoneManager
                             }
                         }
 
-                        if (lblSimNew)
+                        if (insertSim)
                         {
                             SimIndex = SharedLib.ModemGSM.PBookSimInsert(pb.NameContact, pb.NumberContact);
 
@@ -684,7 +678,7 @@ namespace PhoneManager
                             }
                         }
 
-                        if (lblPhoneUpdate && !isError)
+                        if (updatePhone && !isError)
                         {
                             isPhoneUp = SharedLib.ModemGSM.PBookPhoneUpdate(pb.PhoneID, pb.NameContact, pb.NumberContact);
 
@@ -696,7 +690,7 @@ namespace PhoneManager
                             }
                         }
 
-                        if (lblSimUpdate && !isError)
+                        if (updateSim && !isError)
                         {
                             isSimUp = SharedLib.ModemGSM.PBookSimUpdate(pb.SIMID, pb.NameContact, pb.NumberContact);
 
@@ -712,9 +706,9 @@ namespace PhoneManager
                         // succeeded.
                         if (!isError)
                         {
-                            obj.IsSync = true;
-                            obj.Name = pb.NameContact;
-                            obj.Number = pb.NumberContact;
+                            contact.IsSync = true;
+                            contact.Name = pb.NameContact;
+                            contact.Number = pb.NumberContact;
                         }
 
                         // The next steps keep PhonesBook in step with the device, also for the
@@ -723,8 +717,8 @@ namespace PhoneManager
                         // merged one is added.
                         if (isOkPhone && isOkSIM)
                         {
-                            obj.PhoneIndex = PhnIndex.ToString();
-                            obj.SIMIndex = SimIndex.ToString();
+                            contact.PhoneIndex = PhnIndex.ToString();
+                            contact.SIMIndex = SimIndex.ToString();
 
                             PhoneBook ph = new PhoneBook();
                             ph.Name = pb.NameContact;
@@ -736,7 +730,7 @@ namespace PhoneManager
                         }
                         else if (isOkPhone && isSimUp)
                         {
-                            obj.PhoneIndex = PhnIndex.ToString();
+                            contact.PhoneIndex = PhnIndex.ToString();
 
                             PhoneBook obSim = SharedLib.FindPhoneByID(pb.SIMID, true);
 
@@ -751,7 +745,7 @@ namespace PhoneManager
                         }
                         else if (isOkPhone && !isSimUp && !isOkSIM)
                         {
-                            obj.PhoneIndex = PhnIndex.ToString();
+                            contact.PhoneIndex = PhnIndex.ToString();
 
                             PhoneBook ph = new PhoneBook();
                             ph.Name = pb.NameContact;
@@ -764,7 +758,7 @@ namespace PhoneManager
                         }
                         else if (isOkSIM && isPhoneUp)
                         {
-                            obj.SIMIndex = SimIndex.ToString();
+                            contact.SIMIndex = SimIndex.ToString();
 
                             PhoneBook obPhn = SharedLib.FindPhoneByID(pb.PhoneID, false);
 
@@ -779,7 +773,7 @@ namespace PhoneManager
                         }
                         else if (isOkSIM && !isPhoneUp && !isOkPhone)
                         {
-                            obj.SIMIndex = SimIndex.ToString();
+                            contact.SIMIndex = SimIndex.ToString();
 
                             PhoneBook ph = new PhoneBook();
                             ph.Name = pb.NameContact;
@@ -794,20 +788,20 @@ namespace PhoneManager
                         // phone index first and by SIM index if that finds nothing.
                         if ((isSimUp || isPhoneUp) && !isOkPhone && !isOkSIM && !isError)
                         {
-                            PhoneBook obj1 = SharedLib.FindPhoneByID(pb.PhoneID, false);
+                            PhoneBook entry = SharedLib.FindPhoneByID(pb.PhoneID, false);
 
-                            if (obj1 == null)
+                            if (entry == null)
                             {
-                                obj1 = SharedLib.FindPhoneByID(pb.SIMID, true);
+                                entry = SharedLib.FindPhoneByID(pb.SIMID, true);
                             }
 
                             PhoneBook ph = new PhoneBook();
                             ph.Name = pb.NameContact;
                             ph.Number = pb.NumberContact;
-                            ph.PhoneIndex = obj1.PhoneIndex;
-                            ph.SIMIndex = obj1.SIMIndex;
+                            ph.PhoneIndex = entry.PhoneIndex;
+                            ph.SIMIndex = entry.SIMIndex;
 
-                            SharedLib.PhonesBook.Remove(obj1);
+                            SharedLib.PhonesBook.Remove(entry);
                             SharedLib.PhonesBook.Add(ph);
 
                         }
