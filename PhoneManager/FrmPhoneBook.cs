@@ -9,7 +9,7 @@ namespace PhoneManager {
     int QtdPhone = 0;
     string FindLetter = "";
     string FindText = "";
-    bool ISFirst = false;
+    bool InCalcPages = false;
 
     bool showSync;
 
@@ -67,9 +67,9 @@ namespace PhoneManager {
           MAX++;
       }
 
-      // While ISFirst is true, UpDnPag_ValueChanged skips its reload, so changing Maximum and
+      // While InCalcPages is true, UpDnPag_ValueChanged skips its reload, so changing Maximum and
       // Value here does not rebuild the list halfway through.
-      ISFirst = true;
+      InCalcPages = true;
       // Value must not exceed Maximum, or NumericUpDown throws. A page past the new end is pulled
       // back to the last page.
       if (IniPage > MAX)
@@ -77,7 +77,7 @@ namespace PhoneManager {
 
       UpDnPag.Maximum = MAX;
       UpDnPag.Value = IniPage;
-      ISFirst = false;
+      InCalcPages = false;
       UpDnPag.Minimum = 1;
 
       LblTotPg.Text = LanguageText.ResourcesText.WordOf + " " + MAX.ToString();
@@ -239,7 +239,7 @@ namespace PhoneManager {
     /// Ignores the changes made while CalcPages is setting the range.
     /// </summary>
     private void UpDnPag_ValueChanged(object sender, EventArgs e) {
-      if (!ISFirst)
+      if (!InCalcPages)
         LoadContacts(false);
 
     }

@@ -33,7 +33,7 @@ namespace PhoneManager
         /// </summary>
         private string FindText = "";
         //Indica que a paginacao esta sendo recalculada; enquanto verdadeiro nao recarrega os contatos
-        private bool ISFirst = false;
+        private bool InCalcPages = false;
 
         //Lista temporaria com os contatos do Google e Live
         private System.Collections.Generic.List<LiveGooglePhoneBook> SyncContacts = new System.Collections.Generic.List<LiveGooglePhoneBook>();
@@ -198,13 +198,13 @@ namespace PhoneManager
             }
 
             // Setting Value raises ValueChanged, which would reload the grid before this method's
-            // caller does. ISFirst blocks that reload. Math.Min moves the page back when a
+            // caller does. InCalcPages blocks that reload. Math.Min moves the page back when a
             // narrower filter leaves fewer pages, for example page 5 of a result that now has 3
             // pages becomes page 3.
             this.UpDnPag.Maximum = (decimal)TotPages;
-            this.ISFirst = true;
+            this.InCalcPages = true;
             this.UpDnPag.Value = (decimal)Math.Min(IniPage, TotPages);
-            this.ISFirst = false;
+            this.InCalcPages = false;
 
             this.UpDnPag.Minimum = 1;
 
@@ -536,7 +536,7 @@ namespace PhoneManager
         {
             // While CalcPages sets the value, the reload is skipped. A plain page change reloads
             // without recounting the pages.
-            if (!this.ISFirst)
+            if (!this.InCalcPages)
             {
                 LoadContacts(false);
             }
