@@ -89,34 +89,34 @@ namespace PhoneManager
 
         public bool IsHasChange()
         {
-            bool b = false;
+            bool changed = false;
 
             // Compares each control with the baseline kept in its Tag. The check-box Tags are set
             // only by the SentToPhone and SendToSIM setters, so both must be assigned before this
             // is called, or the Tag is null.
             if (this.ChkAddP.Checked != bool.Parse(this.ChkAddP.Tag.ToString()))
             {
-                b = true;
+                changed = true;
             }
 
             if (this.ChkAddS.Checked != bool.Parse(this.ChkAddS.Tag.ToString()))
             {
-                b = true;
+                changed = true;
             }
 
             // Text Tags are set only by the NameContact and NumberContact setters. Typing and
             // ChangeNameContact leave them alone, so those edits count as changes.
             if (this.TxtName.Text != this.TxtName.Tag.ToString())
             {
-                b = true;
+                changed = true;
             }
 
             if (this.TxtNumber.Text != this.TxtNumber.Tag.ToString())
             {
-                b = true;
+                changed = true;
             }
 
-            return b;
+            return changed;
         }
 
         public bool SentToPhone
@@ -557,7 +557,7 @@ namespace PhoneManager
         {
             // KeyValue 27 is Escape. It puts back the last value stored through NameContact or
             // NumberContact.
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 this.TxtNumber.Text = this.TxtNumber.Tag.ToString();
                 // The limit may have shrunk since the Tag was stored, so the restored text is cut
@@ -571,7 +571,7 @@ namespace PhoneManager
 
         private void TxtName_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 // The Tag is null until NameContact has been assigned, so Escape depends on that
                 // setter having run.

@@ -63,16 +63,16 @@ namespace PhoneManager
 		/// </summary>
 		public bool IsHasChange()
 		{
-			bool flag = false;
+			bool changed = false;
 
 			//check
-			if(ChkSendP.Checked != bool.Parse(ChkSendP.Tag.ToString())) flag = true;
-			if(ChkSendS.Checked != bool.Parse(ChkSendS.Tag.ToString())) flag = true;
-			if(TxtName.Text != TxtName.Tag.ToString()) flag = true;
-			if(TxtNumber.Text != TxtNumber.Tag.ToString()) flag = true;
+			if(ChkSendP.Checked != bool.Parse(ChkSendP.Tag.ToString())) changed = true;
+			if(ChkSendS.Checked != bool.Parse(ChkSendS.Tag.ToString())) changed = true;
+			if(TxtName.Text != TxtName.Tag.ToString()) changed = true;
+			if(TxtNumber.Text != TxtNumber.Tag.ToString()) changed = true;
 
 			//result
-			return flag;
+			return changed;
 		}
 				
 		public string NameLiveGoogleContact
@@ -409,11 +409,8 @@ namespace PhoneManager
 			TxtName.Text = TxtLiveGoogleName.Text.Trim();
 			TxtNumber.Text = TxtLiveGoogleNumber.Text.ToUpper().Replace(" ","").Replace("-","").Replace("X","").Replace("+","").Trim();
 			
-			string IndexP = this.PhoneID;
-			string IndexS = this.SIMID;
-		
 			// A target that already has a stored ID is not offered again.
-			if(IndexP != "")
+			if(this.PhoneID != "")
 			{
 				ChkSendP.Enabled = false;
 			}
@@ -422,7 +419,7 @@ namespace PhoneManager
 				ChkSendP.Enabled = true;
 			}
 			
-			if(IndexS != "")
+			if(this.SIMID != "")
 			{
 				ChkSendS.Enabled = false;
 			}
@@ -439,7 +436,7 @@ namespace PhoneManager
 		public bool IsValidateIndexSync(string IndexP, string IndexS)
 		{
 			//deafult
-			bool flag = true;
+			bool valid = true;
 			
 			PhoneBook p;
 			if(IndexP != "")
@@ -452,7 +449,7 @@ namespace PhoneManager
 					PhoneID = "";
 					SendPhone = false;
 					IsSync = false;
-					flag = false;
+					valid = false;
 				}
 				else
 				{
@@ -466,7 +463,7 @@ namespace PhoneManager
 						TxtNumber.Tag = "";
 						IsSync = false;
 						RedColor = true;
-						flag = false;
+						valid = false;
 					}
 				}
 			}
@@ -479,7 +476,7 @@ namespace PhoneManager
 					SIMID = "";
 					SendSIM = false;
 					IsSync = false;
-					flag = false;
+					valid = false;
 				}
 				else
 				{
@@ -491,7 +488,7 @@ namespace PhoneManager
 						TxtNumber.Tag = "";
 						IsSync = false;
 						RedColor = true;
-						flag = false;
+						valid = false;
 					}
 				}
 			}
@@ -521,7 +518,7 @@ namespace PhoneManager
 			if(SIMID == "" && PhoneID == "" && IsSync) errorProviderName.SetError(this.TxtLiveGoogleName, LanguageText.ResourcesText.SyncNotPb);
 			else errorProviderName.SetError(this.TxtLiveGoogleName, "");
 			
-			return flag;
+			return valid;
 		}
 		
 		/// <summary>
@@ -716,7 +713,7 @@ namespace PhoneManager
 		{
 			// Esc (27) restores the baseline from Tag, cut to the current limit, which may have
 			// shrunk since the value was set.
-			if(e.KeyValue == 27)
+			if(e.KeyValue == (int)Keys.Escape)
 			{
 				TxtNumber.Text = TxtNumber.Tag.ToString();
 				if(TxtNumber.Text.Length > TxtNumber.MaxLength)TxtNumber.Text = TxtNumber.Text.Substring(0,TxtNumber.MaxLength);
@@ -725,7 +722,7 @@ namespace PhoneManager
 		
 		private void TxtName_KeyUp(object sender, KeyEventArgs e) 
 		{
-			if(e.KeyValue == 27)
+			if(e.KeyValue == (int)Keys.Escape)
 			{
 				TxtName.Text = TxtName.Tag.ToString();
 				if(TxtName.Text.Length > TxtName.MaxLength)TxtName.Text = TxtName.Text.Substring(0,TxtName.MaxLength);
