@@ -77,28 +77,28 @@ namespace PhoneManager
             ChkSaveLogin.Checked = SaveUser;
             ChkSavePwd.Checked = SavePwd;
 
-            bool isLogin = false;
+            bool showLogin = false;
 
             if (TypeLogin == PhoneStorageEnum.Live)
             {
                 LblTitSync.Text = "Live";
                 PctImage.Image = PhoneManager.Properties.Resources.live;
-                // isLogin is true when the service is not yet signed in, which keeps the fields
+                // showLogin is true when the service is not yet signed in, which keeps the fields
                 // editable and the button reading Login.
-                isLogin = !SharedLib.LiveIsLogin;
+                showLogin = !SharedLib.LiveIsLogin;
             }
             else if (TypeLogin == PhoneStorageEnum.Goolgle)
             {
                 LblTitSync.Text = "Google";
                 PctImage.Image = PhoneManager.Properties.Resources.GOOGLE;
-                isLogin = !SharedLib.GoogleIsLogin;
+                showLogin = !SharedLib.GoogleIsLogin;
             }
             else
             {
                 Close();
             }
 
-            if (!isLogin)
+            if (!showLogin)
             {
                 TxtUser.Enabled = false;                
                 TxtPwd.Enabled = false;
@@ -164,8 +164,7 @@ namespace PhoneManager
                    // the user is offered its sign-up page instead of the raw error.
                    if(ex.Message.ToLower().Contains("(404) not found"))
                    {
-                       bool resposta = SharedLib.MsgQuestion(ResourcesText.NotAzureAccount);
-                       if(resposta == true)
+                       if(SharedLib.MsgQuestion(ResourcesText.NotAzureAccount))
                        {
                            Process.Start("https://lx.azure.microsoft.com/Cloud/Launch/Redeem.aspx?Token=FFFFF-FFFFF-FFFFF-FFFFF-FFFFF");
                        }
@@ -255,31 +254,31 @@ namespace PhoneManager
                 (TypeLogin == PhoneStorageEnum.Goolgle && SharedLib.GoogleIsLogin))
             {
             
-                string s_user = "";
+                string savedUser = "";
                 if (ChkSaveLogin.Checked)
                 {
-                    s_user = TxtUser.Text;
+                    savedUser = TxtUser.Text;
                 }
 
-                string s_senha = "";
+                string savedPwd = "";
                 if (ChkSavePwd.Checked)
                 {
                     // The password is only ever stored encrypted, and is stored as an empty string
                     // when the box is unchecked.
-                    s_senha = SharedLib.Encrypt(TxtPwd.Text);
+                    savedPwd = SharedLib.Encrypt(TxtPwd.Text);
                 }
 
                 if (TypeLogin == PhoneStorageEnum.Live)
                 {
-                    PhoneManager.Properties.Settings.Default.DefaultLiveUser = s_user;
-                    PhoneManager.Properties.Settings.Default.DefaultLivePwd = s_senha;
+                    PhoneManager.Properties.Settings.Default.DefaultLiveUser = savedUser;
+                    PhoneManager.Properties.Settings.Default.DefaultLivePwd = savedPwd;
                     PhoneManager.Properties.Settings.Default.DefaultLiveSaveUser = ChkSaveLogin.Checked;
                     PhoneManager.Properties.Settings.Default.DefaultLiveSavePwd = ChkSavePwd.Checked;
                 }
                 else if (TypeLogin == PhoneStorageEnum.Goolgle)
                 {
-                    PhoneManager.Properties.Settings.Default.DefaultGoogleUser = s_user;
-                    PhoneManager.Properties.Settings.Default.DefaultGooglePwd = s_senha;
+                    PhoneManager.Properties.Settings.Default.DefaultGoogleUser = savedUser;
+                    PhoneManager.Properties.Settings.Default.DefaultGooglePwd = savedPwd;
                     PhoneManager.Properties.Settings.Default.DefaultGoogleSaveUser = ChkSaveLogin.Checked;
                     PhoneManager.Properties.Settings.Default.DefaultGoogleSavePwd = ChkSavePwd.Checked;
                 }
@@ -327,8 +326,7 @@ namespace PhoneManager
                 }
                 else
                 {
-                    string s_senha = SharedLib.Encrypt(TxtPwd.Text);
-                    PhoneManager.Properties.Settings.Default.DefaultLivePwd = s_senha;
+                    PhoneManager.Properties.Settings.Default.DefaultLivePwd = SharedLib.Encrypt(TxtPwd.Text);
                 }
             }
             else if (TypeLogin == PhoneStorageEnum.Goolgle)
@@ -340,8 +338,7 @@ namespace PhoneManager
                 }
                 else
                 {
-                    string s_senha = SharedLib.Encrypt(TxtPwd.Text);
-                    PhoneManager.Properties.Settings.Default.DefaultGooglePwd = s_senha;
+                    PhoneManager.Properties.Settings.Default.DefaultGooglePwd = SharedLib.Encrypt(TxtPwd.Text);
                 }
             }
             SharedLib.SaveSettings();
