@@ -53,18 +53,18 @@ namespace PhoneManager {
           Cnt++;
       }
 
-      int MAX;
+      int TotPages;
 
       // Fewer matches than one page, including none, still gives a single page, so the spinner
       // minimum of 1 stays valid.
       if (Cnt < Properties.Settings.Default.DefaultBookItemsOfPage)
-        MAX = 1;
+        TotPages = 1;
       else {
         // Rounds the page count up. For example, 25 matches at 10 per page gives 25 / 10 = 2, and
         // 2 * 10 < 25 makes it 3.
-        MAX = Cnt / Properties.Settings.Default.DefaultBookItemsOfPage;
-        if (MAX * Properties.Settings.Default.DefaultBookItemsOfPage < Cnt)
-          MAX++;
+        TotPages = Cnt / Properties.Settings.Default.DefaultBookItemsOfPage;
+        if (TotPages * Properties.Settings.Default.DefaultBookItemsOfPage < Cnt)
+          TotPages++;
       }
 
       // While InCalcPages is true, UpDnPag_ValueChanged skips its reload, so changing Maximum and
@@ -72,15 +72,15 @@ namespace PhoneManager {
       InCalcPages = true;
       // Value must not exceed Maximum, or NumericUpDown throws. A page past the new end is pulled
       // back to the last page.
-      if (IniPage > MAX)
-        IniPage = MAX;
+      if (IniPage > TotPages)
+        IniPage = TotPages;
 
-      UpDnPag.Maximum = MAX;
+      UpDnPag.Maximum = TotPages;
       UpDnPag.Value = IniPage;
       InCalcPages = false;
       UpDnPag.Minimum = 1;
 
-      LblTotPg.Text = LanguageText.ResourcesText.WordOf + " " + MAX.ToString();
+      LblTotPg.Text = LanguageText.ResourcesText.WordOf + " " + TotPages.ToString();
     }
 
     private void LoadContacts(bool Calc) {
@@ -109,14 +109,13 @@ namespace PhoneManager {
 
       int Cnt = 0;
       foreach (PhoneBook item in SharedLib.PhonesBook) {
-        PhoneBook myItem = item;
         bool Ok = true;
         if (FindLetter != "") {
-          if (!myItem.Name.ToUpper().Trim().StartsWith(FindLetter))
+          if (!item.Name.ToUpper().Trim().StartsWith(FindLetter))
             Ok = false;
         }
         else if (FindText != "") {
-          if (myItem.Name.ToUpper().IndexOf(FindText) < 0)
+          if (item.Name.ToUpper().IndexOf(FindText) < 0)
             Ok = false;
         }
         if (Ok) {
@@ -132,15 +131,15 @@ namespace PhoneManager {
 
           UCPhoneBook UPB = new UCPhoneBook();
           UPB.Index = Cnt;
-          UPB.NameContact = myItem.Name.Trim();
-          UPB.NumberContact = myItem.Number.Trim();
-          UPB.PhoneID = myItem.PhoneIndex;
-          UPB.SIMID = myItem.SIMIndex;
+          UPB.NameContact = item.Name.Trim();
+          UPB.NumberContact = item.Number.Trim();
+          UPB.PhoneID = item.PhoneIndex;
+          UPB.SIMID = item.SIMIndex;
           UPB.Encoding = Properties.Settings.Default.DefaultCharSet;
           // A contact's tick for a storage is set only when it already has an index there.
-          UPB.SentToPhone = myItem.PhoneIndex != "";
-          UPB.SendToSIM = myItem.SIMIndex != "";
-          UPB.RestoreIndex = myItem.RestoreIndex;
+          UPB.SentToPhone = item.PhoneIndex != "";
+          UPB.SendToSIM = item.SIMIndex != "";
+          UPB.RestoreIndex = item.RestoreIndex;
           // A positive RestoreIndex marks an entry that is not on the modem yet.
           if (UPB.RestoreIndex > 0)
             UPB.RedColor = true;
@@ -152,10 +151,9 @@ namespace PhoneManager {
       // These totals cover every contact. The capacity checks in UPB_EventUCPhoneBook rely on
       // them.
       foreach (PhoneBook item in SharedLib.PhonesBook) {
-        PhoneBook myItem = item;
-        if (myItem.SIMIndex != "")
+        if (item.SIMIndex != "")
           QtdSIM++;
-        if (myItem.PhoneIndex != "")
+        if (item.PhoneIndex != "")
           QtdPhone++;
       }
 
@@ -166,13 +164,13 @@ namespace PhoneManager {
     }
 
     private void FrmPhoneBook_Shown(object sender, EventArgs e) {
-      System.Windows.Forms.Cursor C = SharedLib.MainForm.Cursor;
+      System.Windows.Forms.Cursor mainCursor = SharedLib.MainForm.Cursor;
       SharedLib.MainForm.Cursor = Cursors.WaitCursor;
 
 
       LoadContacts(true);
 
-      SharedLib.MainForm.Cursor = C;
+      SharedLib.MainForm.Cursor = mainCursor;
 
       // The flag is cleared before the click so the sync dialog opens only once per request.
       if (ShowSync) {
@@ -282,15 +280,13 @@ namespace PhoneManager {
 
     private void LnkUp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
       foreach (UCPhoneBook P in this.flowLayoutPanel.Controls) {
-        string Nome = P.NameContact;
-        P.ChangeNameContact(Nome.ToUpper());
+        P.ChangeNameContact(P.NameContact.ToUpper());
       }
     }
 
     private void LnkLW_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
       foreach (UCPhoneBook P in this.flowLayoutPanel.Controls) {
-        string Nome = P.NameContact;
-        P.ChangeNameContact(Nome.ToLower());
+        P.ChangeNameContact(P.NameContact.ToLower());
       }
     }
 
@@ -305,16 +301,14 @@ namespace PhoneManager {
         string[] parts = P.NameContact.Split(' ');
         string Nome = "";
         foreach (string part in parts) {
-          string T = part;
-
-          if (T.Length > 2) {
-            Nome += T.Substring(0, 1).ToUpper() + T.Substring(1).ToLower() + " ";
+          if (part.Length > 2) {
+            Nome += part.Substring(0, 1).ToUpper() + part.Substring(1).ToLower() + " ";
           }
           else {
-            if (T.ToLower() == P.NameContact.ToLower())
-              Nome += T.ToUpper();
+            if (part.ToLower() == P.NameContact.ToLower())
+              Nome += part.ToUpper();
             else
-              Nome += T.ToLower() + " ";
+              Nome += part.ToLower() + " ";
           }
         }
         P.ChangeNameContact(Nome.Trim());
@@ -357,9 +351,9 @@ namespace PhoneManager {
         if (P.IsRemove) {
           // Restored entries exist only in the list, so they are removed without any modem call.
           if (P.RestoreIndex > 0) {
-            PhoneBook Forced = SharedLib.FindPhoneByRestoreID(P.RestoreIndex);
-            if (Forced != null) {
-              SharedLib.PhonesBook.Remove(Forced);
+            PhoneBook entry = SharedLib.FindPhoneByRestoreID(P.RestoreIndex);
+            if (entry != null) {
+              SharedLib.PhonesBook.Remove(entry);
               ShowMsgOk = true;
             }
           }
@@ -370,9 +364,9 @@ namespace PhoneManager {
 
               bool OkDel = SharedLib.ModemGSM.PBookPhoneDelete(P.PhoneID);
               if (OkDel) {
-                PhoneBook Forced = SharedLib.FindPhoneByID(P.PhoneID, false);
-                if (Forced != null) {
-                  SharedLib.PhonesBook.Remove(Forced);
+                PhoneBook entry = SharedLib.FindPhoneByID(P.PhoneID, false);
+                if (entry != null) {
+                  SharedLib.PhonesBook.Remove(entry);
                   ShowMsgOk = true;
                 }
               }
@@ -386,9 +380,9 @@ namespace PhoneManager {
             if (P.SIMID != "") {
               bool OkDel = SharedLib.ModemGSM.PBookSimDelete(P.SIMID);
               if (OkDel) {
-                PhoneBook Forced = SharedLib.FindPhoneByID(P.SIMID, true);
-                if (Forced != null) {
-                  SharedLib.PhonesBook.Remove(Forced);
+                PhoneBook entry = SharedLib.FindPhoneByID(P.SIMID, true);
+                if (entry != null) {
+                  SharedLib.PhonesBook.Remove(entry);
                   ShowMsgOk = true;
                 }
               }
@@ -418,10 +412,10 @@ namespace PhoneManager {
 
                 if (OkUpdt) {
                   P.RedColor = false;
-                  PhoneBook Forced = SharedLib.FindPhoneByID(P.PhoneID, false);
-                  if (Forced != null) {
-                    Forced.Name = P.NameContact;
-                    Forced.Number = P.NumberContact;
+                  PhoneBook entry = SharedLib.FindPhoneByID(P.PhoneID, false);
+                  if (entry != null) {
+                    entry.Name = P.NameContact;
+                    entry.Number = P.NumberContact;
                   }
                 }
                 else {
@@ -437,7 +431,7 @@ namespace PhoneManager {
             else {
               if (P.PhoneID != "") {
 
-                PhoneBook Forced = SharedLib.FindPhoneByID(P.PhoneID, false);
+                PhoneBook entry = SharedLib.FindPhoneByID(P.PhoneID, false);
 
                 bool OkDel = SharedLib.ModemGSM.PBookPhoneDelete(P.PhoneID);
                 if (!OkDel) {
@@ -446,10 +440,10 @@ namespace PhoneManager {
                   ErrorOnAct = true;
                 }
                 else {
-                  Forced.PhoneIndex = "";
+                  entry.PhoneIndex = "";
                   // An entry left in neither storage is gone from the modem.
-                  if (Forced.SIMIndex == "")
-                    SharedLib.PhonesBook.Remove(Forced);
+                  if (entry.SIMIndex == "")
+                    SharedLib.PhonesBook.Remove(entry);
                 }
               }
             }
@@ -460,10 +454,10 @@ namespace PhoneManager {
 
                 if (OkUpdt) {
                   P.RedColor = false;
-                  PhoneBook Forced = SharedLib.FindPhoneByID(P.SIMID, true);
-                  if (Forced != null) {
-                    Forced.Name = P.NameContact;
-                    Forced.Number = P.NumberContact;
+                  PhoneBook entry = SharedLib.FindPhoneByID(P.SIMID, true);
+                  if (entry != null) {
+                    entry.Name = P.NameContact;
+                    entry.Number = P.NumberContact;
                   }
                 }
                 else {
@@ -480,7 +474,7 @@ namespace PhoneManager {
             else {
               if (P.SIMID != "") {
 
-                PhoneBook Forced = SharedLib.FindPhoneByID(P.SIMID, true);
+                PhoneBook entry = SharedLib.FindPhoneByID(P.SIMID, true);
 
                 bool OkDel = SharedLib.ModemGSM.PBookSimDelete(P.SIMID);
                 if (!OkDel) {
@@ -489,9 +483,9 @@ namespace PhoneManager {
                   ErrorOnAct = true;
                 }
                 else {
-                  Forced.SIMIndex = "";
-                  if (Forced.PhoneIndex == "")
-                    SharedLib.PhonesBook.Remove(Forced);
+                  entry.SIMIndex = "";
+                  if (entry.PhoneIndex == "")
+                    SharedLib.PhonesBook.Remove(entry);
                 }
               }
             }
