@@ -161,7 +161,7 @@ namespace PhoneManager
                     if ((!SharedLib.FirstRun) && (SharedLib.ModemGSM.Online))
                     {
                         SharedLib.ShowTaskNotif(LanguageText.ResourcesText.WordHave + " " + SharedLib.ShowOldQtdMsg.ToString() + " " + LanguageText.ResourcesText.newSMS + "!");
-                        AppTrayIcon.SetIconRange(this.GetType(), Convert.ToString("Resources.SimCardGreen.ico"), Convert.ToString("Resources.SimCardYellow.ico"));
+                        AppTrayIcon.SetIconRange(this.GetType(), "Resources.SimCardGreen.ico", "Resources.SimCardYellow.ico");
                         AppTrayIcon.StartAnimation();
                     }
                 }

@@ -61,14 +61,14 @@ namespace PhoneManager
             ShowLanguage();
             this.AppTrayIcon.SetIconRange(
                 this.GetType(),
-                Convert.ToString("Resources.SimCardYellow.ico"),
-                Convert.ToString("Resources.SimCardYellow1.ico"),
-                Convert.ToString("Resources.SimCardYellow2.ico"),
-                Convert.ToString("Resources.SimCardYellow3.ico"),
-                Convert.ToString("Resources.SimCardYellow4.ico"),
-                Convert.ToString("Resources.SimCardYellow5.ico"),
-                Convert.ToString("Resources.SimCardYellow6.ico"),
-                Convert.ToString("Resources.SimCardYellow7.ico"));
+                "Resources.SimCardYellow.ico",
+                "Resources.SimCardYellow1.ico",
+                "Resources.SimCardYellow2.ico",
+                "Resources.SimCardYellow3.ico",
+                "Resources.SimCardYellow4.ico",
+                "Resources.SimCardYellow5.ico",
+                "Resources.SimCardYellow6.ico",
+                "Resources.SimCardYellow7.ico");
             this.AppTrayIcon.StartAnimation();
             timerStatus.Stop();
             timerStatus.Interval = 50;
