@@ -104,10 +104,10 @@ namespace PhoneManager
 
         internal void ShowSMSMessageCount()
         {
-            int qSMSviaSimCard = 0;
-            int qSMSviaPhone = 0;
-            int qSMSoutSimCard = 0;
-            int qSMSoutPhone = 0;
+            int qSMSUnread = 0;
+            int qSMSRead = 0;
+            int qSMSSent = 0;
+            int qSMSUnsent = 0;
 
             if (SharedLib.ModemGSM.IsOpen)
             {
@@ -118,19 +118,19 @@ namespace PhoneManager
                         switch (item.Location)
                         {
                             case ModemGSM.LocationSMS.UnRead:
-                                qSMSviaSimCard++;
+                                qSMSUnread++;
                                 break;
 
                             case ModemGSM.LocationSMS.Read:
-                                qSMSviaPhone++;
+                                qSMSRead++;
                                 break;
 
                             case ModemGSM.LocationSMS.Sent:
-                                qSMSoutSimCard++;
+                                qSMSSent++;
                                 break;
 
                             case ModemGSM.LocationSMS.Unsent:
-                                qSMSoutPhone++;
+                                qSMSUnsent++;
                                 break;
                         }
                     }
@@ -143,13 +143,13 @@ namespace PhoneManager
                 if (SharedLib.ShowOldQtdMsg < 0)
                 {
                     SharedLib.ShowOldQtdMsg = 0;
-                    SharedLib.ShowTaskNotif(LanguageText.ResourcesText.WordHave + " " + (qSMSviaSimCard + qSMSviaPhone).ToString() + " " + LanguageText.ResourcesText.SMSatInboxAnd + " " + (qSMSoutPhone + qSMSoutSimCard).ToString() + " " + LanguageText.ResourcesText.SMSatOutbox);
+                    SharedLib.ShowTaskNotif(LanguageText.ResourcesText.WordHave + " " + (qSMSUnread + qSMSRead).ToString() + " " + LanguageText.ResourcesText.SMSatInboxAnd + " " + (qSMSUnsent + qSMSSent).ToString() + " " + LanguageText.ResourcesText.SMSatOutbox);
                 }
             }
 
             if (SharedLib.QtdNewSMSMessage == 0)
             {
-                SharedLib.QtdNewSMSMessage = qSMSviaSimCard;
+                SharedLib.QtdNewSMSMessage = qSMSUnread;
             }
 
             if (SharedLib.ShowOldQtdMsg != SharedLib.QtdNewSMSMessage)
@@ -166,9 +166,9 @@ namespace PhoneManager
                     }
                 }
             }
-            string stqSMSviaSimCard = (qSMSviaSimCard + qSMSviaPhone).ToString().PadLeft(3, '0');
-            stqSMSviaSimCard = stqSMSviaSimCard + " / " + (qSMSoutSimCard > 99 ? 99 : qSMSoutSimCard).ToString().PadLeft(2, '0') + "~" + (qSMSoutPhone > 99 ? 99 : qSMSoutPhone).ToString().PadLeft(2, '0');
-            toolBarSMS.Text = stqSMSviaSimCard;
+            string smsCountText = (qSMSUnread + qSMSRead).ToString().PadLeft(3, '0');
+            smsCountText = smsCountText + " / " + (qSMSSent > 99 ? 99 : qSMSSent).ToString().PadLeft(2, '0') + "~" + (qSMSUnsent > 99 ? 99 : qSMSUnsent).ToString().PadLeft(2, '0');
+            toolBarSMS.Text = smsCountText;
         }
 
         internal void ShowReportCount()
@@ -261,7 +261,7 @@ namespace PhoneManager
             }
             //contacts status
             toolbarNewPhoneSync.Text = SharedLib.ShowAtuNewSync.ToString() + LanguageText.ResourcesText.NewContSync;
-            toolbarNewPhoneSync.Visible = (SharedLib.ShowAtuNewSync == 0 ? false : true);
+            toolbarNewPhoneSync.Visible = SharedLib.ShowAtuNewSync != 0;
         }
 
         private void ShowMenusAndToolbarAction()
@@ -310,7 +310,7 @@ namespace PhoneManager
             //SMS config
 
             menuToolsAnalizeModem.Enabled = SharedLib.ModemGSM.IsOpen && SharedLib.ModemGSM.Online;
-            bool HaveSM = false;
+            bool haveSMSStorage = false;
             menuCfgSMSReadDeleteSim.Enabled = false;
             menuCfgSMSReadDeletePhone.Enabled = false;
             foreach (var item in SharedLib.ModemGSM.SMSStorages.StoReadDelete)
@@ -321,7 +321,7 @@ namespace PhoneManager
                         if (SharedLib.ModemGSM.Online)
                         {
                             menuCfgSMSReadDeleteSim.Enabled = true;
-                            HaveSM = true;
+                            haveSMSStorage = true;
                         }
                         break;
 
@@ -329,7 +329,7 @@ namespace PhoneManager
                         if (SharedLib.ModemGSM.Online)
                         {
                             menuCfgSMSReadDeletePhone.Enabled = true;
-                            HaveSM = true;
+                            haveSMSStorage = true;
                         }
                         break;
                 }
@@ -357,7 +357,7 @@ namespace PhoneManager
                         if (SharedLib.ModemGSM.Online)
                         {
                             menuCfgSMSWriteSendSim.Enabled = true;
-                            HaveSM = true;
+                            haveSMSStorage = true;
                         }
                         break;
 
@@ -365,7 +365,7 @@ namespace PhoneManager
                         if (SharedLib.ModemGSM.Online)
                         {
                             menuCfgSMSWriteSendPhone.Enabled = true;
-                            HaveSM = true;
+                            haveSMSStorage = true;
                         }
                         break;
                 }
@@ -391,7 +391,7 @@ namespace PhoneManager
                         if (SharedLib.ModemGSM.Online)
                         {
                             menuCfgSMSReceiverSim.Enabled = true;
-                            HaveSM = true;
+                            haveSMSStorage = true;
                         }
                         break;
 
@@ -399,7 +399,7 @@ namespace PhoneManager
                         if (SharedLib.ModemGSM.Online)
                         {
                             menuCfgSMSReceiverPhone.Enabled = true;
-                            HaveSM = true;
+                            haveSMSStorage = true;
                         }
                         break;
                 }
@@ -415,11 +415,11 @@ namespace PhoneManager
                 menuCfgSMSReceiverPhone.Checked = (PhoneManager.Properties.Settings.Default.DefaultSMSReceiver == "ME");
 
             // SMS all
-            menuCfgSMSAllSim.Enabled = HaveSM;
-            menuCfgSMSAllPhone.Enabled = HaveSM;
+            menuCfgSMSAllSim.Enabled = haveSMSStorage;
+            menuCfgSMSAllPhone.Enabled = haveSMSStorage;
             menuCfgSMSAllSim.Checked = false;
             menuCfgSMSAllPhone.Checked = false;
-            if (HaveSM)
+            if (haveSMSStorage)
             {
                 if ((PhoneManager.Properties.Settings.Default.DefaultSMSReadDelete == PhoneManager.Properties.Settings.Default.DefaultSMSWriteSend)
                     && (PhoneManager.Properties.Settings.Default.DefaultSMSReadDelete == PhoneManager.Properties.Settings.Default.DefaultSMSReceiver)
@@ -489,41 +489,41 @@ namespace PhoneManager
             StatusBarModel.Text = SharedLib.ModemGSM.Model;
 
             //status bar in;
-            System.Text.StringBuilder model = new System.Text.StringBuilder();
+            System.Text.StringBuilder portSettings = new System.Text.StringBuilder();
             if ((SharedLib.ModemConfig.PortTested == "") || (!SharedLib.ModemConfig.IsTested))
             {
-                model.Append("COM??");
+                portSettings.Append("COM??");
             }
             else
             {
-                model.Append(SharedLib.ModemGSM.PortName);
+                portSettings.Append(SharedLib.ModemGSM.PortName);
             }
-            model.Append(",");
-            model.Append(SharedLib.ModemGSM.BaudRate.ToString());
-            model.Append(",");
-            model.Append(SharedLib.ModemGSM.DataBits.ToString());
-            model.Append(",");
+            portSettings.Append(",");
+            portSettings.Append(SharedLib.ModemGSM.BaudRate.ToString());
+            portSettings.Append(",");
+            portSettings.Append(SharedLib.ModemGSM.DataBits.ToString());
+            portSettings.Append(",");
             switch (SharedLib.ModemGSM.StopBits)
             {
                 case System.IO.Ports.StopBits.None:
-                    model.Append("0");
+                    portSettings.Append("0");
                     break;
 
                 case System.IO.Ports.StopBits.One:
-                    model.Append("1");
+                    portSettings.Append("1");
                     break;
 
                 case System.IO.Ports.StopBits.OnePointFive:
-                    model.Append("1.5");
+                    portSettings.Append("1.5");
                     break;
 
                 case System.IO.Ports.StopBits.Two:
-                    model.Append("2");
+                    portSettings.Append("2");
                     break;
             }
 
-            StatusBarModemStatus.Text = model.ToString();
-            TrayIconMenuModem.Text = model.ToString();
+            StatusBarModemStatus.Text = portSettings.ToString();
+            TrayIconMenuModem.Text = portSettings.ToString();
         }
 
         private void ReadContactsLive(bool Silent)
@@ -564,10 +564,10 @@ namespace PhoneManager
                     SharedLib.ReadPhoneBookFileName(PhoneStorageEnum.Live, SharedLib.CreateNameBook(SharedLib.ModemGSM.IMEI + SharedLib.LiveUser));
 
                     //synchronization
-                    FrmBookSync FrmBookSync1 = new FrmBookSync();
-                    FrmBookSync1.SilentMode = Silent;
-                    FrmBookSync1.TypeSync = BookSyncEnum.Live;
-                    FrmBookSync1.ShowDialog();
+                    FrmBookSync frmBookSync = new FrmBookSync();
+                    frmBookSync.SilentMode = Silent;
+                    frmBookSync.TypeSync = BookSyncEnum.Live;
+                    frmBookSync.ShowDialog();
 
                     SharedLib.SaveLiveBookFileName(PhoneStorageEnum.Live, SharedLib.CreateNameBook(SharedLib.ModemGSM.IMEI + SharedLib.LiveUser));
                 }
@@ -625,10 +625,10 @@ namespace PhoneManager
                     SharedLib.ReadPhoneBookFileName(PhoneStorageEnum.Goolgle, SharedLib.CreateNameBook(SharedLib.ModemGSM.IMEI + SharedLib.GoogleUser));
 
                     //synchronization
-                    FrmBookSync FrmBookSync1 = new FrmBookSync();
-                    FrmBookSync1.SilentMode = Silent;
-                    FrmBookSync1.TypeSync = BookSyncEnum.Goolgle;
-                    FrmBookSync1.ShowDialog();
+                    FrmBookSync frmBookSync = new FrmBookSync();
+                    frmBookSync.SilentMode = Silent;
+                    frmBookSync.TypeSync = BookSyncEnum.Goolgle;
+                    frmBookSync.ShowDialog();
 
                     SharedLib.SaveLiveBookFileName(PhoneStorageEnum.Goolgle, SharedLib.CreateNameBook(SharedLib.ModemGSM.IMEI + SharedLib.GoogleUser));
                 }
