@@ -92,11 +92,11 @@ namespace PhoneManager
             frm.ShowDialog();
             
             //valida os comandos AT validos
-            string t1 = SharedLib.CreateNameRegisterPhone(SharedLib.ModemConfig.Serial);
+            string registerFile = SharedLib.CreateNameRegisterPhone(SharedLib.ModemConfig.Serial);
             // After the analysis dialog, the valid AT command list is reloaded from the file
             // registered for this modem's serial, so later checks use the new results.
-            ModelATCommands fileat = SharedLib.ReadRegisterPhoneFileName(t1);
-            SharedLib.ModemGSM.SetValidsAtCommand(fileat);
+            ModelATCommands atCommands = SharedLib.ReadRegisterPhoneFileName(registerFile);
+            SharedLib.ModemGSM.SetValidsAtCommand(atCommands);
 
             #endregion
 
@@ -231,8 +231,8 @@ namespace PhoneManager
             if (SharedLib.ModemGSM.KeepAlive())
             {
                 //Salva no arquivo Isto nao eh vital
-                string t1 = SharedLib.CreateNameReport(SharedLib.ModemGSM.IMEI);
-                SharedLib.SaveReportFileName(SharedLib.ModemGSM.SMSStatusReport, t1);
+                string reportFile = SharedLib.CreateNameReport(SharedLib.ModemGSM.IMEI);
+                SharedLib.SaveReportFileName(SharedLib.ModemGSM.SMSStatusReport, reportFile);
 
                 SharedLib.SaveReport = false;
             }
@@ -547,12 +547,12 @@ namespace PhoneManager
             this.Cursor = Cursors.WaitCursor;
 
             //salva as opcoes
-            bool sync = SharedLib.ShowPhoneSync;
+            bool saveShowPhoneSync = SharedLib.ShowPhoneSync;
 
             //esconde notify
-            string noti = SharedLib.ShowTaskWaitVisible(ResourcesText.WordReading + " " + ResourcesText.Phonebook + "...");
+            string notifyId = SharedLib.ShowTaskWaitVisible(ResourcesText.WordReading + " " + ResourcesText.Phonebook + "...");
             SharedLib.ReadPhoneBook();
-            Notifier.Hide(noti);
+            Notifier.Hide(notifyId);
 
             this.Cursor = Cursors.WaitCursor;
 
@@ -570,7 +570,7 @@ namespace PhoneManager
             {
                 timerStatus.Start();
                 FrmPhoneBook frm = new FrmPhoneBook();
-                frm.ShowSync = sync;
+                frm.ShowSync = saveShowPhoneSync;
                 SharedLib.ShowPhoneBook = false;
                 SharedLib.ShowPhoneSync = false;
 
@@ -614,7 +614,7 @@ namespace PhoneManager
             timerStatus.Interval = 50;
 
             this.Cursor = Cursors.WaitCursor;
-            string noti = SharedLib.ShowTaskWaitVisible(ResourcesText.WordReading + " " + ResourcesText.SMSMessages + "...");
+            string notifyId = SharedLib.ShowTaskWaitVisible(ResourcesText.WordReading + " " + ResourcesText.SMSMessages + "...");
 
             // Messages are listed only if the modem supports the list command; the count in the
             // status bar is updated either way.
@@ -624,7 +624,7 @@ namespace PhoneManager
             //atualiza barra de status sms
             ShowSMSMessageCount();
 
-            Notifier.Hide(noti);
+            Notifier.Hide(notifyId);
 
             timerStatus.Start();
             SharedLib.ShowMsgApp("");
