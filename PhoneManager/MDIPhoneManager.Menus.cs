@@ -264,10 +264,10 @@ namespace PhoneManager
             if (SharedLib.ShowPhoneBook)
             {
                 SharedLib.ShowPhoneBook = false;
-                FrmPhoneBook frm1 = new FrmPhoneBook();
-                frm1.Owner = SharedLib.MainForm;
-                frm1.ShowSync = false;
-                frm1.ShowDialog();
+                FrmPhoneBook frmPhoneBook = new FrmPhoneBook();
+                frmPhoneBook.Owner = SharedLib.MainForm;
+                frmPhoneBook.ShowSync = false;
+                frmPhoneBook.ShowDialog();
             }
             ShowPhonebookCount();
         }

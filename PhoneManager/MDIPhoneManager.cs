@@ -180,7 +180,7 @@ namespace PhoneManager
         {
             // Eight animation frames for the tray icon; each name must match an embedded resource
             // under this form's namespace, because SetIconRange resolves them through GetType().
-            string[] Lista = {
+            string[] animationIcons = {
 			                 	                 "Resources.SimCardYellow.ico",
 			                 	                 "Resources.SimCardYellow1.ico",
 			                 	                 "Resources.SimCardYellow2.ico",
@@ -197,7 +197,7 @@ namespace PhoneManager
             // Interval between animation frames in milliseconds; with eight frames, one full cycle
             // takes 8 × 200 = 1600 ms.
             AppTrayIcon.IntervalAnimation = 200;
-            AppTrayIcon.SetIconRange(GetType(), Lista);
+            AppTrayIcon.SetIconRange(GetType(), animationIcons);
             // MenuTrayIcon has to exist before this call, so CreateTrayMenu must run after the
             // designer controls are built.
             AppTrayIcon.SetContextMenuOrStrip(MenuTrayIcon);
@@ -232,7 +232,7 @@ namespace PhoneManager
         /// Runs on its own thread, started through AsynIncomingCall. ShowDialog blocks this thread
         /// until the popup closes, not the UI thread.
         /// </summary>
-        private void GetIncomingCall(Object Obj)
+        private void GetIncomingCall(Object state)
         {
             // New threads do not inherit the UI culture that was chosen, so it is copied here so
             // the popup's resource texts load in the selected language.
@@ -260,11 +260,11 @@ namespace PhoneManager
         }
 
         /// <summary>
-        /// Polling pass run on AsyncStatusModem. Obj must be this MDIPhoneManager, because it is
+        /// Polling pass run on AsyncStatusModem. state must be this MDIPhoneManager, because it is
         /// cast without a check. Any exception is reported through MsgErro and does not end the
         /// thread.
         /// </summary>
-        private void GetStatusModem(Object Obj)
+        private void GetStatusModem(Object state)
         {
             // Sets the thread's UI culture so that status texts built on this thread use the
             // selected language.
@@ -638,8 +638,7 @@ namespace PhoneManager
             // Shown as "SIM~phone" padded to three digits. For example, 5 SIM entries and 12 phone
             // entries give "005~012". Counts of 1000 or more are not truncated. A closed port
             // shows "000~000".
-            string totalStr = totalSim.ToString().PadLeft(3, '0') + "~" + totalPhone.ToString().PadLeft(3, '0');
-            toolBarBook.Text = totalStr;
+            toolBarBook.Text = totalSim.ToString().PadLeft(3, '0') + "~" + totalPhone.ToString().PadLeft(3, '0');
         }
 
         private void ShowToolBarBatttery()
@@ -709,7 +708,7 @@ namespace PhoneManager
                     //Operaqdora na toolTip
                     if (String.IsNullOrEmpty(toolBarSignal.ToolTipText))
                     {
-                        string str = SharedLib.ModemGSM.OperName;
+                        string operatorName = SharedLib.ModemGSM.OperName;
 
                         //Ve se achou na Configuração do App  exibi o nome correto
                         foreach (string oper in PhoneManager.Properties.Settings.Default.OperatorProviders)
@@ -717,13 +716,13 @@ namespace PhoneManager
                             // Each setting entry is expected as "code,name"; a match is the whole
                             // code. For example, an entry "72405,Name" turns OperName "72405" into
                             // "Name". An entry without a comma throws IndexOutOfRangeException.
-                            if (oper.Split(',')[0] == str)
+                            if (oper.Split(',')[0] == operatorName)
                             {
-                                str = oper.Split(new char[] { ',' }, 2)[1];
+                                operatorName = oper.Split(new char[] { ',' }, 2)[1];
                                 break;
                             }
                         }
-                        toolBarSignal.ToolTipText = str;
+                        toolBarSignal.ToolTipText = operatorName;
                     }
                 }
             }
