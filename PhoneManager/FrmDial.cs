@@ -53,7 +53,7 @@ namespace PhoneManager
             }
             // Leaves no contact selected, so a click must pick one before a drag or double click
             // does anything.
-            LstAgenda.SelectedIndex = -1; ;
+            LstAgenda.SelectedIndex = -1;
 
             TxtNumber1.Text = Properties.Settings.Default.DefaultPhoneM1Number;
             TxtNumber2.Text = Properties.Settings.Default.DefaultPhoneM2Number;

@@ -260,9 +260,8 @@ namespace PhoneManager
         }
 
         /// <summary>
-        /// Polling pass run on AsyncStatusModem. state must be this MDIPhoneManager, because it is
-        /// cast without a check. Any exception is reported through MsgErro and does not end the
-        /// thread.
+        /// Polling pass run on AsyncStatusModem; state is not used. Any exception is reported
+        /// through MsgErro and does not end the thread.
         /// </summary>
         private void GetStatusModem(Object state)
         {
