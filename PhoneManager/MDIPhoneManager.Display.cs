@@ -599,14 +599,14 @@ namespace PhoneManager
                         SharedLib.Googleservice.setUserCredentials(SharedLib.GoogleUser, SharedLib.GooglePwd);
                         query = new Google.GData.Contacts.ContactsQuery(Google.GData.Contacts.ContactsQuery.CreateContactsUri("default"));
                         query.NumberToRetrieve = 1;
-                        Google.GData.Contacts.ContactsFeed feed = SharedLib.Googleservice.Query(query);
+                        SharedLib.Googleservice.Query(query);
                     }
                     else
                     {
                         SharedLib.Googleservice.setUserCredentials(PhoneManager.Properties.Settings.Default.DefaultGoogleUser, SharedLib.Decrypt(PhoneManager.Properties.Settings.Default.DefaultGooglePwd));
                         query = new Google.GData.Contacts.ContactsQuery(Google.GData.Contacts.ContactsQuery.CreateContactsUri("default"));
                         query.NumberToRetrieve = 1;
-                        Google.GData.Contacts.ContactsFeed feed = SharedLib.Googleservice.Query(query);
+                        SharedLib.Googleservice.Query(query);
                         SharedLib.GoogleIsLogin = true;
                         SharedLib.GoogleUser = PhoneManager.Properties.Settings.Default.DefaultGoogleUser;
                         SharedLib.GooglePwd = SharedLib.Decrypt(PhoneManager.Properties.Settings.Default.DefaultGooglePwd);
