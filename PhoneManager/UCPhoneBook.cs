@@ -555,9 +555,9 @@ namespace PhoneManager
 
         private void TxtNumber_KeyUp(object sender, KeyEventArgs e)
         {
-            // KeyValue 27 is Escape. It puts back the last value stored through NameContact or
+            // Escape puts back the last value stored through NameContact or
             // NumberContact.
-            if (e.KeyValue == (int)Keys.Escape)
+            if (e.KeyCode == Keys.Escape)
             {
                 this.TxtNumber.Text = this.TxtNumber.Tag.ToString();
                 // The limit may have shrunk since the Tag was stored, so the restored text is cut
@@ -571,7 +571,7 @@ namespace PhoneManager
 
         private void TxtName_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == (int)Keys.Escape)
+            if (e.KeyCode == Keys.Escape)
             {
                 // The Tag is null until NameContact has been assigned, so Escape depends on that
                 // setter having run.

@@ -313,7 +313,7 @@ namespace PhoneManager
         {
             // Restoring the saved text raises TextChanged, which clears edit mode and resets the
             // button.
-            if (e.KeyValue == (int)Keys.Escape)
+            if (e.KeyCode == Keys.Escape)
             {
                 TxtCode.Text = TxtCode.Tag.ToString();
             }
@@ -321,7 +321,7 @@ namespace PhoneManager
 
         private void TxtName_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == (int)Keys.Escape)
+            if (e.KeyCode == Keys.Escape)
             {
                 TxtName.Text = TxtName.Tag.ToString();
             }

@@ -711,9 +711,9 @@ namespace PhoneManager
 		
 		private void TxtNumber_KeyUp(object sender, KeyEventArgs e) 
 		{
-			// Esc (27) restores the baseline from Tag, cut to the current limit, which may have
+			// Escape restores the baseline from Tag, cut to the current limit, which may have
 			// shrunk since the value was set.
-			if(e.KeyValue == (int)Keys.Escape)
+			if(e.KeyCode == Keys.Escape)
 			{
 				TxtNumber.Text = TxtNumber.Tag.ToString();
 				if(TxtNumber.Text.Length > TxtNumber.MaxLength)TxtNumber.Text = TxtNumber.Text.Substring(0,TxtNumber.MaxLength);
@@ -722,7 +722,7 @@ namespace PhoneManager
 		
 		private void TxtName_KeyUp(object sender, KeyEventArgs e) 
 		{
-			if(e.KeyValue == (int)Keys.Escape)
+			if(e.KeyCode == Keys.Escape)
 			{
 				TxtName.Text = TxtName.Tag.ToString();
 				if(TxtName.Text.Length > TxtName.MaxLength)TxtName.Text = TxtName.Text.Substring(0,TxtName.MaxLength);
